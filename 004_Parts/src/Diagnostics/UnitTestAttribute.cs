@@ -1,0 +1,7 @@
+using System;
+
+namespace Parts.Diagnostics {
+    public class UnitTestAttribute:Attribute {
+
+    }
+}

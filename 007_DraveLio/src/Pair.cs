@@ -1,0 +1,30 @@
+/*
+ * Holds a string key and an object value; ToString casts the value to string, so a non-string
+ * value throws.
+ */
+namespace DraveLio {
+
+  public class Pair {
+
+    string key;
+    object val;
+
+    public Pair(string k, object v) {
+      key = k; val = v;
+    }
+
+    public string Key {
+      get { return key; }
+      set { key = value; }
+    }
+
+    public object Value {
+      get { return val; }
+      set { val = value; }
+    }
+
+    public override string ToString() {
+      return this.key + "=" + (string) val;
+    }
+  }
+}

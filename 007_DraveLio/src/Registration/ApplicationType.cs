@@ -1,0 +1,28 @@
+using System;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using System.Xml;
+using System.Xml.Serialization;
+using System.CodeDom.Compiler;
+using System.Web;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+
+namespace DraveLio.Registration {
+    using System.Xml.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.832")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/webservices/office/cuiregistration/1")]
+    public enum ApplicationType {
+        
+        xeSERVICE,
+        
+        xeACCOUNTING,
+        
+        xeAUTHORIZATION,
+        
+        xeAUTHENTICATION,
+    }
+}

@@ -1,0 +1,223 @@
+using System;
+using System.Web.Services.Description;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.IO;
+
+
+namespace DraveLio.Registration
+{
+	/// <remarks/>
+	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/webservices/office/cuiregistration/1")]
+	[System.Diagnostics.DebuggerStepThroughAttribute()]
+	[System.ComponentModel.DesignerCategoryAttribute("code")]
+	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.832")]
+	[System.SerializableAttribute()]
+	public class Registration {
+        
+		private string nameField;
+        
+		private string descriptionField;
+        
+		private string vendorNameField;
+        
+		private bool isNativeField;
+        
+		private string smallIconUrlField;
+        
+		private string largeIconUrlField;
+        
+		private string toolsIconUrlField;
+        
+		private string urlField;
+        
+		private string descriptionUrlField;
+        
+		private bool isDisabledField;
+		private bool isDisabledFieldSpecified;
+        
+		private RegistrationProvides[] providesField;
+
+		/// <remarks/>
+		public Registration() {
+			this.isNativeField = false;
+		}
+
+		/// <remarks/>
+		public string Name {
+			get {
+				return this.nameField;
+			}
+			set {
+				this.nameField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string Description {
+			get {
+				return this.descriptionField;
+			}
+			set {
+				this.descriptionField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string VendorName {
+			get {
+				return this.vendorNameField;
+			}
+			set {
+				this.vendorNameField = value;
+			}
+		}
+        
+		/// <remarks/>
+		[System.ComponentModel.DefaultValueAttribute(false)]
+		public bool IsNative {
+			get {
+				return this.isNativeField;
+			}
+			set {
+				this.isNativeField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string SmallIconUrl {
+			get {
+				return this.smallIconUrlField;
+			}
+			set {
+				this.smallIconUrlField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string LargeIconUrl {
+			get {
+				return this.largeIconUrlField;
+			}
+			set {
+				this.largeIconUrlField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string ToolsIconUrl {
+			get {
+				return this.toolsIconUrlField;
+			}
+			set {
+				this.toolsIconUrlField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string Url {
+			get {
+				return this.urlField;
+			}
+			set {
+				this.urlField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public string DescriptionUrl {
+			get {
+				return this.descriptionUrlField;
+			}
+			set {
+				this.descriptionUrlField = value;
+			}
+		}
+        
+		/// <remarks/>
+		public bool IsDisabled {
+			get {
+				return this.isDisabledField;
+			}
+			set {
+				this.isDisabledField = value;
+			}
+		}
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlIgnoreAttribute()]
+		public bool IsDisabledSpecified {
+			get {
+				return this.isDisabledFieldSpecified;
+			}
+			set {
+				this.isDisabledFieldSpecified = value;
+			}
+		}
+
+		/// <remarks/>
+		[System.Xml.Serialization.XmlElementAttribute("Provides")]
+		public RegistrationProvides[] Provides {
+			get {
+				return this.providesField;
+			}
+			set {
+				this.providesField = value;
+			}
+		}
+	}
+
+	class RegistrationSerializable : Registration
+	{
+		public RegistrationSerializable(string filename)
+		{
+			if(!readFile(filename))
+				throw new FileLoadException("Failure to Load Registration File");
+		}
+
+		public RegistrationSerializable(Registration orig)
+		{
+			this.Name = orig.Name;
+			this.Description = orig.Description;
+			this.DescriptionUrl = orig.DescriptionUrl;
+			this.IsDisabled = orig.IsDisabled;
+			this.IsDisabledSpecified = orig.IsDisabledSpecified;
+			this.IsNative = orig.IsNative;
+			this.LargeIconUrl = orig.LargeIconUrl;
+			this.Provides = orig.Provides != null ? (RegistrationProvides[])orig.Provides.Clone() : null;
+			this.SmallIconUrl = orig.SmallIconUrl;
+			this.ToolsIconUrl = orig.ToolsIconUrl;
+			this.Url = orig.Url;
+			this.VendorName = orig.VendorName;
+		}
+
+		private bool readFile(string filename)
+		{
+			StreamReader file = new StreamReader(filename);
+			if (file != null)
+			{
+				file.Close();
+				return true;
+			}
+			else
+				return false;
+		}
+
+		/// <summary>
+		///  Creates the file and closes it
+		/// </summary>
+		/// <returns>true when the file could be created</returns>
+		public bool writeFile(string filename)
+		{
+			StreamWriter file= new StreamWriter(filename);
+			if (file != null)
+			{
+				file.Close();
+				return true;
+			}
+			else
+				return false;
+		}
+	}
+}

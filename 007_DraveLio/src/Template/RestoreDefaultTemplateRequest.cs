@@ -1,0 +1,55 @@
+namespace DraveLio.Template {
+    using System.Diagnostics;
+    using System.Xml.Serialization;
+    using System;
+    using System.Web.Services.Protocols;
+    using System.Xml.Schema;
+    using Microsoft.Web.Services3.Messaging;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "2.0.50727.832")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public class RestoreDefaultTemplateRequest {
+        
+        private int priorChecksumField;
+        
+        private string passwordField;
+        
+        private string serviceNameField;
+        
+        /// <remarks/>
+        public int priorChecksum {
+            get {
+                return this.priorChecksumField;
+            }
+            set {
+                this.priorChecksumField = value;
+            }
+        }
+
+        /// <remarks/>
+        public string password {
+            get {
+                return this.passwordField;
+            }
+            set {
+                this.passwordField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string serviceName {
+            get {
+                return this.serviceNameField;
+            }
+            set {
+                this.serviceNameField = value;
+            }
+        }
+    }
+}
