@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds every part; `bash build.sh test` also runs all tests.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build ePOx.sln
+if [ "${1:-}" = test ]; then
+  xvfb-run -a dotnet test tests/Tests.csproj --no-build
+fi
