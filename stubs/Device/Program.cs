@@ -1,6 +1,7 @@
 // Stand-in device: the program. Serves the device's SOAP services over HTTPS and HTTP and an SNMP agent,
 // on 127.0.0.1 only. Usage: mono StandInDevice.exe [--https 443] [--http 80] [--snmp 161]
-//   [--admin admin] [--password secret] [--pfx /var/tmp/standin-device/device.pfx]
+//   [--admin admin] [--password secret] [--pfx /var/tmp/standin-device/device.pfx] [--delay ms]
+//   [--name standin-device] [--community public]. GET /device/last-request gives the last SOAP request received.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,12 +24,13 @@ namespace StandInDevice
         public static int Main(string[] args)
         {
             var o = new Dictionary<string, string> { { "https", "443" }, { "http", "80" }, { "snmp", "161" },
-                { "admin", "admin" }, { "password", "secret" }, { "pfx", "/var/tmp/standin-device/device.pfx" } };
+                { "admin", "admin" }, { "password", "secret" }, { "pfx", "/var/tmp/standin-device/device.pfx" },
+                { "delay", "0" }, { "name", "standin-device" }, { "community", "public" } };
             for (int i = 0; i + 1 < args.Length; i += 2)
                 o[args[i].TrimStart('-')] = args[i + 1];
             if (File.Exists(o["pfx"]))
                 cert = new X509Certificate2(o["pfx"], "", X509KeyStorageFlags.Exportable);
-            soap = new Soap(o["admin"], o["password"], cert);
+            soap = new Soap(o["admin"], o["password"], cert) { Delay = int.Parse(o["delay"]), Name = o["name"] };
             if (cert != null)
             {
                 var chain = new X509Certificate2Collection();
@@ -39,7 +41,7 @@ namespace StandInDevice
             int https = int.Parse(o["https"]), http = int.Parse(o["http"]), snmp = int.Parse(o["snmp"]);
             if (https > 0 && cert != null) Listen(https, true);
             if (http > 0) Listen(http, false);
-            if (snmp > 0) new Snmp(snmp).Start();
+            if (snmp > 0) new Snmp(snmp, o["community"], o["name"]).Start();
             Log("device up: https " + (cert == null ? "off (no " + o["pfx"] + ")" : https.ToString()) + ", http " + http + ", snmp " + snmp);
             Thread.Sleep(Timeout.Infinite);
             return 0;

@@ -76,6 +76,9 @@ namespace StandInDevice
         readonly Dictionary<string, List<List<XmlElement>>> store = new Dictionary<string, List<List<XmlElement>>>();
         readonly XmlDocument storeDoc = new XmlDocument();
 
+        public int Delay;
+        byte[] lastRequest = new byte[0];
+
         public Soap(string admin, string password, X509Certificate2 cert)
         {
             this.admin = admin; this.password = password; this.cert = cert;
@@ -86,6 +89,8 @@ namespace StandInDevice
         {
             string ct = r.Header("Content-Type");
             if (r.Method != "POST") return Get(r);
+            lock (store) lastRequest = r.Body;
+            if (Delay > 0) System.Threading.Thread.Sleep(Delay);
             bool mtom = ct.StartsWith("multipart/", StringComparison.OrdinalIgnoreCase);
             var doc = new XmlDocument { PreserveWhitespace = false };
             string action = Param(ct, "action") ?? Param(ct, "start-info-action") ?? r.Header("SOAPAction").Trim('"');
@@ -254,6 +259,10 @@ namespace StandInDevice
             { "GetDefaultTemplateRequest", "GetDefaultTemplate GetTemplateResponse" },
             { "ReplaceDefaultTemplateRequest", "ReplaceDefaultTemplate ChecksumResponse" },
             { "RestoreDefaultTemplateRequest", "RestoreDefaultTemplate ChecksumResponse" },
+            { "PutRegistrationRequest", "PutRegistration ChecksumResponse" },
+            { "UpdateRegistrationRequest", "UpdateRegistration ChecksumResponse" },
+            { "DeleteRegistrationRequest", "DeleteRegistration VoidResponse" },
+            { "PutWebletRequest", "PutWeblet VoidResponse" },
         };
 
         static void Resolve(Call c, string action)
@@ -281,12 +290,12 @@ namespace StandInDevice
         void Dispatch(Call c)
         {
             Action<Call> rule;
-            if (Rules.TryGetValue(c.Op, out rule)) { rule(c); return; }
+            if (Rules.TryGetValue(c.Op, out rule) || (rule = JobRule(c.Op)) != null) { rule(c); return; }
             if (c.Op.StartsWith("GetInterfaceVersion")) { InterfaceVersion(c); return; }
             Generic(c);
         }
 
-        // Generic store: an entry is the children one request carried; entries match on the children they share.
+        // Generic store: an entry is the children one request carried, keyed by its first child (or KeyOf[subject]).
         List<List<XmlElement>> Entries(Call c, string subject = null)
         {
             string key = c.Ns + "|" + (subject ?? c.Subject);
@@ -295,52 +304,60 @@ namespace StandInDevice
             return l;
         }
 
+        static readonly Dictionary<string, string> KeyOf = new Dictionary<string, string> { { "PathwayDefaultApplication", "Pathway" } };
+
         static List<XmlElement> Children(XmlElement e) { return e.ChildNodes.OfType<XmlElement>().ToList(); }
 
-        static bool Matches(List<XmlElement> entry, List<XmlElement> keys)
+        static XmlElement KeyElement(Call c, List<XmlElement> args)
         {
-            var shared = keys.Where(k => !k.HasChildNodes || k.ChildNodes.Count == 1 && k.FirstChild is XmlText)
-                .Where(k => entry.Any(x => x.LocalName == k.LocalName)).ToList();
-            return shared.Count > 0 && shared.All(k => entry.Any(x => x.LocalName == k.LocalName && x.InnerText == k.InnerText));
+            string k;
+            return KeyOf.TryGetValue(c.Subject, out k) ? args.FirstOrDefault(a => a.LocalName == k) : args.FirstOrDefault();
         }
 
-        List<XmlElement> Keep(Call c, List<XmlElement> items)
+        static bool SameKey(List<XmlElement> entry, XmlElement key)
         {
-            return items.Select(x => (XmlElement)storeDoc.ImportNode(x, true)).ToList();
+            return key != null && entry.Any(x => x.LocalName == key.LocalName && x.InnerText.Trim() == key.InnerText.Trim());
         }
 
         void Generic(Call c)
         {
             var args = Children(c.Req);
             var entries = Entries(c);
-            if (c.Verb == "Set" || c.Verb == "Create" || c.Verb == "Upload")
+            XmlElement key = KeyElement(c, args);
+            if (StoreVerbs.Contains(c.Verb) || c.Verb == "")
             {
-                entries.Clear();
-                entries.Add(Keep(c, args));
-            }
-            else if (StoreVerbs.Contains(c.Verb))
-            {
-                int i = entries.FindIndex(e => Matches(e, args));
-                if (i >= 0) entries[i] = Keep(c, args); else entries.Add(Keep(c, args));
+                entries.RemoveAll(e => SameKey(e, key));
+                entries.Add(args.Select(x => (XmlElement)storeDoc.ImportNode(x, true)).ToList());
             }
             else if (DeleteVerbs.Contains(c.Verb))
-            {
-                if (entries.RemoveAll(e => Matches(e, args)) == 0 && args.Count > 0)
-                    throw new DeviceFault("InvalidArgumentException", c.Subject + " not found");
-            }
+                entries.RemoveAll(e => SameKey(e, key));
             else if (c.Verb == "List" || c.Verb == "Enumerate")
             {
                 var all = Entries(c, c.Subject.TrimEnd('s')).Concat(entries).ToList();
                 if (all.Count == 0) Default(c);
-                foreach (var e in all) c.AddAll(e);
+                foreach (var e in all) Answer(c, e);
             }
-            else if (ReadVerbs.Contains(c.Verb))
+            else
             {
                 var all = entries.Concat(Entries(c, c.Subject + "s")).ToList();
-                var hit = all.LastOrDefault(e => Matches(e, args)) ?? (args.Count == 0 || !all.Any(e => e.Any(x => args.Any(a => a.LocalName == x.LocalName))) ? all.LastOrDefault() : null);
-                if (hit != null) c.AddAll(hit);
-                else if (!Default(c) && args.Count > 0 && all.Count > 0)
-                    throw new DeviceFault("InvalidArgumentException", c.Subject + " not found");
+                var hit = key == null || !all.Any(e => e.Any(x => x.LocalName == key.LocalName)) ? all.LastOrDefault() : all.LastOrDefault(e => SameKey(e, key));
+                if (hit != null) Answer(c, hit); else Default(c);
+            }
+        }
+
+        // Stored elements go back under their own names; a payload named Svc_X is also given as SvcSchema_X and back.
+        static void Answer(Call c, List<XmlElement> entry, XmlElement parent = null)
+        {
+            foreach (XmlElement e in entry)
+            {
+                c.AddAll(new[] { e }, parent);
+                int u = e.LocalName.IndexOf('_');
+                if (u <= 0) continue;
+                string pre = e.LocalName.Substring(0, u);
+                string alt = (pre.EndsWith("Schema") ? pre.Substring(0, pre.Length - 6) : pre + "Schema") + e.LocalName.Substring(u);
+                XmlElement a = c.Out.CreateElement(alt, e.NamespaceURI);
+                a.InnerXml = e.InnerXml;
+                (parent ?? c.Resp).AppendChild(a);
             }
         }
 
@@ -362,7 +379,7 @@ namespace StandInDevice
         HttpResponse Get(HttpRequest r)
         {
             byte[] data;
-            lock (store) files.TryGetValue(r.Path, out data);
+            lock (store) if (!files.TryGetValue(r.Path, out data) && r.Path == "/device/last-request") data = lastRequest;
             Program.Log((r.Tls ? "https " : "http ") + r.Method + " " + r.Path + (data == null ? " 404" : ""));
             if (data == null) return new HttpResponse { Status = 404, Body = Encoding.ASCII.GetBytes("not found") };
             return new HttpResponse { ContentType = "application/octet-stream", Body = data };
