@@ -1,5 +1,5 @@
 // Stand-in device: the program. Serves the device's SOAP services over HTTPS and HTTP and an SNMP agent,
-// on 127.0.0.1 only. Usage: mono StandInDevice.exe [--https 443] [--http 80] [--snmp 161]
+// on loopback only (127.0.0.1, and ::1 where it exists). Usage: mono StandInDevice.exe [--https 443] [--http 80] [--snmp 161]
 //   [--admin admin] [--password secret] [--pfx /var/tmp/standin-device/device.pfx] [--delay ms]
 //   [--name standin-device] [--community public]. GET /device/last-request gives the last SOAP request received.
 using System;
@@ -54,7 +54,13 @@ namespace StandInDevice
 
         static void Listen(int port, bool tls)
         {
-            var l = new TcpListener(IPAddress.Loopback, port);
+            Listen(IPAddress.Loopback, port, tls);
+            try { Listen(IPAddress.IPv6Loopback, port, tls); } catch (SocketException) { }
+        }
+
+        static void Listen(IPAddress at, int port, bool tls)
+        {
+            var l = new TcpListener(at, port);
             l.Start();
             new Thread(() => { while (true) { var c = l.AcceptTcpClient(); new Thread(() => Serve(c, tls)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
         }

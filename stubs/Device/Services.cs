@@ -116,17 +116,17 @@ namespace StandInDevice
                                 c.Add("Name", f.Key.Substring(f.Key.LastIndexOf('/') + 1), e); c.Add("IsDirectory", (f.Value == null).ToString().ToLower(), e); c.Add("Size", (f.Value == null ? 0 : f.Value.Length).ToString(), e);
                             }
                         } },
-                    { "CreateDirectory", c => { string p = Disk(c, true, true) + "/" + c.Arg("DirectoryName"); if (disk.ContainsKey(p)) throw new DeviceFault("DirectoryExists", p); disk[p] = null; } },
+                    { "CreateDirectory", c => { string p = Norm(Disk(c, true, true) + "/" + c.Arg("DirectoryName")); if (disk.ContainsKey(p)) throw new DeviceFault("DirectoryExists", p); disk[p] = null; } },
                     { "DeleteDirectory", c =>
                         {
-                            string p = Disk(c, true, true) + "/" + c.Arg("DirectoryName");
+                            string p = Norm(Disk(c, true, true) + "/" + c.Arg("DirectoryName"));
                             if (!disk.ContainsKey(p) || disk[p] != null) throw new DeviceFault("DirectoryNotExists", p);
                             if (disk.Keys.Any(k => k.StartsWith(p + "/")) && c.Arg("ForceDelete") != "true") throw new DeviceFault("DirectoryNotEmpty", p);
                             foreach (string k in disk.Keys.Where(k => k == p || k.StartsWith(p + "/")).ToList()) disk.Remove(k);
                         } },
                     { "PutFile", c =>
                         {
-                            string p = Disk(c, true, true) + "/" + c.Arg("FileName");
+                            string p = Norm(Disk(c, true, true) + "/" + c.Arg("FileName"));
                             if (disk.ContainsKey(p) && c.Arg("Overwrite") != "true") throw new DeviceFault("FileExists", p);
                             disk[p] = Convert.FromBase64String(c.Arg("Bytes") ?? "");
                         } },
@@ -142,17 +142,17 @@ namespace StandInDevice
         {
             if (op.StartsWith("InitiateScan")) return c =>
                 {
-                    int id = jobs.Count + 1;
-                    jobs.Add(files["/scans/" + id + ".bmp"] = Bitmap(id, c.Req.InnerText));
+                    int id = scans.Count + 1;
+                    scans.Add(files["/scans/" + id + ".bmp"] = Bitmap(id, c.Req.InnerText));
                     c.Add("JobId", id.ToString());
-                    Program.Log("  scan job " + id + " made a " + jobs.Last().Length + "-byte image");
+                    Program.Log("  scan job " + id + " made a " + scans.Last().Length + "-byte image");
                 };
             if (op.StartsWith("GetImageFile")) return c =>
                 {
                     var ids = Children(c.Req).Select(e => Num(e.InnerText)).Where(n => n != null).Select(int.Parse).ToList();
-                    int id = ids.FirstOrDefault(i => i >= 1 && i <= jobs.Count);
-                    if (jobs.Count == 0 || id == 0 && ids.Count > 0) throw new DeviceFault("InvalidArgumentException", "No such scan job");
-                    c.Add("Bytes", Convert.ToBase64String(jobs[(id == 0 ? jobs.Count : id) - 1]));
+                    int id = ids.FirstOrDefault(i => i >= 1 && i <= scans.Count);
+                    if (scans.Count == 0 || id == 0 && ids.Count > 0) throw new DeviceFault("InvalidArgumentException", "No such scan job");
+                    c.Add("Bytes", Convert.ToBase64String(scans[(id == 0 ? scans.Count : id) - 1]));
                 };
             if (op.StartsWith("InitiatePrintJob")) return c =>
                 {
@@ -163,9 +163,9 @@ namespace StandInDevice
                     byte[] doc;
                     try { doc = new WebClient().DownloadData(u); }
                     catch (WebException e) { throw new DeviceFault("InvalidArgumentException", "Cannot fetch " + url + ": " + e.Message); }
-                    jobs.Add(doc);
-                    c.Add("JobId", jobs.Count.ToString());
-                    Program.Log("  print job " + jobs.Count + ": " + doc.Length + " bytes from " + url);
+                    prints.Add(doc);
+                    c.Add("JobId", prints.Count.ToString());
+                    Program.Log("  print job " + prints.Count + ": " + doc.Length + " bytes from " + url);
                 };
             return null;
         }
@@ -295,13 +295,13 @@ namespace StandInDevice
         string File(Call c, bool needKey)
         {
             string p = Disk(c, needKey, true);
-            p = (p == "" ? "" : p + "/") + Norm(c.Arg("FileName"));
+            p = Norm(p + "/" + c.Arg("FileName"));
             if (!disk.ContainsKey(p) || disk[p] == null) throw new DeviceFault("FileNotExists", "/" + p);
             return p;
         }
 
         // ---- scan and print jobs
-        readonly List<byte[]> jobs = new List<byte[]>();
+        readonly List<byte[]> scans = new List<byte[]>(), prints = new List<byte[]>();
 
         // A small 24-bit BMP "scan" whose pattern follows the job number and what the request asked for.
         static byte[] Bitmap(int job, string seed)
