@@ -18,9 +18,6 @@ namespace StandInDevice
 {
     public class Program
     {
-        static X509Certificate2 cert;
-        static Soap soap;
-
         public static int Main(string[] args)
         {
             var o = new Dictionary<string, string> { { "https", "443" }, { "http", "80" }, { "snmp", "161" },
@@ -28,9 +25,10 @@ namespace StandInDevice
                 { "delay", "0" }, { "name", "standin-device" }, { "community", "public" } };
             for (int i = 0; i + 1 < args.Length; i += 2)
                 o[args[i].TrimStart('-')] = args[i + 1];
+            X509Certificate2 cert = null;
             if (File.Exists(o["pfx"]))
                 cert = new X509Certificate2(o["pfx"], "", X509KeyStorageFlags.Exportable);
-            soap = new Soap(o["admin"], o["password"], cert) { Delay = int.Parse(o["delay"]), Name = o["name"] };
+            var soap = new Soap(o["admin"], o["password"], cert) { Delay = int.Parse(o["delay"]), Name = o["name"] };
             if (cert != null)
             {
                 var chain = new X509Certificate2Collection();
@@ -39,9 +37,13 @@ namespace StandInDevice
                 if (ca != null) soap.CaCertificate = ca.RawData;
             }
             int https = int.Parse(o["https"]), http = int.Parse(o["http"]), snmp = int.Parse(o["snmp"]);
-            if (https > 0 && cert != null) Listen(https, true);
-            if (http > 0) Listen(http, false);
-            if (snmp > 0) new Snmp(snmp, o["community"], o["name"]).Start();
+            try
+            {
+                if (https > 0 && cert != null) Listen(https, soap, cert);
+                if (http > 0) Listen(http, soap, null);
+                if (snmp > 0) new Snmp(snmp, o["community"], o["name"]).Start();
+            }
+            catch (SocketException e) { Log("cannot listen: " + e.Message); return 1; }
             Log("device up: https " + (cert == null ? "off (no " + o["pfx"] + ")" : https.ToString()) + ", http " + http + ", snmp " + snmp);
             Thread.Sleep(Timeout.Infinite);
             return 0;
@@ -52,21 +54,23 @@ namespace StandInDevice
             lock (typeof(Program)) Console.WriteLine(DateTime.UtcNow.ToString("HH:mm:ss.fff") + " " + line);
         }
 
-        static void Listen(int port, bool tls)
+        // Serves on 127.0.0.1 (and ::1); with a certificate, TLS.
+        static void Listen(int port, Soap soap, X509Certificate2 cert)
         {
-            Listen(IPAddress.Loopback, port, tls);
-            try { Listen(IPAddress.IPv6Loopback, port, tls); } catch (SocketException) { }
+            Listen(IPAddress.Loopback, port, soap, cert);
+            try { Listen(IPAddress.IPv6Loopback, port, soap, cert); } catch (SocketException) { }
         }
 
-        static void Listen(IPAddress at, int port, bool tls)
+        static void Listen(IPAddress at, int port, Soap soap, X509Certificate2 cert)
         {
             var l = new TcpListener(at, port);
             l.Start();
-            new Thread(() => { while (true) { var c = l.AcceptTcpClient(); new Thread(() => Serve(c, tls)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
+            new Thread(() => { while (true) { var c = l.AcceptTcpClient(); new Thread(() => Serve(c, soap, cert)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
         }
 
-        static void Serve(TcpClient c, bool tls)
+        static void Serve(TcpClient c, Soap soap, X509Certificate2 cert)
         {
+            bool tls = cert != null;
             try
             {
                 using (c)

@@ -22,9 +22,9 @@ namespace StandInDevice
 
         static readonly Dictionary<string, string> Defaults = new Dictionary<string, string>
         {
-            { "GetSSLStatus", "<ProvidedData>true</ProvidedData>" },
-            { "GetFIPSMode", "<ProvidedData>false</ProvidedData>" },
-            { "GetFIPSCapability", "<ProvidedData>true</ProvidedData>" },
+            { "GetSSLStatus", "<ReturnedData>true</ReturnedData>" },
+            { "GetFIPSMode", "<ReturnedData>false</ReturnedData>" },
+            { "GetFIPSCapability", "<ReturnedData>true</ReturnedData>" },
             { "GetDefaultPathway", "<Pathway><Name>Services</Name></Pathway>" },
         };
 
@@ -44,13 +44,13 @@ namespace StandInDevice
                 {
                     // XConfig-Security
                     { "GetAuditLog", c => { lock (audit) c.Add("Bytes", Convert.ToBase64String(Encoding.UTF8.GetBytes(audit.ToString()))); } },
-                    { "GetServerCertificate", c => c.Add("Certificate", Convert.ToBase64String(heldCertificate)) },
-                    { "GetDeviceCACertificate", c => c.Add("Certificate", Convert.ToBase64String(caCertificate ?? heldCertificate)) },
+                    { "GetServerCertificate", c => c.Add("Bytes", Convert.ToBase64String(heldCertificate)) },
+                    { "GetDeviceCACertificate", c => c.Add("Bytes", Convert.ToBase64String(caCertificate ?? heldCertificate)) },
                     { "CreateSelfSignedCertificate", c =>
                         {
                             heldCertificate = OpenSsl(Subject(c) + " -x509 -days " + (Num(c.ArgLike("Day")) ?? Num(c.ArgLike("Valid")) ?? "365") + " -outform DER");
                             Generic(c);
-                            c.Add("Certificate", Convert.ToBase64String(heldCertificate));
+                            c.Add("Bytes", Convert.ToBase64String(heldCertificate));
                         } },
                     { "CreateCSR", c =>
                         {
@@ -90,7 +90,7 @@ namespace StandInDevice
                     { "PutRegistration", c => PutRegistration(c, false) },
                     { "UpdateRegistration", c => PutRegistration(c, true) },
                     { "DeleteRegistration", c => { XmlElement r = Registration(c, c.Arg("name")); CheckSum(Sum(r), c.Arg("checksum")); registrations.Remove(c.Arg("name")); } },
-                    { "PutWeblet", c => files["/weblets/" + (files.Keys.Count(k => k.StartsWith("/weblets/")) + 1)] = Convert.FromBase64String(c.Arg("WebletFile") ?? "") },
+                    { "PutWeblet", c => { lock (files) files["/weblets/" + (files.Keys.Count(k => k.StartsWith("/weblets/")) + 1)] = Convert.FromBase64String(c.Arg("WebletFile") ?? ""); } },
                     { "ListTemplates", c => { foreach (var t in templates) { XmlElement e = c.Add("TemplateEntry"); c.Add("templateName", t.Key, e); c.Add("templateChecksum", Sum(t.Value).ToString(), e); } } },
                     { "GetTemplate", c => TemplateAnswer(c, c.Arg("templateName"), Template(c.Arg("templateName"))) },
                     { "PutTemplate", c =>
@@ -143,7 +143,8 @@ namespace StandInDevice
             if (op.StartsWith("InitiateScan")) return c =>
                 {
                     int id = scans.Count + 1;
-                    scans.Add(files["/scans/" + id + ".bmp"] = Bitmap(id, c.Req.InnerText));
+                    scans.Add(Bitmap(id, c.Req.InnerText));
+                    lock (files) files["/scans/" + id + ".bmp"] = scans.Last();
                     c.Add("JobId", id.ToString());
                     Program.Log("  scan job " + id + " made a " + scans.Last().Length + "-byte image");
                 };

@@ -89,7 +89,7 @@ namespace StandInDevice
         {
             string ct = r.Header("Content-Type");
             if (r.Method != "POST") return Get(r);
-            lock (store) lastRequest = r.Body;
+            lock (files) lastRequest = r.Body;
             if (Delay > 0) System.Threading.Thread.Sleep(Delay);
             bool mtom = ct.StartsWith("multipart/", StringComparison.OrdinalIgnoreCase);
             var doc = new XmlDocument { PreserveWhitespace = false };
@@ -345,16 +345,18 @@ namespace StandInDevice
             }
         }
 
-        // Stored elements go back under their own names; a payload named Svc_X is also given as SvcSchema_X and back.
+        // Stored elements go back under their own names, and under the names a reply gives the same value:
+        // a payload Svc_X also as SvcSchema_X (and back), ProvidedData also as ReturnedData.
         static void Answer(Call c, List<XmlElement> entry, XmlElement parent = null)
         {
             foreach (XmlElement e in entry)
             {
                 c.AddAll(new[] { e }, parent);
                 int u = e.LocalName.IndexOf('_');
-                if (u <= 0) continue;
-                string pre = e.LocalName.Substring(0, u);
-                string alt = (pre.EndsWith("Schema") ? pre.Substring(0, pre.Length - 6) : pre + "Schema") + e.LocalName.Substring(u);
+                string pre = u > 0 ? e.LocalName.Substring(0, u) : null;
+                string alt = e.LocalName == "ProvidedData" ? "ReturnedData" : pre == null ? null :
+                    (pre.EndsWith("Schema") ? pre.Substring(0, pre.Length - 6) : pre + "Schema") + e.LocalName.Substring(u);
+                if (alt == null) continue;
                 XmlElement a = c.Out.CreateElement(alt, e.NamespaceURI);
                 a.InnerXml = e.InnerXml;
                 (parent ?? c.Resp).AppendChild(a);
@@ -372,14 +374,14 @@ namespace StandInDevice
 
         void InterfaceVersion(Call c)
         {
-            XmlElement v = c.Resp.LocalName == "InterfaceVersion" ? c.Resp : c.Add("Version");
-            c.Add("MajorVersion", "1", v); c.Add("MinorVersion", "0", v); c.Add("Revision", "0", v);
+            foreach (XmlElement v in c.Resp.LocalName == "InterfaceVersion" ? new[] { c.Resp } : new[] { c.Resp, c.Add("Version") })
+            { c.Add("MajorVersion", "1", v); c.Add("MinorVersion", "0", v); c.Add("Revision", "0", v); }
         }
 
         HttpResponse Get(HttpRequest r)
         {
             byte[] data;
-            lock (store) if (!files.TryGetValue(r.Path, out data) && r.Path == "/device/last-request") data = lastRequest;
+            lock (files) if (!files.TryGetValue(r.Path, out data) && r.Path == "/device/last-request") data = lastRequest;
             Program.Log((r.Tls ? "https " : "http ") + r.Method + " " + r.Path + (data == null ? " 404" : ""));
             if (data == null) return new HttpResponse { Status = 404, Body = Encoding.ASCII.GetBytes("not found") };
             return new HttpResponse { ContentType = "application/octet-stream", Body = data };
