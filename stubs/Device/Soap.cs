@@ -188,7 +188,7 @@ namespace StandInDevice
             string envType = v12 ? "application/soap+xml" : "text/xml";
             string xml = "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + (v12 ? S12 : S11) + "\"><soap:Body>" + bodyXml + "</soap:Body></soap:Envelope>";
             var resp = new HttpResponse { Status = status, ContentType = envType + "; charset=utf-8", Body = Encoding.UTF8.GetBytes(xml) };
-            if (mtom)
+            if (mtom && status == 200)
             {
                 string b = "MIMEBoundary_" + Guid.NewGuid().ToString("N");
                 resp.ContentType = "multipart/related; type=\"application/xop+xml\"; boundary=\"" + b + "\"; start=\"<root.message@device>\"; start-info=\"" + envType + "\"";
