@@ -25,7 +25,6 @@ namespace StandInDevice
         public XmlDocument Out = new XmlDocument();
         public XmlElement Resp;
         public string Ns, Op, Subject, Verb;
-        public HttpRequest Http;
 
         public string Arg(string name)
         {
@@ -122,7 +121,7 @@ namespace StandInDevice
                 return Reply(FaultXml(v12, "FailedAuthentication", WSSE, "The security token could not be authenticated or authorized", ""), v12, mtom, 500);
             if (req == null)
                 return Reply(FaultXml(v12, "InvalidArgumentException", "", "Empty body", ""), v12, mtom, 500);
-            var call = new Call { Req = req, Ns = ns, Http = r };
+            var call = new Call { Req = req, Ns = ns };
             Resolve(call, action);
             try
             {
