@@ -51,7 +51,8 @@ namespace StandInDevice
 
         public static void Log(string line)
         {
-            lock (typeof(Program)) Console.WriteLine(DateTime.UtcNow.ToString("HH:mm:ss.fff") + " " + line);
+            try { lock (typeof(Program)) Console.WriteLine(DateTime.UtcNow.ToString("HH:mm:ss.fff") + " " + line); }
+            catch (IOException) { }
         }
 
         // Serves on 127.0.0.1 (and ::1); with a certificate, TLS.
