@@ -179,6 +179,8 @@ namespace Microsoft.Web.Services3.Addressing.Writers
             if (h.Action == null && h.To == null && h.MessageID == null && h.ReplyTo == null && h.RelatesTo == null && h.From == null && h.FaultTo == null)
                 return;
             XmlElement header = env.CreateHeader();
+            if (env.Envelope.GetPrefixOfNamespace(WSAddressing.NamespaceURI).Length == 0)
+                env.Envelope.SetAttribute("xmlns:" + WSAddressing.Prefix, WSAddressing.NamespaceURI);
             for (int i = header.ChildNodes.Count - 1; i >= 0; i--)
                 if (header.ChildNodes[i].NamespaceURI == WSAddressing.NamespaceURI) header.RemoveChild(header.ChildNodes[i]);
             XmlNode first = header.FirstChild;

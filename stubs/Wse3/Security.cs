@@ -28,7 +28,7 @@ namespace Microsoft.Web.Services3.Security
             sec.Attributes.Append(mu);
             DateTime now = DateTime.UtcNow;
             XmlElement ts = doc.CreateElement(WSUtility.Prefix, "Timestamp", WSUtility.NamespaceURI);
-            ts.SetAttribute("Id", WSUtility.NamespaceURI, "Timestamp-" + Guid.NewGuid().ToString());
+            WSUtility.SetId(ts, "Timestamp-" + Guid.NewGuid().ToString());
             ts.AppendChild(WSUtility.TimeElement(doc, "Created", now));
             ts.AppendChild(WSUtility.TimeElement(doc, "Expires", now + TimeToLive));
             sec.AppendChild(ts);
@@ -80,6 +80,13 @@ namespace Microsoft.Web.Services3.Security.Utility
         public const string TimeFormat = "yyyy-MM-ddTHH:mm:ssZ";
 
         public static string FormatTime(DateTime t) { return t.ToUniversalTime().ToString(TimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
+
+        public static void SetId(XmlElement e, string id)
+        {
+            XmlAttribute a = e.OwnerDocument.CreateAttribute(Prefix, "Id", NamespaceURI);
+            a.Value = id;
+            e.Attributes.Append(a);
+        }
 
         public static XmlElement TimeElement(XmlDocument doc, string name, DateTime t)
         {
@@ -159,7 +166,7 @@ namespace Microsoft.Web.Services3.Security.Tokens
             string wsse = Microsoft.Web.Services3.Security.WSSecurity.NamespaceURI;
             if (_option == PasswordOption.SendHashed) Refresh();
             XmlElement t = doc.CreateElement("wsse", "UsernameToken", wsse);
-            t.SetAttribute("Id", WSUtility.NamespaceURI, Id);
+            WSUtility.SetId(t, Id);
             XmlElement u = doc.CreateElement("wsse", "Username", wsse);
             u.InnerText = _username;
             t.AppendChild(u);

@@ -83,7 +83,7 @@ namespace Microsoft.Web.Services3
             body.RemoveAll();
             if (obj == null) return;
             XmlSerializer ser = Serialization.SerializerCache.Get(obj.GetType(), defaultNamespace);
-            using (XmlWriter w = body.CreateNavigator().AppendChild())
+            using (XmlWriter w = new FragmentWriter(body))
                 ser.Serialize(w, obj);
         }
 
@@ -127,12 +127,12 @@ namespace Microsoft.Web.Services3
 
         public XmlWriter GetBodyWriter()
         {
-            return CreateBody().CreateNavigator().AppendChild();
+            return new FragmentWriter(CreateBody());
         }
 
         public XmlWriter GetHeaderWriter()
         {
-            return CreateHeader().CreateNavigator().AppendChild();
+            return new FragmentWriter(CreateHeader());
         }
 
         /// <summary>Writes the context's addressing headers (and security tokens, if any) into the header.</summary>

@@ -165,57 +165,38 @@ namespace Microsoft.Web.Services3
         }
 
         /// <summary>Buffers what the SOAP serializer writes; when the envelope is complete, hands it to Finish.</summary>
-        class EnvelopeWriter : XmlWriter
+        class EnvelopeWriter : XmlWriterWrapper
         {
             readonly WebServicesClientProtocol _owner;
             readonly SoapClientMessage _message;
-            readonly MemoryStream _buffer = new MemoryStream();
-            readonly XmlWriter _w;
+            readonly MemoryStream _buffer;
             int _depth;
             bool _started, _done;
 
-            public EnvelopeWriter(WebServicesClientProtocol owner, SoapClientMessage message)
+            public EnvelopeWriter(WebServicesClientProtocol owner, SoapClientMessage message) : this(owner, message, new MemoryStream()) { }
+
+            EnvelopeWriter(WebServicesClientProtocol owner, SoapClientMessage message, MemoryStream buffer)
+                : base(XmlWriter.Create(buffer, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
             {
                 _owner = owner;
                 _message = message;
-                XmlWriterSettings s = new XmlWriterSettings();
-                s.Encoding = new UTF8Encoding(false);
-                _w = XmlWriter.Create(_buffer, s);
+                _buffer = buffer;
             }
 
             void Complete()
             {
                 if (_done || !_started || _depth > 0) return;
                 _done = true;
-                _w.Flush();
+                Inner.Flush();
                 _owner.Finish(_message, _buffer.ToArray());
             }
 
-            public override WriteState WriteState { get { return _w.WriteState; } }
-            public override void Flush() { _w.Flush(); Complete(); }
+            public override void Flush() { Inner.Flush(); Complete(); }
             public override void Close() { Complete(); }
-            public override string LookupPrefix(string ns) { return _w.LookupPrefix(ns); }
-            public override void WriteBase64(byte[] buffer, int index, int count) { _w.WriteBase64(buffer, index, count); }
-            public override void WriteCData(string text) { _w.WriteCData(text); }
-            public override void WriteCharEntity(char ch) { _w.WriteCharEntity(ch); }
-            public override void WriteChars(char[] buffer, int index, int count) { _w.WriteChars(buffer, index, count); }
-            public override void WriteComment(string text) { _w.WriteComment(text); }
-            public override void WriteDocType(string name, string pubid, string sysid, string subset) { _w.WriteDocType(name, pubid, sysid, subset); }
-            public override void WriteEndAttribute() { _w.WriteEndAttribute(); }
-            public override void WriteEndDocument() { _w.WriteEndDocument(); Complete(); }
-            public override void WriteEndElement() { _w.WriteEndElement(); _depth--; }
-            public override void WriteFullEndElement() { _w.WriteFullEndElement(); _depth--; }
-            public override void WriteEntityRef(string name) { _w.WriteEntityRef(name); }
-            public override void WriteProcessingInstruction(string name, string text) { _w.WriteProcessingInstruction(name, text); }
-            public override void WriteRaw(char[] buffer, int index, int count) { _w.WriteRaw(buffer, index, count); }
-            public override void WriteRaw(string data) { _w.WriteRaw(data); }
-            public override void WriteStartAttribute(string prefix, string localName, string ns) { _w.WriteStartAttribute(prefix, localName, ns); }
-            public override void WriteStartDocument() { _w.WriteStartDocument(); }
-            public override void WriteStartDocument(bool standalone) { _w.WriteStartDocument(standalone); }
-            public override void WriteStartElement(string prefix, string localName, string ns) { _w.WriteStartElement(prefix, localName, ns); _depth++; _started = true; }
-            public override void WriteString(string text) { _w.WriteString(text); }
-            public override void WriteSurrogateCharEntity(char lowChar, char highChar) { _w.WriteSurrogateCharEntity(lowChar, highChar); }
-            public override void WriteWhitespace(string ws) { _w.WriteWhitespace(ws); }
+            public override void WriteEndDocument() { Inner.WriteEndDocument(); _depth = 0; Complete(); }
+            public override void WriteEndElement() { Inner.WriteEndElement(); _depth--; }
+            public override void WriteFullEndElement() { Inner.WriteFullEndElement(); _depth--; }
+            public override void WriteStartElement(string prefix, string localName, string ns) { Inner.WriteStartElement(prefix, localName, ns); _depth++; _started = true; }
         }
     }
 }
