@@ -15,6 +15,7 @@ namespace Microsoft.Web.Services3.Addressing
     {
         Address _address;
         Uri _via;
+        XmlElement _xml;
         public EndpointReference(Uri address) : this(new Address(address)) { }
         public EndpointReference(Uri address, Uri via) : this(new Address(address)) { _via = via; }
         public EndpointReference(Address address)
@@ -22,14 +23,19 @@ namespace Microsoft.Web.Services3.Addressing
             if (address == null || address.Value == null) throw new ArgumentNullException("address");
             _address = address;
         }
-        public EndpointReference(EndpointReference other) : this(other.Address.Value, other.Via) { }
-        public Address Address { get { return _address; } set { _address = value; } }
+        public EndpointReference(EndpointReference other) : this(other.Address.Value, other.Via) { _xml = other._xml; }
+        public Address Address { get { return _address; } set { _address = value; _xml = null; } }
         public Uri Via { get { return _via; } set { _via = value; } }
         public Uri TransportAddress { get { return _via ?? _address.Value; } }
 
         public virtual XmlElement GetXml(XmlDocument doc, string localName)
         {
             XmlElement e = doc.CreateElement(WSAddressing.Prefix, localName, WSAddressing.NamespaceURI);
+            if (_xml != null)
+            {
+                foreach (XmlNode n in _xml.ChildNodes) e.AppendChild(doc.ImportNode(n, true));
+                return e;
+            }
             XmlElement a = doc.CreateElement(WSAddressing.Prefix, AddressingHeaderNames.Address, WSAddressing.NamespaceURI);
             a.InnerText = _address.Value.OriginalString;
             e.AppendChild(a);
@@ -40,7 +46,11 @@ namespace Microsoft.Web.Services3.Addressing
         {
             foreach (XmlNode n in element.ChildNodes)
                 if (n is XmlElement && n.LocalName == AddressingHeaderNames.Address)
-                    return new EndpointReference(new Uri(n.InnerText.Trim(), UriKind.RelativeOrAbsolute));
+                {
+                    EndpointReference r = new EndpointReference(new Uri(n.InnerText.Trim(), UriKind.RelativeOrAbsolute));
+                    r._xml = element;
+                    return r;
+                }
             return null;
         }
 

@@ -196,6 +196,9 @@ namespace Microsoft.Web.Services3.Messaging
         protected virtual void ProcessMessageHeaders(SoapEnvelope message)
         {
             message.LoadContext();
+            Security.Tokens.SecurityTokenManager manager = Security.Tokens.SecurityTokenManager.GetSecurityTokenManagerByTokenType(Security.Tokens.SecurityTokenManager.UsernameTokenType);
+            if (manager != null)
+                foreach (Security.Tokens.SecurityToken t in message.Context.Security.Tokens) manager.VerifyToken(t);
             XmlElement header = message.Header;
             if (header == null) return;
             string soapNs = message.CurrentSoap.NamespaceURI;
@@ -331,11 +334,11 @@ namespace Microsoft.Web.Services3.Messaging
 
         public override ISoapInputChannel GetInputChannel(EndpointReference endpoint, SoapChannelCapabilities capabilities)
         {
-            SoapInputChannel channel = new SoapInputChannel(endpoint);
-            lock (InputChannels) InputChannels.Add(channel);
             Uri u = endpoint.TransportAddress;
             string path = u.AbsolutePath.EndsWith("/") ? u.AbsolutePath : u.AbsolutePath + "/";
             string prefix = u.Scheme + "://" + u.Authority + path;
+            HttpInputChannel channel = new HttpInputChannel(endpoint, this, prefix);
+            lock (InputChannels) InputChannels.Add(channel);
             lock (_listeners)
             {
                 if (!_listeners.ContainsKey(prefix))
@@ -379,7 +382,40 @@ namespace Microsoft.Web.Services3.Messaging
                     try { ctx.Response.StatusCode = 400; ctx.Response.Close(); } catch (Exception) { }
                 }
             }
-            lock (_listeners) _listeners.Remove(prefix);
+            lock (_listeners) if (_listeners.ContainsKey(prefix) && _listeners[prefix] == l) _listeners.Remove(prefix);
+        }
+
+        /// <summary>Drops a closed channel; the listener of its prefix stops when no channel uses it any more.</summary>
+        void Closed(HttpInputChannel channel)
+        {
+            bool used = false;
+            lock (InputChannels)
+            {
+                InputChannels.Remove(channel);
+                foreach (ISoapInputChannel c in InputChannels)
+                    if (c is HttpInputChannel && ((HttpInputChannel)c).Prefix == channel.Prefix) used = true;
+            }
+            if (used) return;
+            HttpListener l;
+            lock (_listeners)
+            {
+                if (!_listeners.TryGetValue(channel.Prefix, out l)) return;
+                _listeners.Remove(channel.Prefix);
+            }
+            try { l.Close(); } catch (Exception) { }
+        }
+
+        class HttpInputChannel : SoapInputChannel
+        {
+            readonly HttpTransport _transport;
+            public readonly string Prefix;
+            public HttpInputChannel(EndpointReference endpoint, HttpTransport transport, string prefix) : base(endpoint) { _transport = transport; Prefix = prefix; }
+            public override void Close()
+            {
+                if (IsClosed) return;
+                base.Close();
+                _transport.Closed(this);
+            }
         }
 
         /// <summary>Called after a receiver is done with an envelope: an http request left unanswered gets 202 Accepted.</summary>
@@ -427,6 +463,25 @@ namespace Microsoft.Web.Services3.Configuration
             HttpTransport http = new HttpTransport();
             _transports["http"] = http;
             _transports["https"] = http;
+            LoadConfiguredTransports();
+        }
+
+        /// <summary>Adds the transports named in the application's .config file, as WSE 3.0 configures them:
+        /// microsoft.web.services3/messaging/transports/add[@scheme, @type]; the type is built with its
+        /// (XmlNodeList) constructor if it has one, else its default constructor.</summary>
+        void LoadConfiguredTransports()
+        {
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            if (string.IsNullOrEmpty(file) || !File.Exists(file)) return;
+            XmlDocument doc = new XmlDocument();
+            try { doc.Load(file); } catch (XmlException) { return; }
+            foreach (XmlElement add in doc.SelectNodes("/configuration/microsoft.web.services3/messaging/transports/add"))
+            {
+                Type t = Type.GetType(add.GetAttribute("type"), true);
+                System.Reflection.ConstructorInfo withConfig = t.GetConstructor(new Type[] { typeof(XmlNodeList) });
+                object o = withConfig != null ? withConfig.Invoke(new object[] { add.ChildNodes }) : Activator.CreateInstance(t);
+                _transports[add.GetAttribute("scheme")] = (ISoapTransport)o;
+            }
         }
 
         public void AddTransport(string scheme, ISoapTransport transport)

@@ -117,6 +117,7 @@ namespace Microsoft.Web.Services3.Security.Tokens
         DateTime _created;
         string _receivedPassword;
         string _receivedType;
+        XmlElement _received;
 
         public UsernameToken(string username, string password, PasswordOption passwordOption)
         {
@@ -163,6 +164,7 @@ namespace Microsoft.Web.Services3.Security.Tokens
 
         public override XmlElement GetXml(XmlDocument doc)
         {
+            if (_received != null) return (XmlElement)doc.ImportNode(_received, true);
             string wsse = Microsoft.Web.Services3.Security.WSSecurity.NamespaceURI;
             if (_option == PasswordOption.SendHashed) Refresh();
             XmlElement t = doc.CreateElement("wsse", "UsernameToken", wsse);
@@ -196,6 +198,7 @@ namespace Microsoft.Web.Services3.Security.Tokens
 
         public void LoadXml(XmlElement element)
         {
+            _received = element;
             _option = PasswordOption.SendNone;
             string id = element.GetAttribute("Id", WSUtility.NamespaceURI);
             if (id.Length > 0) Id = id;
@@ -229,7 +232,36 @@ namespace Microsoft.Web.Services3.Security.Tokens
 
     public abstract class SecurityTokenManager
     {
+        public const string UsernameTokenType = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#UsernameToken";
+        static readonly System.Collections.Generic.Dictionary<string, SecurityTokenManager> _managers = Load();
+
         public abstract void VerifyToken(SecurityToken token);
+
+        /// <summary>The manager for a token type, as configured in the .config file
+        /// (microsoft.web.services3/security/securityTokenManager/add[@type, @localName]); null if none.</summary>
+        public static SecurityTokenManager GetSecurityTokenManagerByTokenType(string tokenType)
+        {
+            SecurityTokenManager m;
+            lock (_managers) return _managers.TryGetValue(tokenType, out m) ? m : null;
+        }
+
+        public static void Register(string tokenType, SecurityTokenManager manager)
+        {
+            lock (_managers) _managers[tokenType] = manager;
+        }
+
+        static System.Collections.Generic.Dictionary<string, SecurityTokenManager> Load()
+        {
+            var d = new System.Collections.Generic.Dictionary<string, SecurityTokenManager>();
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file)) return d;
+            XmlDocument doc = new XmlDocument();
+            try { doc.Load(file); } catch (XmlException) { return d; }
+            foreach (XmlElement add in doc.SelectNodes("/configuration/microsoft.web.services3/security/securityTokenManager/add"))
+                if (add.GetAttribute("localName") == "UsernameToken")
+                    d[UsernameTokenType] = (SecurityTokenManager)Activator.CreateInstance(Type.GetType(add.GetAttribute("type"), true));
+            return d;
+        }
     }
 
     /// <summary>Checks received UsernameTokens against the password AuthenticateToken gives for the user.</summary>
