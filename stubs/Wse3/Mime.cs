@@ -168,6 +168,8 @@ namespace Microsoft.Web.Services3.Mime
         {
             string boundary = "MIMEBoundary_" + Guid.NewGuid().ToString("N");
             string rootId = "0." + Guid.NewGuid().ToString("N") + "@stand-in";
+            SoapEnvelope se = envelope as SoapEnvelope;
+            if (se != null) se.ApplyContext();
             XmlDocument doc = (XmlDocument)envelope.CloneNode(true);
             List<KeyValuePair<string, byte[]>> attachments = new List<KeyValuePair<string, byte[]>>();
             List<XmlElement> candidates = new List<XmlElement>();
@@ -182,7 +184,7 @@ namespace Microsoft.Web.Services3.Mime
                 attachments.Add(new KeyValuePair<string, byte[]>(id, bin));
                 e.RemoveAll();
                 XmlElement inc = doc.CreateElement("xop", "Include", XopNamespace);
-                inc.SetAttribute("href", "cid:" + Uri.EscapeDataString(id));
+                inc.SetAttribute("href", "cid:" + id);
                 e.AppendChild(inc);
             }
             StreamWriter head = new StreamWriter(output, new UTF8Encoding(false));
