@@ -69,18 +69,6 @@ namespace Microsoft.Web.Services3.Addressing
         public ReplyTo(EndpointReference endpoint) : base(endpoint) { }
     }
 
-    public class From : EndpointReference
-    {
-        public From(Uri address) : base(address) { }
-        public From(EndpointReference endpoint) : base(endpoint) { }
-    }
-
-    public class FaultTo : EndpointReference
-    {
-        public FaultTo(Uri address) : base(address) { }
-        public FaultTo(EndpointReference endpoint) : base(endpoint) { }
-    }
-
     public class AttributedUri : OpenAttributeUriElement
     {
         public AttributedUri(Uri value) : base(value) { }
@@ -122,9 +110,7 @@ namespace Microsoft.Web.Services3.Addressing
     {
         public Action Action { get; set; }
         public To To { get; set; }
-        public From From { get; set; }
         public ReplyTo ReplyTo { get; set; }
-        public FaultTo FaultTo { get; set; }
         public MessageID MessageID { get; set; }
         public RelatesTo RelatesTo { get; set; }
 
@@ -138,7 +124,7 @@ namespace Microsoft.Web.Services3.Addressing
             MessageID = new MessageID();
         }
 
-        public void Clear() { Action = null; To = null; From = null; ReplyTo = null; FaultTo = null; MessageID = null; RelatesTo = null; }
+        public void Clear() { Action = null; To = null; ReplyTo = null; MessageID = null; RelatesTo = null; }
     }
 }
 
@@ -146,7 +132,7 @@ namespace Microsoft.Web.Services3.Addressing.Headers
 {
     public static class AddressingHeaderNames
     {
-        public const string Action = "Action", To = "To", From = "From", ReplyTo = "ReplyTo", FaultTo = "FaultTo",
+        public const string Action = "Action", To = "To", ReplyTo = "ReplyTo",
             MessageID = "MessageID", RelatesTo = "RelatesTo", Address = "Address";
     }
 }
@@ -171,8 +157,6 @@ namespace Microsoft.Web.Services3.Addressing.Readers
                     case AddressingHeaderNames.MessageID: headers.MessageID = new MessageID(new Uri(v, UriKind.RelativeOrAbsolute)); break;
                     case AddressingHeaderNames.RelatesTo: headers.RelatesTo = new RelatesTo(new Uri(v, UriKind.RelativeOrAbsolute)); break;
                     case AddressingHeaderNames.ReplyTo: { EndpointReference r = EndpointReference.FromXml(e); if (r != null) headers.ReplyTo = new ReplyTo(r); } break;
-                    case AddressingHeaderNames.From: { EndpointReference r = EndpointReference.FromXml(e); if (r != null) headers.From = new From(r); } break;
-                    case AddressingHeaderNames.FaultTo: { EndpointReference r = EndpointReference.FromXml(e); if (r != null) headers.FaultTo = new FaultTo(r); } break;
                 }
             }
         }
@@ -186,7 +170,7 @@ namespace Microsoft.Web.Services3.Addressing.Writers
     {
         public static void Write(SoapEnvelope env, AddressingHeaders h)
         {
-            if (h.Action == null && h.To == null && h.MessageID == null && h.ReplyTo == null && h.RelatesTo == null && h.From == null && h.FaultTo == null)
+            if (h.Action == null && h.To == null && h.MessageID == null && h.ReplyTo == null && h.RelatesTo == null)
                 return;
             XmlElement header = env.CreateHeader();
             if (env.Envelope.GetPrefixOfNamespace(WSAddressing.NamespaceURI).Length == 0)
@@ -197,9 +181,7 @@ namespace Microsoft.Web.Services3.Addressing.Writers
             Add(env, header, first, AddressingHeaderNames.Action, h.Action == null ? null : h.Action.Value);
             Add(env, header, first, AddressingHeaderNames.MessageID, h.MessageID == null ? null : h.MessageID.ToString());
             Add(env, header, first, AddressingHeaderNames.RelatesTo, h.RelatesTo == null ? null : h.RelatesTo.ToString());
-            if (h.From != null) header.InsertBefore(h.From.GetXml(env, AddressingHeaderNames.From), first);
             if (h.ReplyTo != null) header.InsertBefore(h.ReplyTo.GetXml(env, AddressingHeaderNames.ReplyTo), first);
-            if (h.FaultTo != null) header.InsertBefore(h.FaultTo.GetXml(env, AddressingHeaderNames.FaultTo), first);
             Add(env, header, first, AddressingHeaderNames.To, h.To == null ? null : h.To.ToString());
         }
 

@@ -12,10 +12,6 @@ namespace Microsoft.Web.Services3.Design
     {
     }
 
-    public class RequireActionHeaderAssertion : PolicyAssertion
-    {
-    }
-
     public class Policy
     {
         readonly Collection<PolicyAssertion> _assertions = new Collection<PolicyAssertion>();

@@ -289,7 +289,6 @@ namespace Microsoft.Web.Services3.Messaging
     {
         EndpointReference _destination;
 
-        public SoapSender() { }
         public SoapSender(Uri destination) : this(new EndpointReference(destination)) { }
         public SoapSender(EndpointReference destination) { _destination = destination; }
 
@@ -306,17 +305,6 @@ namespace Microsoft.Web.Services3.Messaging
             envelope.ApplyContext();
             ISoapTransport transport = Configuration.WebServicesConfiguration.MessagingConfiguration.GetTransport(_destination.TransportAddress.Scheme);
             transport.GetOutputChannel(_destination, SoapChannelCapabilities.None).Send(envelope);
-        }
-
-        public IAsyncResult BeginSend(SoapEnvelope envelope, AsyncCallback callback, object state)
-        {
-            Action<SoapEnvelope> d = Send;
-            return d.BeginInvoke(envelope, callback, state);
-        }
-
-        public void EndSend(IAsyncResult result)
-        {
-            ((Action<SoapEnvelope>)((System.Runtime.Remoting.Messaging.AsyncResult)result).AsyncDelegate).EndInvoke(result);
         }
     }
 
@@ -489,8 +477,6 @@ namespace Microsoft.Web.Services3.Configuration
             if (transport == null) throw new ArgumentNullException("transport");
             lock (_transports) _transports[scheme] = transport;
         }
-
-        public void RemoveTransport(string scheme) { lock (_transports) _transports.Remove(scheme); }
 
         public ISoapTransport GetTransport(string scheme)
         {

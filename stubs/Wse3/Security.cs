@@ -128,8 +128,6 @@ namespace Microsoft.Web.Services3.Security.Tokens
             Refresh();
         }
 
-        public UsernameToken(string username, string password) : this(username, password, PasswordOption.SendPlainText) { }
-
         public UsernameToken(XmlElement element)
         {
             LoadXml(element);

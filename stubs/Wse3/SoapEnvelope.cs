@@ -72,11 +72,6 @@ namespace Microsoft.Web.Services3
             return (XmlElement)DocumentElement.AppendChild(b);
         }
 
-        public void SetBodyObject(object obj)
-        {
-            SetBodyObject(obj, null);
-        }
-
         public void SetBodyObject(object obj, string defaultNamespace)
         {
             XmlElement body = CreateBody();
@@ -85,11 +80,6 @@ namespace Microsoft.Web.Services3
             XmlSerializer ser = Serialization.SerializerCache.Get(obj.GetType(), defaultNamespace);
             using (XmlWriter w = new FragmentWriter(body))
                 ser.Serialize(w, obj);
-        }
-
-        public object GetBodyObject(Type type)
-        {
-            return GetBodyObject(type, null);
         }
 
         public object GetBodyObject(Type type, string defaultNamespace)
@@ -175,8 +165,6 @@ namespace Microsoft.Web.Services3
         }
         public T Get<T>(string key) { object o = this[key]; return o is T ? (T)o : default(T); }
         public void Set<T>(string key, T value) { this[key] = value; }
-        public bool Contains(string key) { lock (_items) return _items.ContainsKey(key); }
-        public void Remove(string key) { lock (_items) _items.Remove(key); }
     }
 
     /// <summary>What travels with one message: its addressing and security headers, state, and the web request used.</summary>
@@ -273,7 +261,6 @@ namespace Microsoft.Web.Services3
     public class WseSoapHeaderException : SoapHeaderException
     {
         public WseSoapHeaderException(string message, XmlQualifiedName code) : base(message, code) { }
-        public WseSoapHeaderException(string message, XmlQualifiedName code, Exception inner) : base(message, code, inner) { }
     }
 }
 

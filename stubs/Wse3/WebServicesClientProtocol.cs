@@ -55,11 +55,6 @@ namespace Microsoft.Web.Services3
             _clientToken = clientToken;
         }
 
-        public TSecurityToken GetClientCredential<TSecurityToken>() where TSecurityToken : SecurityToken
-        {
-            return _clientToken as TSecurityToken;
-        }
-
         protected override WebRequest GetWebRequest(Uri uri)
         {
             Uri target = _destination != null ? _destination.TransportAddress : uri;

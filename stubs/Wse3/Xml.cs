@@ -6,8 +6,6 @@ namespace Microsoft.Web.Services3.Xml
 {
     public abstract class OpenAttributeElement
     {
-        XmlAttribute[] _attributes = new XmlAttribute[0];
-        public XmlAttribute[] AnyAttributes { get { return _attributes; } set { _attributes = value ?? new XmlAttribute[0]; } }
     }
 
     public abstract class OpenAttributeUriElement : OpenAttributeElement
