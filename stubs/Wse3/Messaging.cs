@@ -112,6 +112,18 @@ namespace Microsoft.Web.Services3.Messaging
         public abstract ISoapInputChannel GetInputChannel(EndpointReference endpoint, SoapChannelCapabilities capabilities);
         public abstract ISoapOutputChannel GetOutputChannel(EndpointReference endpoint, SoapChannelCapabilities capabilities);
 
+        /// <summary>Hands a received envelope to the input channel its wsa:To names (else the first open one).</summary>
+        protected bool DispatchMessage(SoapEnvelope message)
+        {
+            message.LoadContext();
+            To to = message.Context.Addressing.To;
+            if (to != null && to.Value.IsAbsoluteUri)
+                lock (_inputChannels)
+                    foreach (ISoapInputChannel c in _inputChannels)
+                        if (!c.IsClosed && c.LocalEndpoint.Address.Value.Equals(to.Value)) { c.Enqueue(message); return true; }
+            return DispatchMessage(message, null);
+        }
+
         /// <summary>Hands a received envelope to the open input channel for its local endpoint (or the only one). False if none.</summary>
         protected bool DispatchMessage(SoapEnvelope message, EndpointReference local)
         {
