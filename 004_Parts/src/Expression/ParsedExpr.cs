@@ -3,7 +3,6 @@
  * evaluator straight to the tree, and Atoms returns the list the parser supplied.
  */
 using System.Collections;
-using Parts.Collections;
 
 namespace Parts.Expression
 {

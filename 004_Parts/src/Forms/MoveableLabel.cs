@@ -61,7 +61,7 @@ namespace Parts.Forms
         public int SpaceInPixels
         {
             get {
-                Graphics graphics = this.CreateGraphics();
+                System.Drawing.Graphics graphics = this.CreateGraphics();
                 float dpix = graphics.DpiX;
                 int pointsperinch = 72;
                 float pixelsperpoint = dpix / pointsperinch;
@@ -157,7 +157,7 @@ namespace Parts.Forms
         #endregion
 
         #region Painting
-        private static int GetTextMetrics(Graphics graphics, System.Drawing.Font font)
+        private static int GetTextMetrics(System.Drawing.Graphics graphics, System.Drawing.Font font)
         {
             TEXTMETRIC tm;
             IntPtr hdc = graphics.GetHdc();
@@ -188,7 +188,7 @@ namespace Parts.Forms
             FontStyle fontstyle = this.Font.Style;
             Font font = new Font(this.Font.Name, this.Font.SizeInPoints, this.Font.Style);
             SizeF size=new SizeF();
-            Graphics graphics = null;
+            System.Drawing.Graphics graphics = null;
             try
             {
                 graphics = this.CreateGraphics();

@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using Parts.IO;
+using File = System.IO.File;
 using Parts.AdvancedCollections;
 
 namespace Parts.Store

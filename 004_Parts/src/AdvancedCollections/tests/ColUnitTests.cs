@@ -10,10 +10,8 @@ using System.CodeDom.Compiler;
 
 using NUnit.Framework;
 
-using Parts.Stream;
 using Parts.AdvancedCollections;
 using Parts.AdvancedCollections.Bag;
-using Parts.AdvancedCollections.Queue;
 
 namespace Parts.AdvancedCollections.tests {
 	[TestFixture]
