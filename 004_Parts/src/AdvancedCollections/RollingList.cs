@@ -36,7 +36,7 @@ namespace Parts.AdvancedCollections
 
                 while (els.Count + needed > maxSize)
                 {
-                    els.RemoveAt(els.Count - 1);
+                    els.RemoveAt(0);
                 }
             }
         }

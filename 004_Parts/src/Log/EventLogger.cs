@@ -99,7 +99,7 @@ namespace Parts.Log
                 if (!IgnoreExceptions)
                 {
                     if (fallbackLog != null)
-                        fallbackLog.LogError(msg);
+                        fallbackLog.LogError(e, msg);
                     else
                         throw fe;
                 }

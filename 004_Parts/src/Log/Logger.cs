@@ -182,7 +182,7 @@ namespace Parts.Log
 
 
                 if (remember)
-                    info.Add(new LogItem(e, msg));
+                    errors.Add(new LogItem(e, msg));
             }
             catch (Exception e2)
             {
@@ -214,7 +214,7 @@ namespace Parts.Log
 
 
             if (remember)
-                info.Add(new LogItem(LogItem.EntryType.Warning, verbosity, msg));
+                warnings.Add(new LogItem(LogItem.EntryType.Warning, verbosity, msg));
 
         }
 

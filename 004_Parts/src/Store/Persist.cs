@@ -48,7 +48,7 @@ namespace Parts.Store
 				tup.Second.Close();
 			}
 			// Return key
-			return tup.First;
+			return GetMyKey(id);
 		}
 		
 

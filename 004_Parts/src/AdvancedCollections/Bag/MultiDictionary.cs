@@ -28,7 +28,6 @@ namespace Parts.AdvancedCollections.Bag
                 if( set == null )
                 {
                     set = new BagSet();
-                    bagDict.Add(key,set);
                 }
 
                 ValT[] items = new ValT[set.Count];
