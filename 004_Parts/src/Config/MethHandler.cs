@@ -68,7 +68,7 @@ namespace Parts.Config
 				myRetVal = _preemptRetVal;
 				overrideReturn=true;
 			}
-			overrideReturn = false;
+			else overrideReturn = false;
 			return;
 		}
 	}

@@ -66,7 +66,7 @@ namespace Parts.Graphics {
 				rescaled.Save(s, eInfo, p);
 
 				s.Flush();
-				byte[] buffer = s.GetBuffer();
+				byte[] buffer = s.ToArray();
 				Parts.IO.File.WriteDataToTemp(buffer, ".jpg");
 				return Convert.ToBase64String(buffer);
 			}
@@ -101,7 +101,7 @@ namespace Parts.Graphics {
 			System.IO.MemoryStream s = new System.IO.MemoryStream();
 			RescaleLossy(sourceFile, maximumHeight, iMode, s, mimeType, quality);
 			s.Flush();
-			return s.GetBuffer();
+			return s.ToArray();
 		}
 
 		public static string RescaleLossyBase64(string sourceFile, int maximumHeight, InterpolationMode iMode,

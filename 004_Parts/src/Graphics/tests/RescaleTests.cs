@@ -17,8 +17,8 @@ namespace Parts.Graphics.tests
         [Test]
         public void SimpleRescaleTest()
         {
-            String sample = @"..\..\Graphics\tests\testImage.tif";
-            String outfile = @"..\..\Graphics\tests\rescaledTestImage.jpg";
+            String sample = Path.Combine("Graphics", "tests", "testImage.tif");
+            String outfile = Path.Combine("Graphics", "tests", "rescaledTestImage.jpg");
 
             if(File.Exists(outfile))
                 File.Delete(outfile);
@@ -35,7 +35,7 @@ namespace Parts.Graphics.tests
         [Test]
         public void InMemTest()
         {
-            String sample = @"..\..\Graphics\tests\testImage.tif";
+            String sample = Path.Combine("Graphics", "tests", "testImage.tif");
 
             byte[] got = Image.RescaleLossy(sample, 400, System.Drawing.Drawing2D.InterpolationMode.Bicubic, "image/jpeg", 40);
             Trace.WriteLine("Got data of length " + got.Length);

@@ -56,6 +56,6 @@ namespace Parts.Intercept.Factory.Gen {
             return builder;
         }
 
-        static long counter = 0;
+        static long counter = AppDomain.CurrentDomain.Id * 100000L; // names differ between AppDomains, which load each other's saved proxies
     }
 }

@@ -832,7 +832,7 @@ public class TypeFab : MarshalByRefObject
             invokeMethodIL.Emit(OpCodes.Stloc, retValAfterLoad);
             invokeMethodIL.Emit(OpCodes.Ldloca, retValAfterLoad);
         }
-        else invokeMethodIL.Emit(OpCodes.Ldnull);
+        else invokeMethodIL.Emit(OpCodes.Ldloca, retValAfterLoad);
 
         invokeMethodIL.Emit(OpCodes.Ldloca, setStatus);
         invokeMethodIL.Emit(OpCodes.Callvirt, typeof(IMethodInterceptor).GetMethod(AFTER_INVOKE));

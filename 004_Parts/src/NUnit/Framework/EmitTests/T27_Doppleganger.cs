@@ -277,7 +277,7 @@ namespace NUnit.Framework.EmitTests
  				myRetVal = _preemptRetVal;
 				overrideReturn = true;
 			}
-			overrideReturn = false;
+			else overrideReturn = false;
 		}
 
 		#endregion

@@ -1,0 +1,8 @@
+namespace NUnit.Framework.EmitTests
+{
+	public interface IClassOne
+	{
+		string Id();
+		Name Name();
+	}
+}

@@ -1,0 +1,8 @@
+namespace NUnit.Framework
+{
+	public interface IDoofus
+	{
+		string Name();
+		string Identity();
+	}
+}
