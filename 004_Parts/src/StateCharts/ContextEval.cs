@@ -2,7 +2,6 @@
  * Resolves an expression literal by indexing the context it was built with, unwrapping IResult
  * values and passing anything else through unchanged.
  */
-using Parts.Expression.tests;
 
 namespace Parts.StateCharts {
 	/// <summary>

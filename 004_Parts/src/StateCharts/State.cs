@@ -17,6 +17,7 @@ namespace Parts.StateCharts
         bool _isConcurrent;
         string _id, _fullName, _name;
         Hashtable _nameCounters = new Hashtable();
+        static Hashtable _rootNameCounters = new Hashtable();
         NodeType _type = NodeType.Simple;
         /// <summary>
         /// Children are keyed by ID, and edges by edge ID, so an edge with a repeated ID replaces
@@ -38,7 +39,7 @@ namespace Parts.StateCharts
         {
             _type = type;
 
-            _name = (name == null) ? GenerateName(type) : name;
+            _name = (name == null) ? GenerateName(type, parent) : name;
             _fullName = QualifiedName(_name, parent, NAME_SEP);
 
             if (id != null)
@@ -57,7 +58,7 @@ namespace Parts.StateCharts
         /// and stored back one higher, so a first History gets 'History1'. Complex returns an empty
         /// name and Start returns 'Start' without touching the counters.
         /// </summary>
-        string GenerateName(NodeType type) 
+        string GenerateName(NodeType type, INode parent) 
 		{
 			string nodeType;
 
@@ -90,11 +91,12 @@ namespace Parts.StateCharts
 					break;
 			}
 			int nodeCount = 1;
-			lock(_nameCounters)
+			Hashtable counters = parent is State ? ((State)parent)._nameCounters : _rootNameCounters;
+			lock(counters)
 			{
-				if(_nameCounters.ContainsKey(type))
-					nodeCount = (int)_nameCounters[type];
-				_nameCounters[type] = nodeCount+1;
+				if(counters.ContainsKey(type))
+					nodeCount = (int)counters[type];
+				counters[type] = nodeCount+1;
 			}
 			return nodeType+nodeCount;
 		}

@@ -288,7 +288,7 @@ namespace Parts.StateCharts.XMI
         private static NodeType GetNodeType(XmlNode n, XmlNodeList substateNodes) {
             switch(n.Name) {
                 case COMPOSITE_STATE_NAME :
-                    return (substateNodes.Count>0)? NodeType.Composite : NodeType.Basic;
+                    return (substateNodes.Count>0)? NodeType.Complex : NodeType.Simple;
                 case PSEUDOSTATE_NAME :
                     return GetPseudoStateType(n);
                 case SYNCH_STATE_NAME :

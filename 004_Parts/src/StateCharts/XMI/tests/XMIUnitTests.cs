@@ -12,7 +12,7 @@ namespace Parts.StateCharts.XMI.tests
     [TestFixture]
     public class XMIUnitTests
     {
-        private const string TEST_DIR = @"..\..\StateCharts\StateChartXMI\tests";
+        private static readonly string TEST_DIR = Path.Combine("StateCharts", "XMI", "tests");
         /// <summary>
         /// Constructor for the test fixture
         /// </summary>
@@ -110,6 +110,10 @@ namespace Parts.StateCharts.XMI.tests
             ReflectiveContext rContext = 
                 new ReflectiveContext(Factory.ObjectWrapper.None, GetType().
                 Assembly.GetName().Name, GetType().Namespace);
+            IsBoring.instances = 0;
+            IsBoring.uses = 0;
+            IsInteresting.uses = 0;
+            IsInteresting.instances = 0;
             IChartFactory f = new StateChartFactory();
             IImporter i = new XMIImporter(f);
             Machine m = LoadMachine(i, "chart4.xml", "test3");
@@ -155,12 +159,12 @@ namespace Parts.StateCharts.XMI.tests
 
         private Machine LoadMachine(IImporter importer, string file) 
         {
-            IChart ret = importer.Import(@"..\..\StateCharts\StateChartXMI\tests\" + file);
+            IChart ret = importer.Import(Path.Combine(TEST_DIR, file));
             return (Machine)ret;
         }
         private Machine LoadMachine(IImporter importer, string file, string chart) 
         {
-            IChart ret = importer.Import(@"..\..\StateCharts\StateChartXMI\tests\" + file, chart);
+            IChart ret = importer.Import(Path.Combine(TEST_DIR, file), chart);
             return (Machine)ret;
         }
         /// <summary>
