@@ -4,7 +4,6 @@ using System.IO.Compression;
 using System.Net.Sockets;
 
 using Parts.IO;
-using Parts.Collections;
 using Parts.Log;
 
 namespace Parts.Net

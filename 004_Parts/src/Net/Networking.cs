@@ -77,6 +77,8 @@ namespace Parts.Net
 	    /// </summary>
 	    public delegate void ResponseReceived(SNMPResponse rsp);
 
+	    public class MessageType { public const string get = "get", getnext = "getnext"; }
+
 	    public SNMP()
 	    {
 	    }

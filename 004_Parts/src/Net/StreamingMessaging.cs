@@ -8,7 +8,7 @@ using System.Net.Sockets;
 
 using Parts;
 using Parts.Net;
-using Parts.Net.MIME;
+using MIME = Parts.Text.MIME;
 
 namespace Parts.Net {
     public class HttpPostedFile : IHttpPostedFile

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Sockets;
 using System.IO;
 using Parts.Log;
-using Parts.Streams;
 
 namespace Parts.Net.Proxy {
     /// <summary>

@@ -2,6 +2,7 @@ namespace Parts.Net.Proxy
 {
     public class Proxy
     {
+    }
         /// <summary>
         /// This request class is used in async web requests and defines the possible
         /// callbacks during the processing of the request
@@ -14,5 +15,4 @@ namespace Parts.Net.Proxy
         /// </summary>
         /// <param name="p"></param>
         public delegate void ProxyChanged(IHttpProxy p);
-    }
 }

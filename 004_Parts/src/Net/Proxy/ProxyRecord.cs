@@ -6,7 +6,6 @@
  */
 using System;
 using System.Threading;
-using Parts.Collections;
 using System.Text;
 
 namespace Parts.Net.Proxy
