@@ -79,8 +79,12 @@ namespace Parts.Net
 
          // Receive the reply
          recvBuf = new byte[1024];
-         nBytes = socket.ReceiveFrom( recvBuf, ref epr);
-         ICMP reply = new ICMP( recvBuf, nBytes );
+         ICMP reply;
+         do {
+            try { nBytes = socket.ReceiveFrom( recvBuf, ref epr); }
+            catch( SocketException ) { return null; }
+            reply = new ICMP( recvBuf, nBytes );
+         } while( reply.Type != (byte)ICMPTYPE.ICMP_MASKREPLY );
          Console.WriteLine( "Received ICMP Type {0} packet", reply.Type );
 
          // Grab the subnet mask from the repsponse

@@ -35,6 +35,7 @@ namespace Parts.Net
         private void GetPostData(Stream stream, string mimeboundary, List<ParamsStruct> paramsCollection, bool nofiledata)
         {
             StreamWriter writer = new StreamWriter(stream);
+            writer.NewLine = "\r\n";
             String boundaryString = "--" + mimeboundary;
 
             foreach (ParamsStruct item in paramsCollection)

@@ -524,10 +524,10 @@ namespace Parts.Net
                 // byte and both are consumed, so 0x81 0x05 gives 133.
                 cm = Convert.ToInt16(mibin[x]);
                 // this wordaround for the 0x80 problem for MIB variables
-                if (cm > 128)
+                if (cm > 127)
                 {
                     checkResponseLength(mibin, x + 2);
-                    cm = (cm / 128) * 128 + Convert.ToInt16(mibin[x + 1]);
+                    cm = (cm % 128) * 128 + Convert.ToInt16(mibin[x + 1]);
                     x++;
                 }
                 mibout = mibout + "." + cm;

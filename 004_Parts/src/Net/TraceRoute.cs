@@ -129,11 +129,13 @@ namespace Parts.Net
                // Attempt to receive a packet, the src of which will be assigned
                // to recvEP.
                recvBuf = new byte[1024];
+               ICMP packet;
+               do {
                int recvBytes = sock.ReceiveFrom( recvBuf, ref recvEP );
+               packet = new ICMP( recvBuf, recvBytes );
+               } while( packet.Type == (byte)ICMPTYPE.ICMP_ECHO );
                end = Environment.TickCount;
                int nMicroseconds = (int)(end-start);
-
-               ICMP packet = new ICMP( recvBuf, recvBytes );
 
                if( packet.Type == (int)ICMPTYPE.ICMP_TIMXCEED )
                {

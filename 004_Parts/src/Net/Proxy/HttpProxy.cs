@@ -247,7 +247,7 @@ namespace Parts.Net.Proxy
 						proxyRequest.Accept = request.Headers[h];
 						continue;
 					case "if-modified-since":
-						proxyRequest.IfModifiedSince = DateTime.MinValue;
+						proxyRequest.IfModifiedSince = DateTime.Parse(sC);
 						continue;
 					case "host":	// Ignore this header and add the normal host header
 						continue;
@@ -261,6 +261,17 @@ namespace Parts.Net.Proxy
 						continue;
 					case "keep-alive":
 						proxyRequest.KeepAlive = ( request.Headers[h].ToLower() == "true" );
+						continue;
+					case "transfer-encoding":
+						proxyRequest.SendChunked = sC.ToLower().Contains("chunked");
+						continue;
+					case "date":
+						proxyRequest.Date = DateTime.Parse(sC);
+						continue;
+					case "range":
+						string[] r = sC.Substring(sC.IndexOf('=') + 1).Split('-');
+						if (r[1].Trim() == "") proxyRequest.AddRange(long.Parse(r[0]));
+						else proxyRequest.AddRange(long.Parse(r[0]), long.Parse(r[1]));
 						continue;
 					default:
 						proxyRequest.Headers.Add(h, request.Headers[h]);
@@ -404,7 +415,7 @@ namespace Parts.Net.Proxy
 			UriBuilder dest = new UriBuilder("https", host, port);
 			Uri proxyUrl = WebRequest.DefaultWebProxy.GetProxy(dest.Uri);
 
-			if (!IgnoreUpstreamProxy && !ProxyIsUs(proxyUrl))
+			if (!IgnoreUpstreamProxy && !ProxyIsUs(proxyUrl) && (UpstreamProxyHost != null || proxyUrl != dest.Uri))
 			{
 				// We have an upstream proxy
 				string upstreamHost = (UpstreamProxyHost == null) ? proxyUrl.Host : UpstreamProxyHost;
@@ -459,7 +470,6 @@ namespace Parts.Net.Proxy
 			{
 				bo(proxyRecord);
 			}
-			Notify(proxyRecord);
 
 			return proxyRecord;
 		}
@@ -573,6 +583,7 @@ namespace Parts.Net.Proxy
 			{
 				response.StatusCode = status;
 				response.StatusDescription = statusStr;
+				response.Close();
 				proxyRecord.State = ProxyRecord.StateEnum.ResponseSent;
 				Notify(proxyRecord);
 			}
@@ -622,7 +633,7 @@ namespace Parts.Net.Proxy
 				if (proxyRsp != null)
 					SendDownstreamResponse(proxyRecord, new WrappedWebResponse(proxyRsp), response);
 				else
-					SendDownstreamError(proxyRecord, (int)wex.Status, wex.Status.ToString(), response);
+					SendDownstreamError(proxyRecord, (int)MapStatus(wex.Status), wex.Status.ToString(), response);
 			}
 			catch (Exception ex)
 			{
@@ -755,6 +766,7 @@ namespace Parts.Net.Proxy
 			}
 			if (bytesRead == 0)
 			{
+				Close();
 				return;
 			}
 
@@ -841,6 +853,7 @@ namespace Parts.Net.Proxy
 			}
 			if (bytesRead == 0)
 			{
+				Close();
 				return;
 			}
 

@@ -89,7 +89,6 @@ namespace Parts.Print.LPD
 		private void init()
 		{			
 			Config.init();
-			WriteLog(Config.ToString());
 			port		= Config.port;
 			logging		= Config.logging;
 			spooldir	= Config.spooldir;
@@ -100,6 +99,7 @@ namespace Parts.Print.LPD
 			allowLPQ	= Config.allowLPQ;
 			allowLPRM	= Config.allowLPRM;
 			Directory.CreateDirectory(spooldir);			
+			WriteLog(Config.ToString());
 			IPM = new IPMatcher();
 
 			String[] ss = Config.hostsAllowed.Split(new Char[] {','});
@@ -200,11 +200,12 @@ namespace Parts.Print.LPD
                     continue;
                 }
                 byte[] buf1 = new byte[1];
-                nws.Read(buf1,0,1);
+                try {
+                Read1(nws,buf1);
                 switch(buf1[0])
                 {
                     case(1):    // print waiting jobs
-                        RESTART(nws);break;
+                        if (allowRESTART) RESTART(nws);break;
                     case(2):    // receive a print job
                         LPR(ip,nws);break;
                     case(3):    // send queue state (short list)
@@ -217,6 +218,7 @@ namespace Parts.Print.LPD
                         WriteLog("Invalid code: " + buf1[0]);
                         break;
                 }
+                } catch (IOException e) { WriteLog(e.Message); }
                 nws.Flush();
                 nws.Close();
                 tc.Close();
@@ -232,11 +234,11 @@ namespace Parts.Print.LPD
             byte[] buf4 = new byte[4];
             WriteLog("RESTART");
             String queue = "";
-            nws.Read(buf1,0,1);
+            Read1(nws,buf1);
             while (buf1[0] != 10) 
             {
                 queue += (char)buf1[0];
-                nws.Read(buf1,0,1);
+                Read1(nws,buf1);
             }
             buf4[0] = 0;
             nws.Write(buf4,0,4);   // ACK
@@ -251,17 +253,17 @@ namespace Parts.Print.LPD
 			int len=0;
 			WriteLog("LPR");
 			String queue = "";
-            nws.Read(buf1,0,1);
+            Read1(nws,buf1);
 			while (buf1[0] != 10) 
 			{
 				queue += (char)buf1[0];
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 			}
 			buf4[0] = 0;
 			nws.Write(buf4,0,4);	// ACK
             nws.Flush();
 			WriteLog("QUEUE: " + queue);
-			String qname = spooldir + queue + "\\";
+			String qname = spooldir + queue + Path.DirectorySeparatorChar;
 			if (!IsWithin(qname, spooldir))
 			{
 				WriteLog("Invalid queue: " + queue);
@@ -278,7 +280,7 @@ namespace Parts.Print.LPD
 			
 			for (int i=0; i<2; i++)
 			{
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 				int bcode = buf1[0];
 				switch (bcode)
 				{
@@ -286,22 +288,22 @@ namespace Parts.Print.LPD
 				case 3:
 					// size rd
 					String strSize = "";
-					nws.Read(buf1,0,1);
+					Read1(nws,buf1);
 					while (buf1[0] != 32) 
 					{
 						strSize += (char)buf1[0];
-						nws.Read(buf1,0,1);
+						Read1(nws,buf1);
 					}
 					WriteLog("SIZE: " + strSize);
 					int size = int.Parse(strSize);
                     int nSize = size;
 					// name rd
 					String strName = "";
-					nws.Read(buf1,0,1);
+					Read1(nws,buf1);
 					while (buf1[0] != 10) 
 					{
 						strName += (char)buf1[0];
-						nws.Read(buf1,0,1);
+						Read1(nws,buf1);
 					}	
 					buf4[0] = 0;
 					nws.Write(buf4,0,4);	// ACK
@@ -315,16 +317,16 @@ namespace Parts.Print.LPD
 						return;
 					}
 					WriteLog("Saving file to " + tmpfname);
-					using (StreamWriter sw = new StreamWriter(tmpfname))
+					using (FileStream sw = new FileStream(tmpfname, FileMode.Create))
 					{
 						while (size > 0)
 						{
-							len = nws.Read(rdbuf,0,4096);
+							len = nws.Read(rdbuf,0,Math.Min(4096,size));
+							if (len <= 0) throw new IOException("Client closed during job data");
 							size = size - len;
-							if (size < 0)
-								len = len - 1;
-							sw.Write(System.Text.Encoding.ASCII.GetString(rdbuf).Substring(0,len));
+							sw.Write(rdbuf,0,len);
 						}					
+						Read1(nws,buf1);	// the NUL after the data
 						sw.Close();
 					}
 					buf4[0] = 0;
@@ -346,19 +348,19 @@ namespace Parts.Print.LPD
             byte[] rdbuf = new byte[4096];
             WriteLog("LPQ " + longlpq);
 			String queue = "";
-            nws.Read(buf1,0,1);
+            Read1(nws,buf1);
 			while (buf1[0] != 32) 
 			{
 				queue += (char)buf1[0];
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 			}
 			WriteLog("QUEUE: " + queue);
 			String agent = "";
-			nws.Read(buf1,0,1);
+			Read1(nws,buf1);
 			while (buf1[0] != 10) 
 			{
 				agent += (char)buf1[0];
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 			}
 			WriteLog("PARAM: " + agent);			
 			String slist = "";
@@ -385,27 +387,27 @@ namespace Parts.Print.LPD
 			byte[] buf4 = new byte[4];
 			WriteLog("LPRM");
 			String queue = "";
-            nws.Read(buf1,0,1);
+            Read1(nws,buf1);
 			while (buf1[0] != 32) 
 			{
 				queue += (char)buf1[0];
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 			}
 			WriteLog("QUEUE: " + queue);
 			String agent = "";
-			nws.Read(buf1,0,1);
+			Read1(nws,buf1);
 			while (buf1[0] != 32) 
 			{
 				agent += (char)buf1[0];
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 			}
 			WriteLog("AGENT: " + agent);			
 			String jlist = "";
-			nws.Read(buf1,0,1);
+			Read1(nws,buf1);
 			while (buf1[0] != 10) 
 			{
 				jlist += (char)buf1[0];
-				nws.Read(buf1,0,1);
+				Read1(nws,buf1);
 			}
 			WriteLog("LIST: " + jlist);			
 			buf4[0] = 0;
@@ -423,7 +425,7 @@ namespace Parts.Print.LPD
         private String GenerateLPQ(String queue,String param,bool longlpq)
 		{			
 			String s = "";
-			String qname = spooldir + queue + "\\";
+			String qname = spooldir + queue + Path.DirectorySeparatorChar;
 			if (!IsWithin(qname, spooldir) || !Directory.Exists(qname))
 			{
 				s += "\nError: queue " + queue + " does not exist.\n\n";
@@ -437,7 +439,7 @@ namespace Parts.Print.LPD
                 for (int i = 0; i < cfs.Length; i++)
                 {
                     String cfname = cfs[i];
-                    int idx = cfname.LastIndexOf("\\");
+                    int idx = cfname.LastIndexOf(Path.DirectorySeparatorChar);
                     String x = cfname.Substring(idx + 1);
                     if (x.ToLower().StartsWith("cfa"))
                     {
@@ -463,7 +465,7 @@ namespace Parts.Print.LPD
 
 		private bool DoLPRM(String queue,String agent,String list)
 		{
-			String qname = spooldir + queue + "\\";
+			String qname = spooldir + queue + Path.DirectorySeparatorChar;
 			if (!IsWithin(qname, spooldir) || !Directory.Exists(qname))
 			{
 				return false;
@@ -484,6 +486,12 @@ namespace Parts.Print.LPD
 			{
 				return false;
 			}
+		}
+
+		private static void Read1(NetworkStream nws, byte[] buf1)
+		{
+			if (nws.Read(buf1,0,1) <= 0)
+				throw new IOException("Client closed the connection");
 		}
 
 		private void WriteLog(String message)

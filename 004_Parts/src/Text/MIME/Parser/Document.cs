@@ -136,7 +136,7 @@ namespace Parts.Text.MIME.Parser
                     unloadedPartEnumerator = new PartEnumerator( this,
                                                          inputStream,
                                                          MIMEBoundary,
-                                                         MyContent.ContentLength );
+                                                         MyContent.HasContentLength ? MyContent.ContentLength : -1 );
                 return unloadedPartEnumerator;
             }
         }

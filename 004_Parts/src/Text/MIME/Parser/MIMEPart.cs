@@ -535,7 +535,7 @@ namespace Parts.Text.MIME.Parser
 		{
 			long[] b = new long[2] {0,0};
 
-			if( bufPos + patternLen + 1 < readCount )
+			if( bufPos + patternLen < readCount )
 			{
 				// detected LF only
 				if( buffer[bufPos + patternLen] == LF )
@@ -546,7 +546,7 @@ namespace Parts.Text.MIME.Parser
 				}
 			}
 
-			if( bufPos + patternLen + 2 < readCount )
+			if( bufPos + patternLen + 1 < readCount )
 			{
 				byte b1 = buffer[bufPos + patternLen];
 				byte b2 = buffer[bufPos + patternLen + 1];
@@ -562,7 +562,7 @@ namespace Parts.Text.MIME.Parser
 				// from the stream.
 				b[0] = readCount;
 				int bi;
-				bi = inputStream.ReadByte();
+				bi = bufPos + patternLen < readCount ? buffer[bufPos + patternLen] : inputStream.ReadByte();
 				b[1] = 1;
 				MIMEException.Assert(bi >= 0, "No MIME terminator");
 				// Any run of dashes after the boundary is skipped before the line break.
@@ -573,8 +573,6 @@ namespace Parts.Text.MIME.Parser
 				// 1 line feed detected
 				if(bi == LF)
 				{
-					// Put back so the next read starts with the line feed.
-					inputStream.Putback(new byte[]{(byte)bi},0,1);
 				}
 				else // hopefully 2 
 				{
@@ -582,8 +580,6 @@ namespace Parts.Text.MIME.Parser
 					b[1] = 2;
 					MIMEException.Assert(bi == CR && bi2 == LF,
 						"Incorrect mime boundary terminators: " + bi + " " + bi2);
-					// Both bytes go back in one Putback, and b[1] reports the two.
-					inputStream.Putback(new byte[]{(byte)bi,(byte)bi2},0,2);
 				}
 				return b;
 			}
