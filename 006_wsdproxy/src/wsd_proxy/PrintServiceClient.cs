@@ -7,6 +7,8 @@ using System.Xml;
 using System.Collections.Generic;
 
 using Microsoft.Web.Services3.Addressing;
+using wsd_proxy.InterdictionPrint;
+using GetPrinterElementsRequestType = wsd_proxy.InterdictionPrint.GetPrinterElementsRequestType1;
 
 namespace wsd_proxy
 {
@@ -51,9 +53,13 @@ namespace WSDPrintWse3
             eventSource = new PrinterEventSourceBinding();
             eventSource.Url = url;
             eventSource.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap12;
+            eventSource.Timeout = timeout;
+            if (!useProxy) eventSource.Proxy = new WebProxy();
 
             subMgr = new PrinterSubscriptionManagerBinding();
             subMgr.Url = url;
+            subMgr.Timeout = timeout;
+            if (!useProxy) subMgr.Proxy = new WebProxy();
 
 
         }
@@ -167,7 +173,7 @@ namespace WSDPrintWse3
             subMgr.Identifier = new IdentifierType();
             subMgr.Identifier.Value = subid;
             Renew r = new Renew();
-            r.Expires = expires.ToUniversalTime().ToString("s");
+            r.Expires = expires.ToUniversalTime().ToString("s") + "Z";
             RenewResponse resp = subMgr.RenewOp(r);
             return resp;
         }
@@ -186,7 +192,7 @@ namespace WSDPrintWse3
             sr.Filter = new FilterType();
             sr.Filter.Dialect = actionFilterDialect;
             sr.Filter.Any = new XmlNode[] { new XmlDocument().CreateTextNode(eventFilter) };
-            sr.Expires = expires.ToUniversalTime().ToString("s");
+            sr.Expires = expires.ToUniversalTime().ToString("s") + "Z";
 
             sr.EndTo = new EndpointReferenceType();
             sr.EndTo.Address = new AttributedURI();
@@ -250,6 +256,9 @@ namespace WSDPrintWse3
             SendDocumentRequestType sdrt = new SendDocumentRequestType();
             PrinterServiceBinding mtomBinding = new PrinterServiceBinding();
             mtomBinding.Url = this.url;
+            mtomBinding.Timeout = printer.Timeout;
+            mtomBinding.Proxy = printer.Proxy;
+            mtomBinding.KeepAlive = printer.KeepAlive;
             mtomBinding.SoapVersion = System.Web.Services.Protocols.SoapProtocolVersion.Soap12;
 
             mtomBinding.RequireMtom = true;
@@ -265,7 +274,7 @@ namespace WSDPrintWse3
             sdrt.DocumentDescription.Compression.Value = compression;
             sdrt.DocumentDescription.Format = new DocumentFormatType();
             sdrt.DocumentDescription.Format.Value = format;
-            sdrt.LastDocument = new BoolExtType();
+            sdrt.LastDocument = new BooleanExtType();
             sdrt.LastDocument.Value = lastDoc;
             sdrt.DocumentData = new SendDocumentRequestTypeDocumentData();
             byte[] buf = new byte[128];
@@ -307,7 +316,7 @@ namespace WSDPrintWse3
             adt.DocumentDescription.Compression.Value = compression;
             adt.DocumentDescription.Format = new DocumentFormatType();
             adt.DocumentDescription.Format.Value = format;
-            adt.LastDocument = new BoolExtType();
+            adt.LastDocument = new BooleanExtType();
             adt.LastDocument.Value = true;
             adt.JobId = new JobIdType();
             adt.JobId.Value = jobId;

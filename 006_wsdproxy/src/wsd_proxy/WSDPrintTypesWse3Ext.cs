@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using wsd_proxy.WSDPrintWse3;
+using wsd_service.WSDPrint;
 namespace wsd_proxy
 {
 namespace WSDPrintWse3

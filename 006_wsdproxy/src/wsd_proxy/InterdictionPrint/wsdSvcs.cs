@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Xml;
 using System.Xml.Serialization;
+using wsd_service.WSDPrint;
 
 namespace wsd_proxy.InterdictionPrint {
 	[Serializable ()]

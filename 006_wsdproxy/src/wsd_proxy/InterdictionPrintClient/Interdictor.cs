@@ -1,6 +1,7 @@
 namespace wsd_proxy.InterdictionPrintClient {
     using System.Diagnostics;
     using System.Xml.Serialization;
+    using wsd_proxy.InterdictionPrint;
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]

@@ -5,6 +5,8 @@ namespace wsd_proxy.InterdictionScanClient {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
+    using wsd_proxy.InterdictionPrint;
+    using wsd_proxy.WSDScanWse3;
     
     
     /// <remarks/>

@@ -1,3 +1,5 @@
+using wsd_proxy.InterdictionPrint;
+using GetPrinterElementsRequestType = wsd_proxy.InterdictionPrint.GetPrinterElementsRequestType1;
 namespace wsd_proxy.WSDPrintWse3
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
@@ -82,6 +84,8 @@ namespace wsd_proxy.WSDPrintWse3
         private JobEndStateEventCompletedEventHandler jobEndStateEventCompletedHandler;
 
         protected override System.Xml.XmlReader GetReaderForMessage(System.Web.Services.Protocols.SoapClientMessage message, int bufferSize) {
+            if (message.ContentType != null && message.ContentType.Contains("multipart"))
+                return base.GetReaderForMessage(message, bufferSize);
             Microsoft.Web.Services3.SoapEnvelope document = new Microsoft.Web.Services3.SoapEnvelope();
             document.Load(message.Stream);
             return document.GetDocumentReader();

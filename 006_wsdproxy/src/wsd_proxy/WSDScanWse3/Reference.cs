@@ -3,6 +3,8 @@ namespace wsd_proxy.WSDScanWse3 {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using wsd_proxy.InterdictionPrint;
+    using wsd_proxy.WSDPrintWse3;
     
     
     /// <remarks/>

@@ -6,6 +6,7 @@ namespace wsd_proxy.WSDScanWse3 {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using wsd_proxy.InterdictionPrint;
     
     
     /// <remarks/>

@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 
 namespace wsd_scan.WSDScanService {
+    using wsd_proxy.InterdictionPrint;
+    using wsd_proxy.WSDScanWse3;
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Web.Services.WebServiceBindingAttribute(Name="ScannerServiceBinding", Namespace="http://schemas.microsoft.com/windows/2006/08/wdp/scan")]

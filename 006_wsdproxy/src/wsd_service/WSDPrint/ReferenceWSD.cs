@@ -1,6 +1,8 @@
 #pragma warning disable 1591
 
 namespace wsd_service.WSDPrint {
+    using wsd_proxy.InterdictionPrint;
+    using wsd_proxy.WSDPrintWse3;
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]

@@ -5,6 +5,9 @@ namespace wsd_service.WSDPrint
     using System.Web.Services.Protocols;
     using System.Web.Services;
     using System.ComponentModel;
+    using wsd_proxy.InterdictionPrint;
+    using wsd_proxy.WSDPrintWse3;
+    using GetPrinterElementsRequestType = wsd_proxy.InterdictionPrint.GetPrinterElementsRequestType1;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
