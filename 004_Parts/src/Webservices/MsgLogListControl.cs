@@ -155,12 +155,12 @@ namespace Parts.Webservices
     }
 
     void msgs_SelectedIndexChanged(object sender, EventArgs e) {
-      if (msgs.SelectedIndex < entries.Count)
+      if (msgs.SelectedIndex >= 0 && msgs.SelectedIndex < entries.Count)
         msg.Text = entries[msgs.SelectedIndex].ToString();
     }
 
              void msgs_SelectedIndexChanged_1(object sender, EventArgs e) {
-               if (msgs.SelectedIndex < entries.Count)				// In case we've just cleared and browser still has old indices
+               if (msgs.SelectedIndex >= 0 && msgs.SelectedIndex < entries.Count)				// In case we've just cleared and browser still has old indices
                  msg.Text = entries[msgs.SelectedIndex].ToString();
              }
 

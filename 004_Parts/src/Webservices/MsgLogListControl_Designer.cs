@@ -9,7 +9,6 @@ using System.Web;
 using System.Windows.Forms;
 using Parts.Diagnostics;
 using Parts.Webservices;
-using Parts.Xml;
 using Parts.UI;
 
 namespace Parts.Webservices {

@@ -80,7 +80,7 @@ namespace Parts.Webservices
 
             // The section's SoapExtensionTypes collection is read-only once loaded, so its
             // non-public bReadOnly field is cleared to let Add succeed.
-            FieldInfo readOnlyField = typeof(ConfigurationElementCollection).GetField("bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
+            FieldInfo readOnlyField = typeof(ConfigurationElementCollection).GetField("bReadOnly", BindingFlags.Instance | BindingFlags.NonPublic) ?? typeof(ConfigurationElement).GetField("readOnly", BindingFlags.Instance | BindingFlags.NonPublic);
             readOnlyField.SetValue(section.SoapExtensionTypes, false);
 
             section.SoapExtensionTypes.Add(new SoapExtensionTypeElement(type, priority, group));

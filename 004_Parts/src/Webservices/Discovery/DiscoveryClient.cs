@@ -14,6 +14,7 @@ using System.IO;
 using System.Web.Services.Protocols;
 
 using Parts.Webservices.Discovery.Client;
+using Parts.Webservices.Discovery.Service;
 
 using Parts.Log;
 
@@ -94,6 +95,18 @@ namespace Parts.Webservices.Discovery
 
 		ProbeMatchReceiver probeMatchReceiver; 
 		HelloReceiver helloReceiver;
+		ProbeReceiver probeReceiver;
+
+		/// <summary>
+		/// Forwards a received probe to the subscribers of OnProbe
+		/// </summary>
+		public event ProbeReceivedFn OnProbe;
+		void GotProbe(Probe probe)
+		{
+			ProbeReceivedFn handler = OnProbe;
+			if (handler != null)
+				InvokeSafely(handler, probe);
+		}
 
 		/// <summary>
 		/// Delegate indicating a probe was received
@@ -115,6 +128,9 @@ namespace Parts.Webservices.Discovery
 			probeMatchReceiver.Logger.Listen(Logger);
 			helloReceiver = new HelloReceiver(new HelloReceivedFn(GotHello));
 			helloReceiver.Logger.Listen(Logger);
+			probeReceiver = new ProbeReceiver(new ProbeReceivedFn(GotProbe));
+			probeReceiver.Logger.Listen(Logger);
+			Parts.Webservices.Udp.SoapUdpTransport.Register();
 			SoapLog.log.Listen(Logger);
 		}
 
@@ -157,7 +173,7 @@ namespace Parts.Webservices.Discovery
 		/// <param name="probeUrl">The URL of the probe multicast group</param>
 		public void ListenForProbe(string probeUrl)
 		{
-			SoapReceivers.Add(new EndpointReference(new Uri(probeUrl)), probeMatchReceiver);
+			SoapReceivers.Add(new EndpointReference(new Uri(probeUrl)), probeReceiver);
 		}
 
 		/// <summary>
@@ -189,13 +205,13 @@ namespace Parts.Webservices.Discovery
 				"http://schemas.xmlsoap.org/ws/2004/09/transfer/Get";
 
 			// Set the MessageID message header parameter
-			t.MessageID = new Parts.Webservices.Transfer.Client.MessageIdType();
+			t.MessageID = new Parts.Webservices.Discovery.Service.MessageIdType();
 
 			t.MessageID.Value =
 				GenMessageId();
 
 			// Set the ReplyTo message header parameter
-			t.ReplyTo = new Parts.Webservices.Transfer.Client.ReplyToType();
+			t.ReplyTo = new Parts.Webservices.Discovery.Service.ReplyToType();
 
 			t.ReplyTo.Address = new Parts.Webservices.Transfer.Client.AttributedURI();
 
@@ -263,7 +279,7 @@ namespace Parts.Webservices.Discovery
 			
 			msg.Envelope.SetAttribute("xmlns:wsdp", wsdpNS);
 			msg.Envelope.SetAttribute("xmlns:wsd", wsdNS);
-			msg.Context.Addressing.Action = (Microsoft.Web.Services3.Addressing.Action)"http://schemas.xmlsoap.org/ws/2005/04/discovery/Probe";
+			msg.Context.Addressing.Action = (Microsoft.Web.Services3.Addressing.Action)Common.actionHello;
 			EndpointReference localEndpint = GetLocalEndpoint(uri);
 			msg.Context.Addressing.ReplyTo = new ReplyTo(localEndpint);
 			msg.Context.Addressing.To = new Microsoft.Web.Services3.Addressing.To(new Uri("urn:schemas-xmlsoap-org:ws:2005:04:discovery"));
@@ -422,7 +438,7 @@ namespace Parts.Webservices.Discovery
 
 				System.IO.MemoryStream memStream = new System.IO.MemoryStream();
 				formatter.Serialize(msg, memStream);
-				byte[] buffer = memStream.GetBuffer();
+				byte[] buffer = memStream.ToArray();
 				if (memStream.Length > 8192) throw new System.ArgumentException("Message is too large");
 
 				Parts.Webservices.Udp.DirectSocket.SendTo(localAddr, buffer, remoteUri, 
@@ -448,7 +464,7 @@ namespace Parts.Webservices.Discovery
 
 				System.IO.MemoryStream memStream = new System.IO.MemoryStream();
 				formatter.Serialize(msg, memStream);
-				byte[] buffer = memStream.GetBuffer();
+				byte[] buffer = memStream.ToArray();
 				if (memStream.Length > 8192) throw new System.ArgumentException("Message is too large");
 
 				Parts.Webservices.Udp.DirectSocket.SendTo(localAddr, buffer, advertUri, 
@@ -557,33 +573,33 @@ namespace Parts.Webservices.Discovery
 			t.SoapVersion = SoapProtocolVersion.Soap12;
 
 			// Set the Action message header parameter
-			t.Action = new Parts.Webservices.Discovery.Client.ActionType();
+			t.Action = new Parts.Webservices.Transfer.Client.ActionType();
 
 			t.Action.Value =
 				"http://schemas.xmlsoap.org/ws/2005/04/discovery/Probe";
-			t.MessageID = new Parts.Webservices.Discovery.Client.MessageIdType();
+			t.MessageID = new Parts.Webservices.Discovery.Service.MessageIdType();
 
 			t.MessageID.Value =
 				"urn:uuid:" + Guid.NewGuid();
 
 			// Set the To message header parameter
-			t.To = new Parts.Webservices.Discovery.Client.ToType();
+			t.To = new Parts.Webservices.Transfer.Client.ToType();
 			t.To.Value = "urn:schemas-xmlsoap-org:ws:2005:04:discovery";
 			
 			// Set the Action message header parameter
-			t.Action = new Parts.Webservices.Discovery.Client.ActionType();
+			t.Action = new Parts.Webservices.Transfer.Client.ActionType();
 
 			t.Action.Value =
 				"http://schemas.xmlsoap.org/ws/2005/04/discovery/Probe";
 
 			// Set the MessageID message header parameter
-			t.MessageID = new Parts.Webservices.Discovery.Client.MessageIdType();
+			t.MessageID = new Parts.Webservices.Discovery.Service.MessageIdType();
 
 			t.MessageID.Value =
 				"urn:uuid:" + Guid.NewGuid();
 
-			Parts.Webservices.Discovery.Client.ProbeType p = 
-				new Parts.Webservices.Discovery.Client.ProbeType();
+			Parts.Webservices.Discovery.Service.ProbeType p = 
+				new Parts.Webservices.Discovery.Service.ProbeType();
 			ProbeMatchesType result = t.ProbeOp(p);
 			
 

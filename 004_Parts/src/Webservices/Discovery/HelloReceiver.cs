@@ -5,6 +5,7 @@ using Microsoft.Web.Services3.Addressing;
 using Microsoft.Web.Services3;
 using System.Web;
 using Parts.Webservices.Discovery.Client;
+using Parts.Webservices.Discovery.Service;
 using System.Xml.Serialization;
 using Parts.Log;
 using Parts.Webservices.Transfer.Client;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Web.Services3.Messaging;
 using Microsoft.Web.Services3;
 using Parts.Webservices.Discovery.Client;
+using Parts.Webservices.Discovery.Service;
 using System.Web;
 using Parts.Log;
 using Parts.Diagnostics;
@@ -69,7 +70,7 @@ namespace Parts.Webservices.Discovery
             string ns = header.NamespaceURI;
             string name = header.LocalName;
 
-            return new XmlQualifiedName(name, ns).Name == new XmlQualifiedName("AppSequence", "http://schemas.xmlsoap.org/ws/2005/04/discovery").Name;
+            return new XmlQualifiedName(name, ns) == new XmlQualifiedName("AppSequence", "http://schemas.xmlsoap.org/ws/2005/04/discovery");
         }
 
         protected override void Receive(SoapEnvelope message)

@@ -1,5 +1,6 @@
 using System;
 using Parts.Webservices.Discovery.Client;
+using Parts.Webservices.Discovery.Service;
 using Parts.Forms;
 using Parts.Log;
 

@@ -31,7 +31,7 @@ namespace Parts.Webservices.HttpSys {
 
             //convert ms to bytes, and put in the res stream
             String s = Parts.IO.StreamUtil.StreamToString(ms);
-            byte[] b = System.Text.Encoding.ASCII.GetBytes(s);
+            byte[] b = System.Text.Encoding.UTF8.GetBytes(s);
 
             ctx.Response.ContentLength64 = b.Length;
             ctx.Response.OutputStream.Write(b, 0, b.Length);

@@ -1,5 +1,6 @@
 namespace Parts.Webservices.Discovery.Service {
     using System.Xml.Serialization;
+    using Parts.Webservices.Transfer.Client;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]

@@ -4,6 +4,7 @@ namespace Parts.Webservices.Discovery.Service {
     using System.Web.Services.Description;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using Parts.Webservices.Transfer.Client;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]

@@ -1,4 +1,5 @@
 namespace Parts.Webservices.Transfer.Client {
+    using Parts.Webservices.Discovery.Service;
     /// <remarks/>
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/addressing")]
     [System.Xml.Serialization.XmlRootAttribute("Action", Namespace="http://schemas.xmlsoap.org/ws/2004/08/addressing", IsNullable=false)]

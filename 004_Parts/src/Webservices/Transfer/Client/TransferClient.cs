@@ -9,6 +9,7 @@ using System.Xml.Serialization;
 using Microsoft.Web.Services3;
 using System.Xml;
 using System.Xml.Schema;
+using Parts.Webservices.Discovery.Service;
 
 namespace Parts.Webservices.Transfer.Client
 {

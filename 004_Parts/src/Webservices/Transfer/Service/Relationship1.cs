@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Xml;
+using Parts.Webservices.Transfer.Client;
 namespace Parts.Webservices.Transfer.Service {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.xmlsoap.org/ws/2006/02/devprof")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]

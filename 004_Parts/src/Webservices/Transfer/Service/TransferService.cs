@@ -4,6 +4,8 @@ namespace Parts.Webservices.Transfer.Service {
     using System.Web.Services.Description;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using Parts.Webservices.Transfer.Client;
+    using Parts.Webservices.Discovery.Service;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
