@@ -42,6 +42,7 @@ namespace StandInDevice
                 if (https > 0 && cert != null) Listen(https, soap, cert);
                 if (http > 0) Listen(http, soap, null);
                 if (snmp > 0) new Snmp(snmp, o["community"], o["name"]).Start();
+                if (o.ContainsKey("wsd-udp") || o.ContainsKey("wsd-http")) new Discovery(o).Start();
             }
             catch (SocketException e) { Log("cannot listen: " + e.Message); return 1; }
             Log("device up: https " + (cert == null ? "off (no " + o["pfx"] + ")" : https.ToString()) + ", http " + http + ", snmp " + snmp);
