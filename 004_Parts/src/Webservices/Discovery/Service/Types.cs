@@ -50,7 +50,6 @@ namespace Parts.Webservices.Discovery.Service {
     [System.SerializableAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [XmlTypeAttribute(Namespace="http://schemas.xmlsoap.org/ws/2005/04/discovery")]
-    [XmlIncludeAttribute(typeof(Hello))]
     public class HelloType {
         [XmlElementAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/addressing")]
         public EndpointReferenceType EndpointReference;

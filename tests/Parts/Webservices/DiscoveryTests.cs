@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using Microsoft.Web.Services3.Messaging;
+using NUnit.Framework;
+using Parts.Webservices.Discovery;
+using Parts.Webservices.Discovery.Service;
+using Parts.Webservices.Transfer.Client;
+
+namespace Tests.Parts.Webservices
+{
+    [TestFixture]
+    public class DiscoveryTests
+    {
+        [TearDown]
+        public void TearDown()
+        {
+            SoapReceivers.Clear();
+        }
+
+        static ProbeMatchType Await(Action<DiscoveryClient> probe)
+        {
+            ProbeMatchType found = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            DiscoveryClient c = new DiscoveryClient(m => { found = m; got.Set(); });
+            probe(c);
+            Assert.IsTrue(got.WaitOne(5000), "no ProbeMatches");
+            return found;
+        }
+
+        [Test]
+        public void SoapUdpProbeFindsDevice()
+        {
+            ProbeMatchType m = Await(c => c.Probe(WsdDevice.ProbeUri, "wsdp:Device"));
+            Assert.AreEqual(WsdDevice.HttpUri + "/wsd/transfer", m.XAddrs);
+            StringAssert.Contains("wsdp:Device", m.Types);
+            StringAssert.StartsWith("urn:uuid:", m.EndpointReference.Address.Value);
+        }
+
+        [Test]
+        public void RawUdpProbeFindsDevice()
+        {
+            ProbeMatchType m = Await(c => c.ProbeUdp(WsdDevice.ProbeUri, "wsdp:Device"));
+            Assert.AreEqual(WsdDevice.HttpUri + "/wsd/transfer", m.XAddrs);
+        }
+
+        [Test]
+        public void DirectedProbeFindsDevice()
+        {
+            ProbeMatchesType r = new DiscoveryClient(null).ProbeDirected(WsdDevice.HttpUri + "/wsd");
+            Assert.AreEqual(1, r.ProbeMatch.Length);
+            Assert.AreEqual(WsdDevice.HttpUri + "/wsd/transfer", r.ProbeMatch[0].XAddrs);
+        }
+
+        [Test]
+        public void HelloFromDeviceIsHeard()
+        {
+            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
+            DiscoveryClient c = new DiscoveryClient(null);
+            HelloType hello = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            c.OnHello += h => { hello = h; got.Set(); };
+            c.ListenForHello(at);
+            using (WebClient w = new WebClient())
+                Assert.AreEqual("sent", w.DownloadString(WsdDevice.HttpUri + "/wsd/hello?to=" + Uri.EscapeDataString(at)));
+            Assert.IsTrue(got.WaitOne(5000), "no Hello");
+            Assert.AreEqual(WsdDevice.HttpUri + "/wsd/transfer", hello.XAddrs);
+        }
+
+        [Test]
+        public void HelloUdpIsHeardByListener()
+        {
+            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
+            DiscoveryClient listener = new DiscoveryClient(null);
+            HelloType hello = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            listener.OnHello += h => { hello = h; got.Set(); };
+            listener.ListenForHello(at);
+            new DiscoveryClient(null).HelloUdp(at, "wsdp:Device");
+            Assert.IsTrue(got.WaitOne(5000), "no Hello");
+            Assert.AreEqual("wsdp:Device", hello.Types);
+        }
+
+        // ListenForProbe hands Probes to a Probe receiver (it used to register the ProbeMatches one).
+        [Test]
+        public void ListenForProbeReceivesProbe()
+        {
+            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
+            DiscoveryClient listener = new DiscoveryClient(null);
+            Probe probe = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            listener.OnProbe += p => { probe = p; got.Set(); };
+            listener.ListenForProbe(at);
+            new DiscoveryClient(null).ProbeUdp(at, "wsdp:Device");
+            Assert.IsTrue(got.WaitOne(5000), "no Probe");
+            Assert.AreEqual("wsdp:Device", probe.Types);
+        }
+
+        [Test]
+        public void GetReturnsDeviceMetadata()
+        {
+            Metadata md = new DiscoveryClient(null).Get(WsdDevice.HttpUri + "/wsd/transfer");
+            Assert.AreEqual(3, md.MetadataSection.Length);
+            Relationship1 r = md.MetadataSection.SelectMany(s => s.Items).OfType<Relationship1>().Single();
+            Assert.AreEqual(WsdDevice.HostedType, r.Hosted[0].Types);
+            Assert.AreEqual(WsdDevice.HttpUri + "/wsd/print", r.Hosted[0].EndpointReference.Address.Value);
+        }
+
+        [Test]
+        public void ServiceFinderReportsHostedService()
+        {
+            HostServiceType found = null;
+            ManualResetEvent got = new ManualResetEvent(false);
+            ServiceFinder f = new ServiceFinder(WsdDevice.HostedType, h => { found = h; got.Set(); });
+            f.Find(WsdDevice.ProbeUri, "wsdp:Device");
+            Assert.IsTrue(got.WaitOne(8000), "no service");
+            Assert.AreEqual(WsdDevice.HttpUri + "/wsd/print", found.EndpointReference.Address.Value);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Tests.Parts.Webservices
+{
+    // Runs the stand-in device (stubs/Device) in this process with its WS-Discovery responder on free loopback ports.
+    public static class WsdDevice
+    {
+        public static int UdpPort, HttpPort;
+        public const string HostedType = "wprt:PrintServiceType";
+
+        public static string ProbeUri { get { Start(); return "soap.udp://127.0.0.1:" + UdpPort + "/"; } }
+        public static string HttpUri { get { Start(); return "http://127.0.0.1:" + HttpPort; } }
+
+        static void Start()
+        {
+            lock (typeof(WsdDevice))
+            {
+                if (HttpPort != 0) return;
+                UdpPort = FreeUdpPort();
+                HttpPort = FreeTcpPort();
+                new Thread(() => StandInDevice.Program.Main(new[] { "--https", "0", "--http", "0", "--snmp", "0",
+                    "--wsd-udp", UdpPort.ToString(), "--wsd-http", HttpPort.ToString(), "--wsd-hosted", HostedType })) { IsBackground = true }.Start();
+                for (int i = 0; i < 100; i++)
+                {
+                    try { new TcpClient("127.0.0.1", HttpPort).Close(); break; }
+                    catch (SocketException) { Thread.Sleep(50); }
+                }
+            }
+        }
+
+        public static int FreeTcpPort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        public static int FreeUdpPort()
+        {
+            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                return ((IPEndPoint)s.LocalEndPoint).Port;
+            }
+        }
+    }
+}
