@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Web.Services;
+using System.Web.Services.Description;
+using System.Web.Services.Protocols;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using NUnit.Framework;
+using Parts.Diagnostics;
+using Parts.Webservices;
+using Parts.Webservices.Transfer.Client;
+using GetType = Parts.Webservices.Transfer.Client.GetType;
+
+namespace Tests.Parts.Webservices
+{
+    // A listener object whose [WebMethod] answers WS-Transfer Get, hosted by Listen.
+    public class MetadataHost
+    {
+        public string Dialect = "urn:test:one";
+
+        [WebMethod]
+        [SoapDocumentMethod("http://schemas.xmlsoap.org/ws/2004/09/transfer/Get", Use = SoapBindingUse.Literal, ParameterStyle = SoapParameterStyle.Bare)]
+        [return: XmlElement("Metadata", Namespace = "http://schemas.xmlsoap.org/ws/2004/09/mex")]
+        public Metadata Get([XmlElement("Get", Namespace = "http://schemas.xmlsoap.org/ws/2004/09/transfer")] GetType Get1)
+        {
+            if (Dialect == null) throw new InvalidOperationException("no metadata here");
+            return new Metadata { MetadataSection = new[] { new MetadataSection { Dialect = Dialect } } };
+        }
+    }
+
+    [TestFixture]
+    public class HostingTests
+    {
+        public static MetadataHost Host = new MetadataHost();
+        public static string Url;
+
+        public static string Start()
+        {
+            if (Url == null)
+                Url = "http://127.0.0.1:" + WsdDevice.FreeTcpPort() + "/transfer/";
+            if (!Microsoft.Web.Services3.Messaging.SoapReceivers.Contains(new Microsoft.Web.Services3.Addressing.EndpointReference(new Uri(Url))))
+                Listen.Register(Url, Host);
+            return Url;
+        }
+
+        // Mono reads the SOAP extension list once per proxy type: a proxy type first used after Register is traced.
+        class TracedTransfer : TransferService { }
+
+        public static Metadata Get(bool traced = false)
+        {
+            TransferService t = traced ? new TracedTransfer() : new TransferService();
+            t.Url = Start();
+            t.SoapVersion = SoapProtocolVersion.Soap12;
+            return t.Get(new GetType());
+        }
+
+        [SetUp]
+        public void SetUp()
+        {
+            Host.Dialect = "urn:test:one";
+        }
+
+        [Test]
+        public void ListenHostsWebMethods()
+        {
+            Assert.AreEqual("urn:test:one", Get().MetadataSection[0].Dialect);
+        }
+
+        [Test]
+        public void MethodExceptionComesBackAsFault()
+        {
+            Host.Dialect = null;
+            SoapException e = Assert.Throws<SoapException>(() => Get());
+            StringAssert.Contains("no metadata here", e.Message);
+        }
+
+        [Test]
+        public void TrafficIsCapturedAndShown()
+        {
+            SoapMsgLog client = new SoapMsgLog("client");
+            TraceSoapExtension.Register(client.LogIncoming, client.LogOutgoing);
+            List<string> server = new List<string>();
+            SoapLog.LogMsgFn inc = (u, l, r, ct, m, req) => server.Add("in " + new StreamReader(m).ReadToEnd());
+            SoapLog.LogMsgFn outg = (u, l, r, ct, m, req) => server.Add("out " + new StreamReader(m).ReadToEnd());
+            SoapLog.incoming += inc;
+            SoapLog.outgoing += outg;
+            try { Get(true); }
+            finally { SoapLog.incoming -= inc; SoapLog.outgoing -= outg; }
+
+            Assert.AreEqual(new[] { LogEntry.DirectionType.Outgoing, LogEntry.DirectionType.Incoming }, client.Msgs.Select(e => e.Direction).ToArray());
+            StringAssert.Contains("<Get ", client.Msgs[0].MsgStr);
+            StringAssert.Contains("urn:test:one", client.Msgs[1].MsgStr);
+            Assert.AreEqual(2, server.Count);
+            StringAssert.StartsWith("in ", server[0]);
+            StringAssert.Contains("urn:test:one", server[1]);
+
+            using (Form f = new Form())
+            {
+                MsgLogListControl c = new MsgLogListControl(client);
+                f.Controls.Add(c);
+                f.Show();
+                ListBox list = (ListBox)c.Controls.Find("msgs", true)[0];
+                Assert.AreEqual(2, list.Items.Count);
+                StringAssert.Contains("Metadata", (string)list.Items[0]);
+            }
+        }
+    }
+}
