@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.IO;
 using System.Net;
+using System.Net.Sockets;
+using System.Xml;
 using System.Threading;
 using Microsoft.Web.Services3.Messaging;
 using NUnit.Framework;
@@ -69,18 +72,24 @@ namespace Tests.Parts.Webservices
             Assert.AreEqual(WsdDevice.HttpUri + "/wsd/transfer", hello.XAddrs);
         }
 
+        // HelloUdp sends a Hello with the Hello action (its builder used to set the Probe action).
         [Test]
-        public void HelloUdpIsHeardByListener()
+        public void HelloUdpSendsHello()
         {
-            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
-            DiscoveryClient listener = new DiscoveryClient(null);
-            HelloType hello = null;
-            ManualResetEvent got = new ManualResetEvent(false);
-            listener.OnHello += h => { hello = h; got.Set(); };
-            listener.ListenForHello(at);
-            new DiscoveryClient(null).HelloUdp(at, "wsdp:Device");
-            Assert.IsTrue(got.WaitOne(5000), "no Hello");
-            Assert.AreEqual("wsdp:Device", hello.Types);
+            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                s.ReceiveTimeout = 5000;
+                new DiscoveryClient(null).HelloUdp("soap.udp://" + s.LocalEndPoint + "/", "wsdp:Device");
+                byte[] buf = new byte[65536];
+                XmlDocument doc = new XmlDocument();
+                doc.Load(new MemoryStream(buf, 0, s.Receive(buf)));
+                XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
+                ns.AddNamespace("wsa", Common.wsaNS);
+                ns.AddNamespace("wsd", DiscoveryClient.wsdNS);
+                Assert.AreEqual(Common.actionHello, doc.SelectSingleNode("//wsa:Action", ns).InnerText);
+                Assert.AreEqual("wsdp:Device", doc.SelectSingleNode("//wsd:Hello/wsd:Types", ns).InnerText);
+            }
         }
 
         // ListenForProbe hands Probes to a Probe receiver (it used to register the ProbeMatches one).

@@ -66,7 +66,8 @@ namespace Tests.Parts.Webservices
         [Test]
         public void ListenHostsWebMethods()
         {
-            Assert.AreEqual("urn:test:one", Get().MetadataSection[0].Dialect);
+            Host.Dialect = "urn:test:gr\u00fc\u00dfe";
+            Assert.AreEqual("urn:test:gr\u00fc\u00dfe", Get().MetadataSection[0].Dialect);
         }
 
         [Test]
@@ -105,6 +106,9 @@ namespace Tests.Parts.Webservices
                 ListBox list = (ListBox)c.Controls.Find("msgs", true)[0];
                 Assert.AreEqual(2, list.Items.Count);
                 StringAssert.Contains("Metadata", (string)list.Items[0]);
+                Assert.DoesNotThrow(() => list.SelectedIndex = -1);
+                ((Button)c.Controls.Find("myClearBtn", true)[0]).PerformClick();
+                Assert.AreEqual(0, list.Items.Count);
             }
         }
     }
