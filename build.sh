@@ -1,9 +1,10 @@
 #!/usr/bin/env bash
-# Builds every part; `bash build.sh test` also runs all tests.
+# Builds every part; `bash build.sh test` also trusts the stand-in device's local CA (as root) and runs all tests.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build ePOx.sln
 if [ "${1:-}" = test ]; then
+  bash stubs/Device/make-cert.sh >/dev/null
   xvfb-run -a dotnet test tests/Tests.csproj --no-build
 fi
