@@ -200,7 +200,7 @@ namespace Obrefen.EIPDDK.MassStorageApp
                 url = "http://" + url;
                 string dest = "/webservices/MassStorage/01";
 
-                XRXApiWebservicesHandler.Reset();
+                TALRIRAApiWebservicesHandler.Reset();
 
                 // Extract hostname from url.
                 int pos = url.IndexOf("//");

@@ -88,7 +88,7 @@ namespace Obrefen.EIPDDK.Session
                 if (UseExtender)
                 {
                     Secured = false;
-                    DraveLio.XRXApiWebservicesHandler.Reset();
+                    DraveLio.TALRIRAApiWebservicesHandler.Reset();
                     string configurationSoap = InterfaceVersionSoap();
 
                     TraceExtension.LogRequest(configurationSoap);
@@ -121,7 +121,7 @@ namespace Obrefen.EIPDDK.Session
                 if (UseExtender)
                 {
                     Secured = false;
-                    DraveLio.XRXApiWebservicesHandler.Reset();
+                    DraveLio.TALRIRAApiWebservicesHandler.Reset();
                     string configurationSoap = GetSessionInformationSoap();
 
                     TraceExtension.LogRequest(configurationSoap);
@@ -162,7 +162,7 @@ namespace Obrefen.EIPDDK.Session
                 if (UseExtender)
                 {
                     Secured = false;
-                    DraveLio.XRXApiWebservicesHandler.Reset();
+                    DraveLio.TALRIRAApiWebservicesHandler.Reset();
                     string configurationSoap = SetSessionParametersSoap(payload);
 
                     TraceExtension.LogRequest(configurationSoap);
