@@ -85,10 +85,11 @@ namespace DraveLio {
       	// Returns the DeviceConfig namespace's own InterfaceVersion type, distinct from the
       	// registration type with the same name.
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 		DraveLio.DeviceConfig.InterfaceVersion response =  proxy.GetInterfaceVersion(new GetInterfaceVersionRequest());
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void GetInterfaceVersionCallbackSuccess(InterfaceVersion response);
@@ -102,13 +103,11 @@ namespace DraveLio {
 		// A failure inside prepareToStart escapes to the caller, since it runs before the try.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
-			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest());
+			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -121,8 +120,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((GetInterfaceVersionCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((GetInterfaceVersionCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -135,11 +134,12 @@ namespace DraveLio {
       // propagates, so null comes back only if the proxy itself returns null.
       DeviceInformationResponse response = null;
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 
 		response =  proxy.GetDeviceInformation(new GetDeviceInformationRequest());
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void GetDeviceInformationCallbackSuccess(DeviceInformationResponse response);
@@ -153,16 +153,14 @@ namespace DraveLio {
 		// GetDeviceInformationCompleted reads them back from the shared fields.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 			
-			proxy.GetDeviceInformationAsync(new GetDeviceInformationRequest());
+			proxy.GetDeviceInformationAsync(new GetDeviceInformationRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
 			// Here the failure delegate receives the exception directly, not its inner exception
 			// as in the completed handler.
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -171,8 +169,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((GetDeviceInformationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((GetDeviceInformationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
  

@@ -150,12 +150,13 @@ namespace DraveLio {
       	// for example on a SOAP fault or a timeout, the exception reaches the caller and
       	// prepareToStop is not reached.
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         // The joined url is also copied into the handler's static Url, which every wrapper shares.
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 		DraveLio.Registration.InterfaceVersion response =  proxy.GetInterfaceVersion(new GetInterfaceVersionRequest());
 		// Runs only when the call returns normally, closing the start marker above.
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       /// <summary>
@@ -175,13 +176,11 @@ namespace DraveLio {
 		try {
 			// Both delegates are stored before the request starts, because the completion handler
 			// reads them back from these shared fields.
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
-			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest());
+			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -197,8 +196,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((GetInterfaceVersionCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((GetInterfaceVersionCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -210,10 +209,11 @@ namespace DraveLio {
       	// Same bracketing as GetInterfaceVersion; the result is the array exactly as the proxy
       	// deserialized it.
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 		DraveLio.Registration.ListRegistrationsResponseElement[] response =  proxy.ListRegistrations(new ListRegistrationsRequest());
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       /// <summary>
@@ -231,13 +231,11 @@ namespace DraveLio {
 		// ListRegistrationsCallbackSuccess.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
-			proxy.ListRegistrationsAsync(new ListRegistrationsRequest());
+			proxy.ListRegistrationsAsync(new ListRegistrationsRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -250,8 +248,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((ListRegistrationsCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((ListRegistrationsCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -262,6 +260,7 @@ namespace DraveLio {
       /// <returns>GetRegistrationResponse, registration file</returns>
       public GetRegistrationResponse GetRegistration(string url, string name) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// The request object carries only the registration name; the url and the credentials come
       	// from the proxy itself.
@@ -270,8 +269,8 @@ namespace DraveLio {
       	request.name = name;
 
 		DraveLio.Registration.GetRegistrationResponse response =  proxy.GetRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       /// <summary>
@@ -287,19 +286,17 @@ namespace DraveLio {
       public void GetRegistrationAsync(string url, string name, GetRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	GetRegistrationRequest request = new GetRegistrationRequest();
 	      	// marshall parameters
 	      	request.name = name;
 			
-			proxy.GetRegistrationAsync(request);
+			proxy.GetRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			// A failure to start still gets its stop marker here, and the failure delegate
 			// receives the exception itself rather than an inner one.
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -312,8 +309,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((GetRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((GetRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -324,6 +321,7 @@ namespace DraveLio {
       /// <returns>checksum, checksum of the newly created Registration file</returns>
       public ChecksumResponse PutRegistration(string url, Registration entry) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// The entry is sent as given; any name clash is judged by the service, not here.
       	PutRegistrationRequest request = new PutRegistrationRequest();
@@ -333,8 +331,8 @@ namespace DraveLio {
 		// Keep the returned checksum, because UpdateRegistration and DeleteRegistration take the
 		// checksum of the existing registration.
 		DraveLio.Registration.ChecksumResponse response =  proxy.PutRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void PutRegistrationCallbackSuccess(ChecksumResponse response);
@@ -347,17 +345,15 @@ namespace DraveLio {
       public void PutRegistrationAsync(string url, Registration entry, PutRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	PutRegistrationRequest request = new PutRegistrationRequest();
 	      	// marshall parameters
 	      	request.entry = entry;
 			
-			proxy.PutRegistrationAsync(request);
+			proxy.PutRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -366,8 +362,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((PutRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((PutRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -379,6 +375,7 @@ namespace DraveLio {
       /// <returns>checksum, checksum of the newly created Registration file</returns>
       public ChecksumResponse UpdateRegistration(string url, Registration entry, System.Int32 checksum) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// The new entry and the checksum of the stored one go to the service in one request;
       	// nothing is compared on this side.
@@ -390,8 +387,8 @@ namespace DraveLio {
 		// The response carries the new checksum, which replaces the old one for any further update
 		// or delete.
 		DraveLio.Registration.ChecksumResponse response =  proxy.UpdateRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void UpdateRegistrationCallbackSuccess(ChecksumResponse response);
@@ -405,18 +402,16 @@ namespace DraveLio {
       public void UpdateRegistrationAsync(string url, Registration entry, System.Int32 checksum, UpdateRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	UpdateRegistrationRequest request = new UpdateRegistrationRequest();
 	      	// marshall parameters
 	      	request.entry = entry;
 	      	request.checksum = checksum;
 			
-			proxy.UpdateRegistrationAsync(request);
+			proxy.UpdateRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -429,8 +424,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((UpdateRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((UpdateRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -442,6 +437,7 @@ namespace DraveLio {
       /// <returns>VoidResponse, catter all for webservice faults</returns>
       public VoidResponse DeleteRegistration(string url, string name, System.Int32 checksum) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// Deletion is addressed by name, unlike Put and Update, which send the whole entry; it
       	// also carries the existing checksum.
@@ -451,8 +447,8 @@ namespace DraveLio {
       	request.checksum = checksum;
 
 		DraveLio.Registration.VoidResponse response =  proxy.DeleteRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void DeleteRegistrationCallbackSuccess(VoidResponse response);
@@ -466,20 +462,18 @@ namespace DraveLio {
       public void DeleteRegistrationAsync(string url, string name, System.Int32 checksum, DeleteRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	DeleteRegistrationRequest request = new DeleteRegistrationRequest();
 	      	// marshall parameters
 	      	request.name = name;
 	      	request.checksum = checksum;
 			
-			proxy.DeleteRegistrationAsync(request);
+			proxy.DeleteRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			// A failure to start still runs prepareToStop, so every prepareToStart in these async
 			// methods gets its matching stop, either here or in the completed handler.
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -491,8 +485,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((DeleteRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((DeleteRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
  

@@ -33,7 +33,7 @@ namespace DraveLio
 		public static HttpWebResponse WebResponse
 		{
 			get {	return webResponse;}
-			set {	webResponse = value;	}
+			set {	webResponse = value; processResponseHeaders();	}
 		}
 		public static void processWebRequest()
 		{
@@ -43,6 +43,10 @@ namespace DraveLio
 		}
 		public override void processWebResponse()
 		{
+			processResponseHeaders();
+		}
+		public static void processResponseHeaders()
+		{
 			if (webResponse != null)
 			{
 				responseHeaders = new Pair[webResponse.Headers.Count];
@@ -51,7 +55,12 @@ namespace DraveLio
 			}
 		}
 
-		protected static object callback_success = null;
-		protected static CallbackFailure callback_failure = null;
+		// Each async call passes its own delegates as the proxy's userState, {success, failure}.
+		protected static object callback_success(System.ComponentModel.AsyncCompletedEventArgs ev) {
+			return ((object[])ev.UserState)[0];
+		}
+		protected static CallbackFailure callback_failure(System.ComponentModel.AsyncCompletedEventArgs ev) {
+			return (CallbackFailure)((object[])ev.UserState)[1];
+		}
 	}
 }

@@ -31,5 +31,16 @@ namespace DraveLio.Registration {
                 this.entryField = value;
             }
         }
+        
+        private string browserTypeField;
+        
+        public string BrowserType {
+            get {
+                return this.browserTypeField;
+            }
+            set {
+                this.browserTypeField = value;
+            }
+        }
     }
 }

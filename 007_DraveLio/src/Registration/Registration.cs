@@ -178,18 +178,23 @@ namespace DraveLio.Registration
 
 		public RegistrationSerializable(Registration orig)
 		{
-			this.Name = orig.Name;
-			this.Description = orig.Description;
-			this.DescriptionUrl = orig.DescriptionUrl;
-			this.IsDisabled = orig.IsDisabled;
-			this.IsDisabledSpecified = orig.IsDisabledSpecified;
-			this.IsNative = orig.IsNative;
-			this.LargeIconUrl = orig.LargeIconUrl;
-			this.Provides = orig.Provides != null ? (RegistrationProvides[])orig.Provides.Clone() : null;
-			this.SmallIconUrl = orig.SmallIconUrl;
-			this.ToolsIconUrl = orig.ToolsIconUrl;
-			this.Url = orig.Url;
-			this.VendorName = orig.VendorName;
+			copy(orig, this);
+		}
+
+		static void copy(Registration orig, Registration to)
+		{
+			to.Name = orig.Name;
+			to.Description = orig.Description;
+			to.DescriptionUrl = orig.DescriptionUrl;
+			to.IsDisabled = orig.IsDisabled;
+			to.IsDisabledSpecified = orig.IsDisabledSpecified;
+			to.IsNative = orig.IsNative;
+			to.LargeIconUrl = orig.LargeIconUrl;
+			to.Provides = orig.Provides != null ? (RegistrationProvides[])orig.Provides.Clone() : null;
+			to.SmallIconUrl = orig.SmallIconUrl;
+			to.ToolsIconUrl = orig.ToolsIconUrl;
+			to.Url = orig.Url;
+			to.VendorName = orig.VendorName;
 		}
 
 		private bool readFile(string filename)
@@ -197,6 +202,7 @@ namespace DraveLio.Registration
 			StreamReader file = new StreamReader(filename);
 			if (file != null)
 			{
+				copy((Registration)new XmlSerializer(typeof(Registration)).Deserialize(file), this);
 				file.Close();
 				return true;
 			}
@@ -205,7 +211,7 @@ namespace DraveLio.Registration
 		}
 
 		/// <summary>
-		///  Creates the file and closes it
+		///  Writes the registration as XML to the file
 		/// </summary>
 		/// <returns>true when the file could be created</returns>
 		public bool writeFile(string filename)
@@ -213,6 +219,9 @@ namespace DraveLio.Registration
 			StreamWriter file= new StreamWriter(filename);
 			if (file != null)
 			{
+				Registration plain = new Registration();
+				copy(this, plain);
+				new XmlSerializer(typeof(Registration)).Serialize(file, plain);
 				file.Close();
 				return true;
 			}

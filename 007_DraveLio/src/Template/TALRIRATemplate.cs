@@ -5,51 +5,7 @@ using DraveLio;
 
 namespace DraveLio.Template
 {
-    using TalriraTemplateManagementService = PrintManagement.TalriraTemplateManagementService;
-    using InterfaceVersion = PrintManagement.InterfaceVersion;
-    
-    using GetInterfaceVersionRequest = PrintManagement.GetInterfaceVersionRequest;
-    using GetInterfaceVersionResponse = PrintManagement.GetInterfaceVersionResponse;
-    using GetInterfaceVersionCompletedEventHandler = PrintManagement.GetInterfaceVersionCompletedEventHandler;
-    using GetInterfaceVersionCompletedEventArgs = PrintManagement.GetInterfaceVersionCompletedEventArgs;
-
-    using TemplateEntry = PrintManagement.TemplateEntry;
-    
-    using ListTemplatesRequest = PrintManagement.ListTemplatesRequest;
-    using ListTemplatesResponse = PrintManagement.ListTemplatesResponse;
-    using ListTemplatesCompletedEventHandler = PrintManagement.ListTemplatesCompletedEventHandler;
-    using ListTemplatesCompletedEventArgs = PrintManagement.ListTemplatesCompletedEventArgs;
-
-    using GetTemplateRequest = PrintManagement.GetTemplateRequest;
-    using GetTemplateResponse = PrintManagement.GetTemplateResponse;
-    using GetTemplateCompletedEventHandler = PrintManagement.GetTemplateCompletedEventHandler;
-    using GetTemplateCompletedEventArgs = PrintManagement.GetTemplateCompletedEventArgs;
-
-    using PutTemplateRequest = PrintManagement.PutTemplateRequest;
-    using ChecksumResponse = PrintManagement.ChecksumResponse;
-    using PutTemplateCompletedEventHandler = PrintManagement.PutTemplateCompletedEventHandler;
-    using PutTemplateCompletedEventArgs = PrintManagement.PutTemplateCompletedEventArgs;
-   
-    using ReplaceTemplateRequest = PrintManagement.ReplaceTemplateRequest;
-    using ReplaceTemplateCompletedEventHandler = PrintManagement.ReplaceTemplateCompletedEventHandler;
-    using ReplaceTemplateCompletedEventArgs = PrintManagement.ReplaceTemplateCompletedEventArgs;
-
-    using DeleteTemplateRequest = PrintManagement.DeleteTemplateRequest;
-    using VoidResponse = PrintManagement.VoidResponse;
-    using DeleteTemplateCompletedEventHandler = PrintManagement.DeleteTemplateCompletedEventHandler;
-    using DeleteTemplateCompletedEventArgs = PrintManagement.DeleteTemplateCompletedEventArgs;
-
-    using GetDefaultTemplateRequest = PrintManagement.GetDefaultTemplateRequest;
-    using GetDefaultTemplateCompletedEventHandler = PrintManagement.GetDefaultTemplateCompletedEventHandler;
-    using GetDefaultTemplateCompletedEventArgs = PrintManagement.GetDefaultTemplateCompletedEventArgs;
-
-    using ReplaceDefaultTemplateRequest = PrintManagement.ReplaceDefaultTemplateRequest;
-    using ReplaceDefaultTemplateCompletedEventHandler = PrintManagement.ReplaceDefaultTemplateCompletedEventHandler;
-    using ReplaceDefaultTemplateCompletedEventArgs = PrintManagement.ReplaceDefaultTemplateCompletedEventArgs;
-
-    using RestoreDefaultTemplateRequest = PrintManagement.RestoreDefaultTemplateRequest;
-    using RestoreDefaultTemplateCompletedEventHandler = PrintManagement.RestoreDefaultTemplateCompletedEventHandler;
-    using RestoreDefaultTemplateCompletedEventArgs = PrintManagement.RestoreDefaultTemplateCompletedEventArgs;
+    using TalriraTemplateManagementService = Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService.XrxTemplateManagementService;
     
     
     //---------------------------------------------------------------------
@@ -129,25 +85,23 @@ namespace DraveLio.Template
 	public InterfaceVersion GetInterfaceVersion(String url)
 	{
 	    TALRIRAApiWebservicesHandler.prepareToStart();
+	    try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    InterfaceVersion response = proxy.GetInterfaceVersion(new GetInterfaceVersionRequest());
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void GetInterfaceVersionAsync(String url, GetInterfaceVersionCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
 	    TALRIRAApiWebservicesHandler.prepareToStart();
 
             try {
-                callback_success = success;
-                callback_failure = failure;
                 proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
-                proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest());
+                proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest(), new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -155,10 +109,10 @@ namespace DraveLio.Template
 	public void GetInterfaceVersionCompleted(object sender, GetInterfaceVersionCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((GetInterfaceVersionCallbackSuccess)callback_success)( ev.Result );
+		((GetInterfaceVersionCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -168,10 +122,11 @@ namespace DraveLio.Template
 	public TemplateEntry[] GetTemplateList(String url) {
 	    try {
                 TALRIRAApiWebservicesHandler.prepareToStart();
+                try {
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		TemplateEntry[] response = proxy.ListTemplates(new ListTemplatesRequest());
-                TALRIRAApiWebservicesHandler.prepareToStop();		
 		return response;
+                } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	    }
 	    catch(Exception e) {
 		throw e;
@@ -180,14 +135,12 @@ namespace DraveLio.Template
 	public void GetTemplateListAsync(String url, ListTemplatesCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 	    TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
-		proxy.ListTemplatesAsync(new ListTemplatesRequest());
+		proxy.ListTemplatesAsync(new ListTemplatesRequest(), new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -195,10 +148,10 @@ namespace DraveLio.Template
 	public void ListTemplatesCompleted(object sender, ListTemplatesCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((ListTemplatesCallbackSuccess)callback_success)( ev.Result );
+		((ListTemplatesCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -208,28 +161,26 @@ namespace DraveLio.Template
 	public GetTemplateResponse GetTemplate(String url, String name)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    GetTemplateRequest request = new GetTemplateRequest();
 	    request.templateName = name;
 	    GetTemplateResponse response = proxy.GetTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void GetTemplateAsync(String url, String name, GetTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		GetTemplateRequest request = new GetTemplateRequest();
 		request.templateName = name;
-		proxy.GetTemplateAsync(request);
+		proxy.GetTemplateAsync(request, new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -237,10 +188,10 @@ namespace DraveLio.Template
 	public void GetTemplateCompleted(object sender, GetTemplateCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((GetTemplateCallbackSuccess)callback_success)( ev.Result );
+		((GetTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -249,29 +200,27 @@ namespace DraveLio.Template
 	//
 	public ChecksumResponse PutTemplate(String url, String name, String content) {
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    PutTemplateRequest request = new PutTemplateRequest();
 	    request.templateName = name;
 	    request.templateContent = content;	
 	    ChecksumResponse response = proxy.PutTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void PutTemplateAsync(String url, String name, String content, PutTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
                 proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		PutTemplateRequest request = new PutTemplateRequest();
 		request.templateName = name;
 		request.templateContent = content;
-		proxy.PutTemplateAsync(request);
+		proxy.PutTemplateAsync(request, new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -279,10 +228,10 @@ namespace DraveLio.Template
 	public void PutTemplateCompleted(object sender, PutTemplateCompletedEventArgs ev){
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((PutTemplateCallbackSuccess)callback_success)( ev.Result );
+		((PutTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -291,32 +240,30 @@ namespace DraveLio.Template
 	//
 	public ChecksumResponse ReplaceTemplate(String url, String name, String content, int checksum) {
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    ReplaceTemplateRequest request = new ReplaceTemplateRequest();
 	    request.templateName = name;
 	    request.templateContent = content;	
 	    request.priorChecksum = checksum;	
 	    ChecksumResponse response = proxy.ReplaceTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void ReplaceTemplateAsync(String url, String name, String content, int checksum, ReplaceTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		ReplaceTemplateRequest request = new ReplaceTemplateRequest();
 		request.templateName = name;
 		request.templateContent = content;
 		request.priorChecksum = checksum;	
-		proxy.ReplaceTemplateAsync(request);
+		proxy.ReplaceTemplateAsync(request, new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -324,10 +271,10 @@ namespace DraveLio.Template
 	public void ReplaceTemplateCompleted(object sender, ReplaceTemplateCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((ReplaceTemplateCallbackSuccess)callback_success)( ev.Result );
+		((ReplaceTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -336,30 +283,28 @@ namespace DraveLio.Template
 	//
 	public VoidResponse DeleteTemplate(String url, String name, int checksum) {
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    DeleteTemplateRequest request = new DeleteTemplateRequest();
 	    request.templateName = name;
 	    request.priorChecksum = checksum;
 	    VoidResponse response = proxy.DeleteTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void DeleteTemplateAsync(String url, String name, int checksum, DeleteTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		DeleteTemplateRequest request = new DeleteTemplateRequest();
 		request.templateName = name;
 		request.priorChecksum = checksum;
-		proxy.DeleteTemplateAsync(request);
+		proxy.DeleteTemplateAsync(request, new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -367,10 +312,10 @@ namespace DraveLio.Template
 	public void DeleteTemplateCompleted(object sender, DeleteTemplateCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((DeleteTemplateCallbackSuccess)callback_success)( ev.Result );
+		((DeleteTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -380,28 +325,26 @@ namespace DraveLio.Template
 	public GetTemplateResponse GetDefaultTemplate(String url, String name)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    GetDefaultTemplateRequest request = new GetDefaultTemplateRequest();
 	    request.serviceName = name;
 	    GetTemplateResponse response = proxy.GetDefaultTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void GetDefaultTemplateAsync(String url, String name, GetDefaultTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		GetDefaultTemplateRequest request = new GetDefaultTemplateRequest();
 		request.serviceName = name;
-		proxy.GetDefaultTemplateAsync(request);
+		proxy.GetDefaultTemplateAsync(request, new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -409,10 +352,10 @@ namespace DraveLio.Template
 	public void GetDefaultTemplateCompleted(object sender, GetDefaultTemplateCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((GetDefaultTemplateCallbackSuccess)callback_success)( ev.Result );
+		((GetDefaultTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -421,6 +364,7 @@ namespace DraveLio.Template
 	//
 	public ChecksumResponse ReplaceDefaultTemplate(String url, String name, String content, int checksum, String password) {
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    ReplaceDefaultTemplateRequest request = new ReplaceDefaultTemplateRequest();
 	    request.serviceName = name;
@@ -429,28 +373,26 @@ namespace DraveLio.Template
 	    request.password = password;
 
 	    ChecksumResponse response = proxy.ReplaceDefaultTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void ReplaceDefaultTemplateAsync(String url, String name, String content, int checksum, String password,
 						ReplaceTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = (success != null) ? new ReplaceDefaultTemplateCallbackSuccess(success) : null;
-		callback_failure = failure;
+		ReplaceDefaultTemplateCallbackSuccess callback_success = (success != null) ? new ReplaceDefaultTemplateCallbackSuccess(success) : null;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		ReplaceDefaultTemplateRequest request = new ReplaceDefaultTemplateRequest();
 		request.serviceName = name;
 		request.templateContent = content;
 		request.priorChecksum = checksum;
 		request.password = password;
-		proxy.ReplaceDefaultTemplateAsync(request);
+		proxy.ReplaceDefaultTemplateAsync(request, new object[] {callback_success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -458,10 +400,10 @@ namespace DraveLio.Template
 	public void ReplaceDefaultTemplateCompleted(object sender, ReplaceDefaultTemplateCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((ReplaceDefaultTemplateCallbackSuccess)callback_success)( ev.Result );
+		((ReplaceDefaultTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 
@@ -470,6 +412,7 @@ namespace DraveLio.Template
 	//
 	public ChecksumResponse RestoreDefaultTemplate(String url, String name, int checksum, String password) {
             TALRIRAApiWebservicesHandler.prepareToStart();
+            try {
 	    proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 	    RestoreDefaultTemplateRequest request = new RestoreDefaultTemplateRequest();
 	    request.serviceName = name;
@@ -477,26 +420,23 @@ namespace DraveLio.Template
 	    request.password = password;
 
 	    ChecksumResponse response = proxy.RestoreDefaultTemplate(request);
-	    TALRIRAApiWebservicesHandler.prepareToStop();
-	    
 	    return response;
+	    } finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
 	}
 	public void RestoreDefaultTemplateAsync(String url, String name, int checksum, String password, RestoreDefaultTemplateCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure)
 	{
             TALRIRAApiWebservicesHandler.prepareToStart();
 	    try {
-		callback_success = success;
-		callback_failure = failure;
 		proxy.Url = TALRIRAApiWebservicesHandler.Url=url + address;
 		RestoreDefaultTemplateRequest request = new RestoreDefaultTemplateRequest();
 		request.serviceName = name;
 		request.priorChecksum = checksum;
 		request.password = password;
-		proxy.RestoreDefaultTemplateAsync(request);
+		proxy.RestoreDefaultTemplateAsync(request, new object[] {success, failure});
 	    }
 	    catch(Exception e) {
                 TALRIRAApiWebservicesHandler.prepareToStop();
-		callback_failure(e);
+		failure(e);
 	    }
 	}
 
@@ -504,10 +444,10 @@ namespace DraveLio.Template
 	public void RestoreDefaultTemplateCompleted(object sender, RestoreDefaultTemplateCompletedEventArgs ev) {
 	    TALRIRAApiWebservicesHandler.prepareToStop();
 	    try {
-		((RestoreDefaultTemplateCallbackSuccess)callback_success)( ev.Result );
+		((RestoreDefaultTemplateCallbackSuccess)callback_success(ev))( ev.Result );
 	    }
 	    catch(Exception e) {
-		callback_failure(e.InnerException);
+		callback_failure(ev)(e.InnerException);
 	    }
 	}
 

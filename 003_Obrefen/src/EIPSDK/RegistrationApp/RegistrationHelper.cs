@@ -13,6 +13,9 @@ using Microsoft.Web.Services3.Security.Tokens;
 
 namespace Obrefen.EIPSDK.RegistrationApp
 {
+    using DraveLio.Registration;
+    using CUIRegistrationService = DraveLio.Registration.TALRIRARegistrationService;
+
     public class RegistrationHelper
     {
         const string Fmt_Url    = "https://{0}/webservices/office/cuiregistration/1/";

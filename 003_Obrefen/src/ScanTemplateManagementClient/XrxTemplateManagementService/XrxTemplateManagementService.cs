@@ -5,13 +5,15 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
     using System.Web.Services.Protocols;
     using System;
     using System.Xml.Serialization;
+    using DraveLio;
+    using DraveLio.Template;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Web.Services.WebServiceBindingAttribute(Name="XrxTemplateRepositorySoapBinding", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
-    public class XrxTemplateManagementService : Microsoft.Web.Services3.WebServicesClientProtocol {
+    public class XrxTemplateManagementService : TALRIRAClientProtocol {
         
         private System.Threading.SendOrPostCallback ListTemplatesOperationCompleted;
         
@@ -59,6 +61,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             return (retVal);
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#ListTemplates", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlArrayAttribute("TemplateEntries", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         [return: System.Xml.Serialization.XmlArrayItemAttribute(IsNullable=false)]
@@ -97,6 +100,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("GetTemplateResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public GetTemplateResponse GetTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] GetTemplateRequest GetTemplateRequest) {
@@ -134,6 +138,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#PutTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("ChecksumResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public ChecksumResponse PutTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] PutTemplateRequest PutTemplateRequest) {
@@ -171,6 +176,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#ReplaceTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("ChecksumResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public ChecksumResponse ReplaceTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] ReplaceTemplateRequest ReplaceTemplateRequest) {
@@ -208,6 +214,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#DeleteTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("VoidResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public VoidResponse DeleteTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] DeleteTemplateRequest DeleteTemplateRequest) {
@@ -245,6 +252,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetDefaultTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("GetTemplateResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public GetTemplateResponse GetDefaultTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] GetDefaultTemplateRequest GetDefaultTemplateRequest) {
@@ -282,6 +290,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#ReplaceDefaultTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("ChecksumResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public ChecksumResponse ReplaceDefaultTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] ReplaceDefaultTemplateRequest ReplaceDefaultTemplateRequest) {
@@ -319,6 +328,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#RestoreDefaultTemplate", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("ChecksumResponse", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public ChecksumResponse RestoreDefaultTemplate([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] RestoreDefaultTemplateRequest RestoreDefaultTemplateRequest) {
@@ -356,6 +366,7 @@ namespace Obrefen.ScanTemplateManagementClient.XrxTemplateManagementService {
             }
         }
         
+        [TraceExtension]
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("urn:#GetInterfaceVersion", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("InterfaceVersion", Namespace="http://www.obrefen.com/webservices/office/template_management/1/")]
         public InterfaceVersion GetInterfaceVersion([System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.obrefen.com/webservices/office/template_management/1/")] GetInterfaceVersionRequest GetInterfaceVersionRequest) {
