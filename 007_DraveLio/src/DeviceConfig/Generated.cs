@@ -125,6 +125,7 @@ namespace DraveLio.DeviceConfig {
             }
         }
         
+        [TraceExtension]
         [SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: XmlElement("InterfaceVersion", Namespace="http://www.obrefen.com/webservices/office/device_configuration/1")]
         public InterfaceVersion GetInterfaceVersion([XmlElement(Namespace="http://www.obrefen.com/webservices/office/device_configuration/1")] GetInterfaceVersionRequest GetInterfaceVersionRequest) {
@@ -150,6 +151,7 @@ namespace DraveLio.DeviceConfig {
             }
         }
         
+        [TraceExtension]
         [SoapDocumentMethodAttribute("", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: XmlElement("DeviceInformationResponse", Namespace="http://www.obrefen.com/webservices/office/device_configuration/1")]
         public DeviceInformationResponse GetDeviceInformation([XmlElement(Namespace="http://www.obrefen.com/webservices/office/device_configuration/1")] GetDeviceInformationRequest GetDeviceInformationRequest) {
