@@ -71,7 +71,7 @@ namespace DraveLio.Registration {
         [TraceExtension]
         [SoapDocumentMethodAttribute(NS + "/ListRegistrations", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: XmlArray("ListRegistrationsResponse", Namespace=NS)]
-        [return: XmlArrayItem("Element", IsNullable=false)]
+        [return: XmlArrayItem("element", IsNullable=false)]
         public ListRegistrationsResponseElement[] ListRegistrations([XmlElement(Namespace=NS)] ListRegistrationsRequest ListRegistrationsRequest) {
             object[] results = this.Invoke("ListRegistrations", new object[] {ListRegistrationsRequest});
             return ((ListRegistrationsResponseElement[])(results[0]));

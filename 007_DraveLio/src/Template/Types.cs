@@ -13,7 +13,7 @@ namespace DraveLio.Template {
         private string templateNameField;
         
         /// <remarks/>
-        public string TemplateName {
+        public string templateName {
             get {
                 return this.templateNameField;
             }
@@ -25,7 +25,7 @@ namespace DraveLio.Template {
         private int templateChecksumField;
         
         /// <remarks/>
-        public int TemplateChecksum {
+        public int templateChecksum {
             get {
                 return this.templateChecksumField;
             }
@@ -67,7 +67,7 @@ namespace DraveLio.Template {
         private string templateContentField;
         
         /// <remarks/>
-        public string TemplateContent {
+        public string templateContent {
             get {
                 return this.templateContentField;
             }
@@ -79,7 +79,7 @@ namespace DraveLio.Template {
         private int templateChecksumField;
         
         /// <remarks/>
-        public int TemplateChecksum {
+        public int templateChecksum {
             get {
                 return this.templateChecksumField;
             }
