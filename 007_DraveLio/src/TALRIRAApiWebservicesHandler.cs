@@ -228,7 +228,8 @@ namespace DraveLio {
                 throw e;
             }
 			waiter.stopTimer();
-            TALRIRAWebservicesProxy.WebResponse=(HttpWebResponse)webResponse;
+            // An MTOM reply comes wrapped by the WSE stand-in, not as an HttpWebResponse.
+            TALRIRAWebservicesProxy.WebResponse=webResponse as HttpWebResponse;
 
 			return webResponse;
 		}

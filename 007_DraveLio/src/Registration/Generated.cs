@@ -199,7 +199,7 @@ namespace DraveLio.Registration {
             }
         }
 
-        [TraceExtension]
+        // No TraceExtension: it re-writes the request as text, which would alter the MTOM binary part.
         [SoapDocumentMethodAttribute(NS + "/PutWeblet", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: XmlElement("VoidResponse", Namespace=NS)]
         public VoidResponse PutWeblet([XmlElement(Namespace=NS)] PutWebletRequestType PutWebletRequest) {
