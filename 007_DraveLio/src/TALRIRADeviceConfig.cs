@@ -2,8 +2,8 @@
  * Wraps the generated device configuration proxy in one shared instance that offers blocking and
  * callback forms of GetInterfaceVersion and GetDeviceInformation. Each call brackets its work with
  * prepareToStart and prepareToStop on the static TALRIRAApiWebservicesHandler and sets the proxy
- * Url from the given base plus the inherited address. Async calls park their delegates in the
- * inherited callback fields until the completed handlers wired in init run. No credentials are set
+ * Url from the given base plus the inherited address. Async calls pass their delegates as the
+ * proxy call's userState to the completed handlers wired in init. No credentials are set
  * here, so requests go out without a username token.
  */
 using System;
@@ -149,8 +149,8 @@ namespace DraveLio {
       /// </summary>
       /// <param name="url">The http url of the web service.</param>
       public void GetDeviceInformationAsync(string url, GetDeviceInformationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
-		// Both delegates are stored before the request goes out, since
-		// GetDeviceInformationCompleted reads them back from the shared fields.
+		// Both delegates go with the request as its userState, where
+		// GetDeviceInformationCompleted reads them back.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;

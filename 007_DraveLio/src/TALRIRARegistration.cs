@@ -3,10 +3,9 @@
  * callback form of each operation. Every call brackets its work with
  * TALRIRAApiWebservicesHandler.prepareToStart and prepareToStop, and points the proxy at the
  * given base url joined to the inherited service path in address. Callback forms keep the caller's
- * delegates in the inherited callback_success and callback_failure fields, start the proxy's async
- * call, and let the handlers wired in init forward the result. Because those fields are shared, if
- * a second async call starts before the first completes, the first call's completion runs the
- * second call's delegates. Credentials from setNonce go with every later request.
+ * delegates as the userState of the proxy's async call, and let the handlers wired in init forward
+ * the result, so overlapping calls keep their own delegates. Credentials from setNonce go with every
+ * later request.
  */
 using System;
 using System.Threading;
@@ -147,14 +146,13 @@ namespace DraveLio {
       /// <returns>InterfaceVersion, version of this interface</returns>
       public InterfaceVersion GetInterfaceVersion(string url) {
       	// Blocking form: mark the start, aim the proxy, send, mark the stop. If the proxy throws,
-      	// for example on a SOAP fault or a timeout, the exception reaches the caller and
-      	// prepareToStop is not reached.
+      	// for example on a SOAP fault or a timeout, the exception reaches the caller after
+      	// prepareToStop.
       	TALRIRAApiWebservicesHandler.prepareToStart();
       	try {
         // The joined url is also copied into the handler's static Url, which every wrapper shares.
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 		DraveLio.Registration.InterfaceVersion response =  proxy.GetInterfaceVersion(new GetInterfaceVersionRequest());
-		// Runs only when the call returns normally, closing the start marker above.
 		return response;
 		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
@@ -174,8 +172,8 @@ namespace DraveLio {
 		// delegate.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			// Both delegates are stored before the request starts, because the completion handler
-			// reads them back from these shared fields.
+			// Both delegates go with the request as its userState, where the completion handler
+			// reads them back.
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
@@ -188,8 +186,7 @@ namespace DraveLio {
 		/// Marks the stop, then reads ev.Result, which throws a TargetInvocationException wrapping
 		/// the error if the call failed, or an InvalidOperationException if it was cancelled. The
 		/// catch forwards e.InnerException: a SOAP fault reaches callback_failure unwrapped, but
-		/// for a cancellation, or an InvalidCastException when callback_success holds another
-		/// operation's delegate, the inner exception is null.
+		/// for a cancellation the inner exception is null.
 		/// </summary>
 		public void GetInterfaceVersionCompleted(object sender, GetInterfaceVersionCompletedEventArgs ev) {
 		TALRIRAApiWebservicesHandler.prepareToStop();
@@ -226,9 +223,8 @@ namespace DraveLio {
       /// </summary>
       /// <param name="url">The http url of the web service.</param>
       public void ListRegistrationsAsync(string url, ListRegistrationsCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
-		// Follows the same steps as GetInterfaceVersionAsync; the stored success delegate must
-		// stay in place until ListRegistrationsCompleted casts it back to
-		// ListRegistrationsCallbackSuccess.
+		// Follows the same steps as GetInterfaceVersionAsync; ListRegistrationsCompleted casts the
+		// success delegate back to ListRegistrationsCallbackSuccess.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
@@ -416,8 +412,7 @@ namespace DraveLio {
       }
 
 		/// <summary>
-		/// Like the other handlers, this reads callback_failure from the shared field, so if an
-		/// overlapping async call has started, its failure delegate receives this call's error.
+		/// Like the other handlers, this reads the failure delegate from this call's userState.
 		/// </summary>
 		public void UpdateRegistrationCompleted(object sender, UpdateRegistrationCompletedEventArgs ev) {
 		TALRIRAApiWebservicesHandler.prepareToStop();
