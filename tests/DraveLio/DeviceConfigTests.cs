@@ -51,5 +51,14 @@ namespace Tests.DraveLio
             StringAssert.Contains("SoapRequest at", logged);
             StringAssert.Contains("DeviceInformationResponse", logged);
         }
+
+        [Test]
+        public void RequestObjectHookAbortsTheCall()
+        {
+            TALRIRAApiWebservicesHandler.InterceptRequestObject = req => 1;
+            Assert.Throws<System.Net.WebException>(() => TALRIRADeviceConfig.getTALRIRADeviceConfig().GetDeviceInformation(StandIn.Url));
+            Assert.IsTrue(TALRIRAApiWebservicesHandler.Aborted);
+            Assert.IsFalse(TALRIRAApiWebservicesHandler.TimedOut);
+        }
     }
 }
