@@ -50,10 +50,6 @@ namespace DraveLio.Registration {
             return ((InterfaceVersion)(results[0]));
         }
         
-        public void GetInterfaceVersionAsync(GetInterfaceVersionRequest GetInterfaceVersionRequest) {
-            this.GetInterfaceVersionAsync(GetInterfaceVersionRequest, null);
-        }
-        
         public void GetInterfaceVersionAsync(GetInterfaceVersionRequest GetInterfaceVersionRequest, object userState) {
             if ((this.GetInterfaceVersionOperationCompleted == null)) {
                 this.GetInterfaceVersionOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetInterfaceVersionOperationCompleted);
@@ -75,10 +71,6 @@ namespace DraveLio.Registration {
         public ListRegistrationsResponseElement[] ListRegistrations([XmlElement(Namespace=NS)] ListRegistrationsRequest ListRegistrationsRequest) {
             object[] results = this.Invoke("ListRegistrations", new object[] {ListRegistrationsRequest});
             return ((ListRegistrationsResponseElement[])(results[0]));
-        }
-        
-        public void ListRegistrationsAsync(ListRegistrationsRequest ListRegistrationsRequest) {
-            this.ListRegistrationsAsync(ListRegistrationsRequest, null);
         }
         
         public void ListRegistrationsAsync(ListRegistrationsRequest ListRegistrationsRequest, object userState) {
@@ -103,10 +95,6 @@ namespace DraveLio.Registration {
             return ((GetRegistrationResponse)(results[0]));
         }
         
-        public void GetRegistrationAsync(GetRegistrationRequest GetRegistrationRequest) {
-            this.GetRegistrationAsync(GetRegistrationRequest, null);
-        }
-        
         public void GetRegistrationAsync(GetRegistrationRequest GetRegistrationRequest, object userState) {
             if ((this.GetRegistrationOperationCompleted == null)) {
                 this.GetRegistrationOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetRegistrationOperationCompleted);
@@ -127,10 +115,6 @@ namespace DraveLio.Registration {
         public ChecksumResponse PutRegistration([XmlElement(Namespace=NS)] PutRegistrationRequest PutRegistrationRequest) {
             object[] results = this.Invoke("PutRegistration", new object[] {PutRegistrationRequest});
             return ((ChecksumResponse)(results[0]));
-        }
-        
-        public void PutRegistrationAsync(PutRegistrationRequest PutRegistrationRequest) {
-            this.PutRegistrationAsync(PutRegistrationRequest, null);
         }
         
         public void PutRegistrationAsync(PutRegistrationRequest PutRegistrationRequest, object userState) {
@@ -155,10 +139,6 @@ namespace DraveLio.Registration {
             return ((ChecksumResponse)(results[0]));
         }
         
-        public void UpdateRegistrationAsync(UpdateRegistrationRequest UpdateRegistrationRequest) {
-            this.UpdateRegistrationAsync(UpdateRegistrationRequest, null);
-        }
-        
         public void UpdateRegistrationAsync(UpdateRegistrationRequest UpdateRegistrationRequest, object userState) {
             if ((this.UpdateRegistrationOperationCompleted == null)) {
                 this.UpdateRegistrationOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateRegistrationOperationCompleted);
@@ -179,10 +159,6 @@ namespace DraveLio.Registration {
         public VoidResponse DeleteRegistration([XmlElement(Namespace=NS)] DeleteRegistrationRequest DeleteRegistrationRequest) {
             object[] results = this.Invoke("DeleteRegistration", new object[] {DeleteRegistrationRequest});
             return ((VoidResponse)(results[0]));
-        }
-        
-        public void DeleteRegistrationAsync(DeleteRegistrationRequest DeleteRegistrationRequest) {
-            this.DeleteRegistrationAsync(DeleteRegistrationRequest, null);
         }
         
         public void DeleteRegistrationAsync(DeleteRegistrationRequest DeleteRegistrationRequest, object userState) {
