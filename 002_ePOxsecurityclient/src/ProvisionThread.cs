@@ -109,6 +109,7 @@ namespace ePOx_security_client
             catch (Exception e)
             {
                 log_info("Could not connect to device: " + device);
+                Console.WriteLine(unmodified_device + "|-1");
                 log_info(e.ToString());
                 return false;
             }

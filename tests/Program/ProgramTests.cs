@@ -47,15 +47,16 @@ namespace Tests.Program
         }
 
         [Test]
-        public void ProvisionsTheDeviceThatAcceptsTheAdminAndReportsTheOneThatRefuses()
+        public void ProvisionsTheDeviceThatAcceptsTheAdminAndReportsTheOthers()
         {
             StartDevice(443, "secret");
             string refusing = "localhost:" + StartDevice(0, "other");
             int exitCode;
-            string output = Run("epo-user \"epo pw&\" admin secret localhost " + refusing, out exitCode);
+            string output = Run("epo-user \"epo pw&\" admin secret localhost bad^host " + refusing, out exitCode);
             Assert.AreEqual(0, exitCode);
             StringAssert.Contains("localhost|0" + Environment.NewLine, output);
             StringAssert.Contains(refusing + "|-1" + Environment.NewLine, output);
+            StringAssert.Contains("bad^host|-1" + Environment.NewLine, output);
             SecurityPayload held = new SecurityPayload();
             new FipsHelper("localhost", "admin", "secret", true).GetEmbedSecurityConfiguration(held);
             Assert.AreEqual(new[] { "epo-user", "epo pw&" }, new[] { held.UserName, held.Password });
