@@ -15,6 +15,7 @@ namespace Microsoft.Web.Services3.Addressing
     {
         Address _address;
         Uri _via;
+        XmlElement _xml;
         public EndpointReference(Uri address) : this(new Address(address)) { }
         public EndpointReference(Uri address, Uri via) : this(new Address(address)) { _via = via; }
         public EndpointReference(Address address)
@@ -22,14 +23,19 @@ namespace Microsoft.Web.Services3.Addressing
             if (address == null || address.Value == null) throw new ArgumentNullException("address");
             _address = address;
         }
-        public EndpointReference(EndpointReference other) : this(other.Address.Value, other.Via) { }
-        public Address Address { get { return _address; } set { _address = value; } }
+        public EndpointReference(EndpointReference other) : this(other.Address.Value, other.Via) { _xml = other._xml; }
+        public Address Address { get { return _address; } set { _address = value; _xml = null; } }
         public Uri Via { get { return _via; } set { _via = value; } }
         public Uri TransportAddress { get { return _via ?? _address.Value; } }
 
         public virtual XmlElement GetXml(XmlDocument doc, string localName)
         {
             XmlElement e = doc.CreateElement(WSAddressing.Prefix, localName, WSAddressing.NamespaceURI);
+            if (_xml != null)
+            {
+                foreach (XmlNode n in _xml.ChildNodes) e.AppendChild(doc.ImportNode(n, true));
+                return e;
+            }
             XmlElement a = doc.CreateElement(WSAddressing.Prefix, AddressingHeaderNames.Address, WSAddressing.NamespaceURI);
             a.InnerText = _address.Value.OriginalString;
             e.AppendChild(a);
@@ -40,7 +46,11 @@ namespace Microsoft.Web.Services3.Addressing
         {
             foreach (XmlNode n in element.ChildNodes)
                 if (n is XmlElement && n.LocalName == AddressingHeaderNames.Address)
-                    return new EndpointReference(new Uri(n.InnerText.Trim(), UriKind.RelativeOrAbsolute));
+                {
+                    EndpointReference r = new EndpointReference(new Uri(n.InnerText.Trim(), UriKind.RelativeOrAbsolute));
+                    r._xml = element;
+                    return r;
+                }
             return null;
         }
 
@@ -57,18 +67,6 @@ namespace Microsoft.Web.Services3.Addressing
     {
         public ReplyTo(Uri address) : base(address) { }
         public ReplyTo(EndpointReference endpoint) : base(endpoint) { }
-    }
-
-    public class From : EndpointReference
-    {
-        public From(Uri address) : base(address) { }
-        public From(EndpointReference endpoint) : base(endpoint) { }
-    }
-
-    public class FaultTo : EndpointReference
-    {
-        public FaultTo(Uri address) : base(address) { }
-        public FaultTo(EndpointReference endpoint) : base(endpoint) { }
     }
 
     public class AttributedUri : OpenAttributeUriElement
@@ -112,9 +110,7 @@ namespace Microsoft.Web.Services3.Addressing
     {
         public Action Action { get; set; }
         public To To { get; set; }
-        public From From { get; set; }
         public ReplyTo ReplyTo { get; set; }
-        public FaultTo FaultTo { get; set; }
         public MessageID MessageID { get; set; }
         public RelatesTo RelatesTo { get; set; }
 
@@ -128,7 +124,7 @@ namespace Microsoft.Web.Services3.Addressing
             MessageID = new MessageID();
         }
 
-        public void Clear() { Action = null; To = null; From = null; ReplyTo = null; FaultTo = null; MessageID = null; RelatesTo = null; }
+        public void Clear() { Action = null; To = null; ReplyTo = null; MessageID = null; RelatesTo = null; }
     }
 }
 
@@ -136,7 +132,7 @@ namespace Microsoft.Web.Services3.Addressing.Headers
 {
     public static class AddressingHeaderNames
     {
-        public const string Action = "Action", To = "To", From = "From", ReplyTo = "ReplyTo", FaultTo = "FaultTo",
+        public const string Action = "Action", To = "To", ReplyTo = "ReplyTo",
             MessageID = "MessageID", RelatesTo = "RelatesTo", Address = "Address";
     }
 }
@@ -161,8 +157,6 @@ namespace Microsoft.Web.Services3.Addressing.Readers
                     case AddressingHeaderNames.MessageID: headers.MessageID = new MessageID(new Uri(v, UriKind.RelativeOrAbsolute)); break;
                     case AddressingHeaderNames.RelatesTo: headers.RelatesTo = new RelatesTo(new Uri(v, UriKind.RelativeOrAbsolute)); break;
                     case AddressingHeaderNames.ReplyTo: { EndpointReference r = EndpointReference.FromXml(e); if (r != null) headers.ReplyTo = new ReplyTo(r); } break;
-                    case AddressingHeaderNames.From: { EndpointReference r = EndpointReference.FromXml(e); if (r != null) headers.From = new From(r); } break;
-                    case AddressingHeaderNames.FaultTo: { EndpointReference r = EndpointReference.FromXml(e); if (r != null) headers.FaultTo = new FaultTo(r); } break;
                 }
             }
         }
@@ -176,18 +170,18 @@ namespace Microsoft.Web.Services3.Addressing.Writers
     {
         public static void Write(SoapEnvelope env, AddressingHeaders h)
         {
-            if (h.Action == null && h.To == null && h.MessageID == null && h.ReplyTo == null && h.RelatesTo == null && h.From == null && h.FaultTo == null)
+            if (h.Action == null && h.To == null && h.MessageID == null && h.ReplyTo == null && h.RelatesTo == null)
                 return;
             XmlElement header = env.CreateHeader();
+            if (env.Envelope.GetPrefixOfNamespace(WSAddressing.NamespaceURI).Length == 0)
+                env.Envelope.SetAttribute("xmlns:" + WSAddressing.Prefix, WSAddressing.NamespaceURI);
             for (int i = header.ChildNodes.Count - 1; i >= 0; i--)
                 if (header.ChildNodes[i].NamespaceURI == WSAddressing.NamespaceURI) header.RemoveChild(header.ChildNodes[i]);
             XmlNode first = header.FirstChild;
             Add(env, header, first, AddressingHeaderNames.Action, h.Action == null ? null : h.Action.Value);
             Add(env, header, first, AddressingHeaderNames.MessageID, h.MessageID == null ? null : h.MessageID.ToString());
             Add(env, header, first, AddressingHeaderNames.RelatesTo, h.RelatesTo == null ? null : h.RelatesTo.ToString());
-            if (h.From != null) header.InsertBefore(h.From.GetXml(env, AddressingHeaderNames.From), first);
             if (h.ReplyTo != null) header.InsertBefore(h.ReplyTo.GetXml(env, AddressingHeaderNames.ReplyTo), first);
-            if (h.FaultTo != null) header.InsertBefore(h.FaultTo.GetXml(env, AddressingHeaderNames.FaultTo), first);
             Add(env, header, first, AddressingHeaderNames.To, h.To == null ? null : h.To.ToString());
         }
 

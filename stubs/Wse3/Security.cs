@@ -28,7 +28,7 @@ namespace Microsoft.Web.Services3.Security
             sec.Attributes.Append(mu);
             DateTime now = DateTime.UtcNow;
             XmlElement ts = doc.CreateElement(WSUtility.Prefix, "Timestamp", WSUtility.NamespaceURI);
-            ts.SetAttribute("Id", WSUtility.NamespaceURI, "Timestamp-" + Guid.NewGuid().ToString());
+            WSUtility.SetId(ts, "Timestamp-" + Guid.NewGuid().ToString());
             ts.AppendChild(WSUtility.TimeElement(doc, "Created", now));
             ts.AppendChild(WSUtility.TimeElement(doc, "Expires", now + TimeToLive));
             sec.AppendChild(ts);
@@ -81,6 +81,13 @@ namespace Microsoft.Web.Services3.Security.Utility
 
         public static string FormatTime(DateTime t) { return t.ToUniversalTime().ToString(TimeFormat, System.Globalization.CultureInfo.InvariantCulture); }
 
+        public static void SetId(XmlElement e, string id)
+        {
+            XmlAttribute a = e.OwnerDocument.CreateAttribute(Prefix, "Id", NamespaceURI);
+            a.Value = id;
+            e.Attributes.Append(a);
+        }
+
         public static XmlElement TimeElement(XmlDocument doc, string name, DateTime t)
         {
             XmlElement e = doc.CreateElement(Prefix, name, NamespaceURI);
@@ -110,6 +117,7 @@ namespace Microsoft.Web.Services3.Security.Tokens
         DateTime _created;
         string _receivedPassword;
         string _receivedType;
+        XmlElement _received;
 
         public UsernameToken(string username, string password, PasswordOption passwordOption)
         {
@@ -119,8 +127,6 @@ namespace Microsoft.Web.Services3.Security.Tokens
             _option = passwordOption;
             Refresh();
         }
-
-        public UsernameToken(string username, string password) : this(username, password, PasswordOption.SendPlainText) { }
 
         public UsernameToken(XmlElement element)
         {
@@ -156,10 +162,11 @@ namespace Microsoft.Web.Services3.Security.Tokens
 
         public override XmlElement GetXml(XmlDocument doc)
         {
+            if (_received != null) return (XmlElement)doc.ImportNode(_received, true);
             string wsse = Microsoft.Web.Services3.Security.WSSecurity.NamespaceURI;
             if (_option == PasswordOption.SendHashed) Refresh();
             XmlElement t = doc.CreateElement("wsse", "UsernameToken", wsse);
-            t.SetAttribute("Id", WSUtility.NamespaceURI, Id);
+            WSUtility.SetId(t, Id);
             XmlElement u = doc.CreateElement("wsse", "Username", wsse);
             u.InnerText = _username;
             t.AppendChild(u);
@@ -189,6 +196,7 @@ namespace Microsoft.Web.Services3.Security.Tokens
 
         public void LoadXml(XmlElement element)
         {
+            _received = element;
             _option = PasswordOption.SendNone;
             string id = element.GetAttribute("Id", WSUtility.NamespaceURI);
             if (id.Length > 0) Id = id;
@@ -222,7 +230,36 @@ namespace Microsoft.Web.Services3.Security.Tokens
 
     public abstract class SecurityTokenManager
     {
+        public const string UsernameTokenType = "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#UsernameToken";
+        static readonly System.Collections.Generic.Dictionary<string, SecurityTokenManager> _managers = Load();
+
         public abstract void VerifyToken(SecurityToken token);
+
+        /// <summary>The manager for a token type, as configured in the .config file
+        /// (microsoft.web.services3/security/securityTokenManager/add[@type, @localName]); null if none.</summary>
+        public static SecurityTokenManager GetSecurityTokenManagerByTokenType(string tokenType)
+        {
+            SecurityTokenManager m;
+            lock (_managers) return _managers.TryGetValue(tokenType, out m) ? m : null;
+        }
+
+        public static void Register(string tokenType, SecurityTokenManager manager)
+        {
+            lock (_managers) _managers[tokenType] = manager;
+        }
+
+        static System.Collections.Generic.Dictionary<string, SecurityTokenManager> Load()
+        {
+            var d = new System.Collections.Generic.Dictionary<string, SecurityTokenManager>();
+            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file)) return d;
+            XmlDocument doc = new XmlDocument();
+            try { doc.Load(file); } catch (XmlException) { return d; }
+            foreach (XmlElement add in doc.SelectNodes("/configuration/microsoft.web.services3/security/securityTokenManager/add"))
+                if (add.GetAttribute("localName") == "UsernameToken")
+                    d[UsernameTokenType] = (SecurityTokenManager)Activator.CreateInstance(Type.GetType(add.GetAttribute("type"), true));
+            return d;
+        }
     }
 
     /// <summary>Checks received UsernameTokens against the password AuthenticateToken gives for the user.</summary>

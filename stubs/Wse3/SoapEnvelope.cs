@@ -72,24 +72,14 @@ namespace Microsoft.Web.Services3
             return (XmlElement)DocumentElement.AppendChild(b);
         }
 
-        public void SetBodyObject(object obj)
-        {
-            SetBodyObject(obj, null);
-        }
-
         public void SetBodyObject(object obj, string defaultNamespace)
         {
             XmlElement body = CreateBody();
             body.RemoveAll();
             if (obj == null) return;
             XmlSerializer ser = Serialization.SerializerCache.Get(obj.GetType(), defaultNamespace);
-            using (XmlWriter w = body.CreateNavigator().AppendChild())
+            using (XmlWriter w = new FragmentWriter(body))
                 ser.Serialize(w, obj);
-        }
-
-        public object GetBodyObject(Type type)
-        {
-            return GetBodyObject(type, null);
         }
 
         public object GetBodyObject(Type type, string defaultNamespace)
@@ -127,12 +117,12 @@ namespace Microsoft.Web.Services3
 
         public XmlWriter GetBodyWriter()
         {
-            return CreateBody().CreateNavigator().AppendChild();
+            return new FragmentWriter(CreateBody());
         }
 
         public XmlWriter GetHeaderWriter()
         {
-            return CreateHeader().CreateNavigator().AppendChild();
+            return new FragmentWriter(CreateHeader());
         }
 
         /// <summary>Writes the context's addressing headers (and security tokens, if any) into the header.</summary>
@@ -175,8 +165,6 @@ namespace Microsoft.Web.Services3
         }
         public T Get<T>(string key) { object o = this[key]; return o is T ? (T)o : default(T); }
         public void Set<T>(string key, T value) { this[key] = value; }
-        public bool Contains(string key) { lock (_items) return _items.ContainsKey(key); }
-        public void Remove(string key) { lock (_items) _items.Remove(key); }
     }
 
     /// <summary>What travels with one message: its addressing and security headers, state, and the web request used.</summary>
@@ -273,7 +261,6 @@ namespace Microsoft.Web.Services3
     public class WseSoapHeaderException : SoapHeaderException
     {
         public WseSoapHeaderException(string message, XmlQualifiedName code) : base(message, code) { }
-        public WseSoapHeaderException(string message, XmlQualifiedName code, Exception inner) : base(message, code, inner) { }
     }
 }
 
