@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Specialized;
+using System.IO;
+using System.Threading;
+using NUnit.Framework;
+using Parts.Config;
+using Parts.Intercept.Cache;
+
+namespace Tests.Parts
+{
+    public class Counter
+    {
+        public int Calls;
+        public virtual int Next(int x)
+        {
+            Calls++;
+            return x * 100 + Calls;
+        }
+    }
+
+    [TestFixture]
+    public class InterceptTests
+    {
+        [Test]
+        public void CacheReturnsRememberedResults()
+        {
+            Counter c = new Counter();
+            Counter cached = (Counter)CacheFactory.CacheObject(c);
+            Assert.AreEqual(101, cached.Next(1));
+            Assert.AreEqual(101, cached.Next(1));
+            Assert.AreEqual(202, cached.Next(2));
+            Assert.AreEqual(2, c.Calls);
+        }
+
+        [Test]
+        public void CacheForgetsBeyondSizeAndAge()
+        {
+            Counter c = new Counter();
+            Counter bySize = (Counter)CacheFactory.CacheObject(c, 1, -1);
+            bySize.Next(1);
+            bySize.Next(2);
+            Assert.AreEqual(103, bySize.Next(1));
+            Counter d = new Counter();
+            Counter byAge = (Counter)CacheFactory.CacheObject(d, -1, 50);
+            byAge.Next(1);
+            Assert.AreEqual(101, byAge.Next(1));
+            Thread.Sleep(120);
+            Assert.AreEqual(102, byAge.Next(1));
+        }
+
+        [Test]
+        public void ConfigReadInItsOwnDomainAndReloaded()
+        {
+            string cfg = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+            bool existed = File.Exists(cfg);
+            string old = existed ? File.ReadAllText(cfg) : null;
+            int changes = 0;
+            ConfigurationSettings.ConfigChange count = delegate { changes++; };
+            ConfigurationSettings.ConfigChangeEvent += count;
+            try
+            {
+                WriteSetting(cfg, "one");
+                Assert.AreEqual("one", Poll("one"));
+                WriteSetting(cfg, "two");
+                Assert.AreEqual("two", Poll("two"));
+                Assert.Greater(changes, 0);
+            }
+            finally
+            {
+                ConfigurationSettings.ConfigChangeEvent -= count;
+                if (existed) File.WriteAllText(cfg, old); else File.Delete(cfg);
+            }
+        }
+
+        static void WriteSetting(string cfg, string val)
+        {
+            File.WriteAllText(cfg, "<?xml version=\"1.0\"?><configuration><appSettings><add key=\"partscore\" value=\"" + val + "\"/></appSettings></configuration>");
+        }
+
+        static string Poll(string want)
+        {
+            string got = null;
+            for (int i = 0; i < 50 && got != want; i++)
+            {
+                Thread.Sleep(100);
+                NameValueCollection s = ConfigurationSettings.AppSettings;
+                got = s["partscore"];
+            }
+            return got;
+        }
+    }
+}
