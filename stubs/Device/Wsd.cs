@@ -1,7 +1,7 @@
 // Stand-in device: its WSD printer (wprt) and WSD scanner (wscn) with their WS-Eventing subscription managers, and
 // a print/scan interdictor, on one loopback HTTP port (--wsd). Jobs keep the documents sent to them or the image made
 // for them; status, elements, active jobs and history are answered from the jobs; subscriptions are kept until
-// they expire or are ended. The interdictor hands every request or response it is told of back as its filtered form.
+// they expire or are ended; Hellos sent here are kept. The interdictor hands every request or response it is told of back as its filtered form.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +17,7 @@ namespace StandInDevice
     {
         const string WPRT = "http://schemas.microsoft.com/windows/2006/08/wdp/print", WSCN = "http://schemas.microsoft.com/windows/2006/08/wdp/scan";
         const string WSE = "http://schemas.xmlsoap.org/ws/2004/08/eventing", WSA = "http://schemas.xmlsoap.org/ws/2004/08/addressing";
+        const string WSD = "http://schemas.xmlsoap.org/ws/2005/04/discovery";
 
         class WsdJob
         {
@@ -30,6 +31,9 @@ namespace StandInDevice
         readonly List<WsdJob> wsdJobs = new List<WsdJob>();
         readonly Dictionary<string, DateTime> wsdSubscriptions = new Dictionary<string, DateTime>();
         int wsdPort;
+
+        /// <summary>XAddrs of the Hellos announced to this port (as to a discovery proxy).</summary>
+        public readonly List<string> WsdHellos = new List<string>();
 
         /// <summary>Documents the printer holds for a job (null if there is no such job).</summary>
         public byte[][] WsdDocuments(int job)
@@ -122,6 +126,7 @@ namespace StandInDevice
             var d = new XmlDocument();
             if (op.StartsWith("Notify")) return Interdict(d, req);
             if (ns == WSE) return Eventing(d, req, subscription, path);
+            if (ns == WSD && op == "Hello") { WsdHellos.Add(Text(req, "XAddrs")); return null; }
             bool scan = ns == WSCN;
             if (!scan && ns != WPRT) throw new DeviceFault("InvalidArgumentException", "Not a WSD request: " + op);
             XmlElement resp = E(d, ns, op.EndsWith("Request") ? op.Substring(0, op.Length - 7) + "Response" : op + "Response");

@@ -10,7 +10,8 @@ using System.Xml.Serialization;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Messaging;
 using Microsoft.Web.Services3.Addressing;
-using wsd_proxy.WSDDiscoveryWse3;
+using Parts.Webservices.Discovery;
+using Parts.Webservices.Discovery.Service;
 using Parts.Log;
 using System.Xml;
 using Parts.XML;
@@ -20,7 +21,7 @@ using System.Threading;
 using Parts.Net;
 using Parts.Webservices.Udp;
 using System.Collections.Generic;
-using wsd_proxy.WSDTransferWse3;
+using Parts.Webservices.Transfer.Client;
 using System.Web.Services.Protocols;
 
 namespace wsd_proxy {
@@ -38,8 +39,8 @@ namespace wsd_proxy {
         public const string IPv6MulticastProbeAddressProxy = "soap.udp://[FF02::C]:3702/DiscoveryProxy";
         public const string UnicastProbeAddressProxy = "http://localhost:3702/DiscoveryProxy";
 
-        public delegate void ProbeMatchedFn(wsd_proxy.WSDDiscoveryWse3.ProbeMatchType match);
-        public delegate void HelloReceivedFn(wsd_proxy.WSDDiscoveryWse3.HelloType hello);
+        public delegate void ProbeMatchedFn(Parts.Webservices.Discovery.Service.ProbeMatchType match);
+        public delegate void HelloReceivedFn(Parts.Webservices.Discovery.Service.HelloType hello);
 
         public event HelloReceivedFn OnHello;
         public static XmlTaggedName WSDP_DEVICE_TYPE = new XmlTaggedName("wsdp", "Device", wsdpNS);
@@ -92,8 +93,8 @@ namespace wsd_proxy {
             HelloType hello = new HelloType();
             hello.MetadataVersion = 1;
             hello.XAddrs = xaddr;
-            hello.EndpointReference = new wsd_proxy.WSDDiscoveryWse3.EndpointReferenceType();
-            hello.EndpointReference.Address = new wsd_proxy.WSDDiscoveryWse3.AttributedURI();
+            hello.EndpointReference = new Parts.Webservices.Discovery.Service.EndpointReferenceType();
+            hello.EndpointReference.Address = new Parts.Webservices.Transfer.Client.AttributedURI();
             hello.EndpointReference.Address.Value = refid;
 
             for (int i = 0; i < repetitions; ++i) {
@@ -124,7 +125,7 @@ namespace wsd_proxy {
             return md;
         }
 
-        public void GotHello(wsd_proxy.WSDDiscoveryWse3.HelloType hello) {
+        public void GotHello(Parts.Webservices.Discovery.Service.HelloType hello) {
             if (OnHello == null) return;
             InvokeSafely(OnHello, hello);
         }
@@ -166,7 +167,7 @@ namespace wsd_proxy {
             wsd_proxy.WSDDiscoveryWse3.Probe probe = new wsd_proxy.WSDDiscoveryWse3.Probe();
             probe.Types = type.ToString();
             if (scopes != null && scopes.Length > 0) {
-                probe.Scopes = new ScopesType();
+                probe.Scopes = new wsd_proxy.WSDDiscoveryWse3.ScopesType();
                 probe.Scopes.Text = new string[] { scopes };
                 probe.Scopes.MatchBy = "http://schemas.xmlsoap.org/ws/2004/10/discovery/STRCMP0";
             }
@@ -222,7 +223,7 @@ namespace wsd_proxy {
                     SoapEnvelope env = BuildRawHello(uri.Uri.ToString(), type, scopes);
                     MemoryStream wre = new MemoryStream();
                     formatter.Serialize(env, wre);
-                    byte[] bytes = wre.GetBuffer();
+                    byte[] bytes = wre.ToArray();
                     if (wre.Length > 8192)
                         throw new ArgumentException("Message is too large");
 
@@ -255,10 +256,10 @@ namespace wsd_proxy {
         }
 
         public void TestDeser() {
-            XmlSerializer ser = new XmlSerializer(typeof(wsd_proxy.WSDDiscoveryWse3.ProbeMatchesType), wsdNS);
-            wsd_proxy.WSDDiscoveryWse3.ProbeMatchType probem = new wsd_proxy.WSDDiscoveryWse3.ProbeMatchType();
-            wsd_proxy.WSDDiscoveryWse3.ProbeMatchesType pm = new wsd_proxy.WSDDiscoveryWse3.ProbeMatchesType();
-            pm.ProbeMatch = new wsd_proxy.WSDDiscoveryWse3.ProbeMatchType[] { probem };
+            XmlSerializer ser = new XmlSerializer(typeof(Parts.Webservices.Discovery.Service.ProbeMatchesType), wsdNS);
+            Parts.Webservices.Discovery.Service.ProbeMatchType probem = new Parts.Webservices.Discovery.Service.ProbeMatchType();
+            Parts.Webservices.Discovery.Service.ProbeMatchesType pm = new Parts.Webservices.Discovery.Service.ProbeMatchesType();
+            pm.ProbeMatch = new Parts.Webservices.Discovery.Service.ProbeMatchType[] { probem };
 
             StringWriter wr = new StringWriter();
             try {
@@ -313,11 +314,11 @@ namespace wsd_proxy {
                 wsd_proxy.WSDDiscoveryWse3.ProbeType probe = new wsd_proxy.WSDDiscoveryWse3.ProbeType();
                 probe.Namespaces.Add(type.Tag, type.Namespace);
                 probe.Types = type.FullName.Replace(type.Namespace, type.Tag);
-                if (scopes != string.Empty) {
+                if (!string.IsNullOrEmpty(scopes)) {
                     probe.Scopes = new wsd_proxy.WSDDiscoveryWse3.ScopesType();
                     probe.Scopes.Text = new string[] { scopes };
                 }
-                wsd_proxy.WSDDiscoveryWse3.ProbeMatchesType matches = null;
+                Parts.Webservices.Discovery.Service.ProbeMatchesType matches = null;
                 for (int i = 0; i < reps; ++i) {
                     // if we have a second and subsequent attempt then wait for interval
                     if (i > 0) {
@@ -383,9 +384,9 @@ namespace wsd_proxy {
 
         protected override void Receive(SoapEnvelope message) {
             Logger.LogInfo(Verbosity.Chatty, "Received hello message");
-            XmlSerializer ser = new XmlSerializer(typeof(wsd_proxy.WSDDiscoveryWse3.Hello));
+            XmlSerializer ser = new XmlSerializer(typeof(Parts.Webservices.Discovery.Service.Hello));
             try {
-                wsd_proxy.WSDDiscoveryWse3.Hello hello = message.GetBodyObject(typeof(wsd_proxy.WSDDiscoveryWse3.Hello), DiscoveryClient.wsdNS) as wsd_proxy.WSDDiscoveryWse3.Hello;
+                Parts.Webservices.Discovery.Service.Hello hello = message.GetBodyObject(typeof(Parts.Webservices.Discovery.Service.Hello), DiscoveryClient.wsdNS) as Parts.Webservices.Discovery.Service.Hello;
                 if (hello != null)
                     DiscoveryClient.InvokeSafely(gotHello, hello);
             }
@@ -455,7 +456,7 @@ namespace wsd_proxy {
                 xmlns.AddNamespace("wsd", DiscoveryClient.wsdNS);
                 xmlns.AddNamespace("wsdp", DiscoveryClient.wsdpNS);
 
-                wsd_proxy.WSDDiscoveryWse3.ProbeMatches probeMatches = message.GetBodyObject(typeof(wsd_proxy.WSDDiscoveryWse3.ProbeMatches), DiscoveryClient.wsdNS) as wsd_proxy.WSDDiscoveryWse3.ProbeMatches;
+                Parts.Webservices.Discovery.Service.ProbeMatches probeMatches = message.GetBodyObject(typeof(Parts.Webservices.Discovery.Service.ProbeMatches), DiscoveryClient.wsdNS) as Parts.Webservices.Discovery.Service.ProbeMatches;
                 if (probeMatches != null)
                     ProbeMatches(probeMatches);
             }
@@ -464,14 +465,14 @@ namespace wsd_proxy {
             }
         }
 
-        public void ProbeMatches(wsd_proxy.WSDDiscoveryWse3.ProbeMatchesType probeMatches) {
+        public void ProbeMatches(Parts.Webservices.Discovery.Service.ProbeMatchesType probeMatches) {
             Logger.LogInfo(Verbosity.Chatty, "Received probe match message");
             if (probeMatches.ProbeMatch != null)
-                foreach (wsd_proxy.WSDDiscoveryWse3.ProbeMatchType match in probeMatches.ProbeMatch)
+                foreach (Parts.Webservices.Discovery.Service.ProbeMatchType match in probeMatches.ProbeMatch)
                     ProcessMatch(match);
         }
 
-        private void ProcessMatch(wsd_proxy.WSDDiscoveryWse3.ProbeMatchType match) {
+        private void ProcessMatch(Parts.Webservices.Discovery.Service.ProbeMatchType match) {
             if (probeMatched == null) return;
             DiscoveryClient.InvokeSafely(probeMatched, match);
         }

@@ -4,8 +4,8 @@ using Parts.XML;
 using Parts.Forms;
 using Parts.Log;
 
-using wsd_proxy.WSDDiscoveryWse3;
-using wsd_proxy.WSDTransferWse3;
+using Parts.Webservices.Discovery.Service;
+using Parts.Webservices.Transfer.Client;
 
 namespace wsd_proxy
 {
@@ -77,7 +77,7 @@ namespace wsd_proxy
             {
                 // With directed probing
                 ProbeMatchesType matches = disc.ProbeDirected(url, type, null, timeout, useProxy);
-                if (matches == null) return;
+                if (matches == null || matches.ProbeMatch == null) return;
                 foreach (ProbeMatchType match in matches.ProbeMatch)
                 {
                     ProbeMatched(match);
