@@ -76,6 +76,9 @@ namespace discovery_service_interop
         // has a reference to it so that it doesn't get garbage collected. 
         Logger.InteropLogErrorFn logErrorCallback;
         Logger.InteropLogDebugFn logDebugCallback;
+        SoapMsgLog.LogMsgFn logIncomingSoapCallback, logOutgoingSoapCallback;
+        wsd_device_interop.Interop.GetDeviceIDFn getDeviceId;
+        wsd_device_interop.Interop.GetConfigPropertyFn getConfigProperty;
         Parts.Forms.FormSafeDelegate statusUpdate;
 
         private Logger log;
@@ -97,6 +100,10 @@ namespace discovery_service_interop
 
             this.logErrorCallback = logErrorCallback;
             this.logDebugCallback = logDebugCallback;
+            this.logIncomingSoapCallback = logIncomingSoapCallback;
+            this.logOutgoingSoapCallback = logOutgoingSoapCallback;
+            this.getDeviceId = getDeviceId;
+            this.getConfigProperty = getConfigProperty;
 
             wsd_SetLogCallback(logErrorCallback, logDebugCallback,
                                logIncomingSoapCallback,logOutgoingSoapCallback);
@@ -123,13 +130,13 @@ namespace discovery_service_interop
                 log.LogError(null, "Could not run discovery service, got code " + result);
                 if (statusUpdate != null)
                 {
-                    statusUpdate(ServiceName, false);
+                    statusUpdate.Invoke(ServiceName, false);
                  }
                 return;
             }
             else if (statusUpdate != null)
             {
-                statusUpdate(ServiceName, true); //OK
+                statusUpdate.Invoke(ServiceName, true); //OK
             }
 
             ServeListenContext(listenCtxt);
@@ -137,7 +144,7 @@ namespace discovery_service_interop
 
             if (statusUpdate != null)
             {
-                statusUpdate(ServiceName, false);
+                statusUpdate.Invoke(ServiceName, false);
             }
 
         }
