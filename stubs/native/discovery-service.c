@@ -220,7 +220,7 @@ int ServiceRegistry_SaveXML(const char *fname, ServiceTable *t)
 static char *elem(const char *xml, const char *end, const char *local)
 {
     size_t ln = strlen(local);
-    for (const char *p = xml; p && p < end && (p = strchr(p, '<')); p++) {
+    for (const char *p = xml; (p = strchr(p, '<')) && p < end; p++) {
         const char *q = p + 1, *c;
         if (*q == '/' || *q == '?' || *q == '!') continue;
         while (*q && !strchr(" />:", *q)) q++;
