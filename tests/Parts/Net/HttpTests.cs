@@ -182,6 +182,7 @@ namespace Tests.Parts.Net
                 s.Close();
             });
             srv.Start();
+            Thread.Sleep(300); // Start listens on its own thread
             try {
                 using (TcpClient c = new TcpClient("127.0.0.1", srv.Port))
                     Assert.AreEqual("hi", new StreamReader(c.GetStream()).ReadToEnd());
