@@ -77,6 +77,8 @@ namespace Parts.Net
 	    /// </summary>
 	    public delegate void ResponseReceived(SNMPResponse rsp);
 
+	    public class MessageType { public const string get = "get", getnext = "getnext"; }
+
 	    public SNMP()
 	    {
 	    }
@@ -522,10 +524,10 @@ namespace Parts.Net
                 // byte and both are consumed, so 0x81 0x05 gives 133.
                 cm = Convert.ToInt16(mibin[x]);
                 // this wordaround for the 0x80 problem for MIB variables
-                if (cm > 128)
+                if (cm > 127)
                 {
                     checkResponseLength(mibin, x + 2);
-                    cm = (cm / 128) * 128 + Convert.ToInt16(mibin[x + 1]);
+                    cm = (cm % 128) * 128 + Convert.ToInt16(mibin[x + 1]);
                     x++;
                 }
                 mibout = mibout + "." + cm;
