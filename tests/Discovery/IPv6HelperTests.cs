@@ -12,7 +12,7 @@ namespace Tests.Discovery
         [Test]
         public void ListsOneAddressPerMulticastInterface()
         {
-            IPAddress[] found = (IPAddress[])typeof(Parts.Log.Logger).Assembly.GetType("Parts.Webservices.Discovery.IPv6Helper")
+            IPAddress[] found = (IPAddress[])typeof(global::Parts.Log.Logger).Assembly.GetType("Parts.Webservices.Discovery.IPv6Helper")
                 .GetMethod("GetLocalV6Addresses").Invoke(null, null);
             // /proc/net/if_inet6: address, interface index, prefix, scope, flags, name; IFF_UP 0x1, IFF_MULTICAST 0x1000
             var expected = File.ReadAllLines("/proc/net/if_inet6").Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
