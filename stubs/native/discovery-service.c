@@ -309,8 +309,8 @@ static int types_match(const char *types)
     return all;
 }
 
-/* a whole envelope; body is Hello, ProbeMatches or ResolveMatches describing the device (lock held) */
-static char *envelope(const char *action, const char *to, const char *relates, const char *wrap, const char *item)
+/* a whole envelope; its body, named after the action, describes the device inside item when item is given (lock held) */
+static char *envelope(const char *action, const char *to, const char *relates, const char *item)
 {
     Buf b = {0}; char *dev = device_id(); char mid[40]; int any = 0;
     bprintf(&b, "<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://www.w3.org/2003/05/soap-envelope\" "
@@ -326,7 +326,7 @@ static char *envelope(const char *action, const char *to, const char *relates, c
     bprintf(&b, "><soap:Header><wsa:To>%s</wsa:To><wsa:Action>" DISC_NS "/%s</wsa:Action><wsa:MessageID>urn:uuid:%s</wsa:MessageID>",
             to, action, (make_uuid(mid), mid));
     if (relates) { bprintf(&b, "<wsa:RelatesTo>"); bxml(&b, relates); bprintf(&b, "</wsa:RelatesTo>"); }
-    bprintf(&b, "<wsd:AppSequence InstanceId=\"%ld\" MessageNumber=\"%ld\"/></soap:Header><soap:Body><wsd:%s>", instance_id, ++msg_number, wrap);
+    bprintf(&b, "<wsd:AppSequence InstanceId=\"%ld\" MessageNumber=\"%ld\"/></soap:Header><soap:Body><wsd:%s>", instance_id, ++msg_number, action);
     if (item) {
         if (*item) bprintf(&b, "<wsd:%s>", item);
         bprintf(&b, "<wsa:EndpointReference><wsa:Address>urn:uuid:");
@@ -337,7 +337,7 @@ static char *envelope(const char *action, const char *to, const char *relates, c
                 Entry *e = &table.e[i];
                 const char *t[2] = {e->devtype, e->svctype};
                 for (int k = 0; k < 2; k++)
-                    if (t[k]) { bprintf(&b, any++ ? " " : ""); if (e->tag) { bxml(&b, e->tag); bprintf(&b, ":"); } bxml(&b, t[k]); }
+                    if (t[k]) { bprintf(&b, any++ ? " " : ""); if (e->tag && e->ns) { bxml(&b, e->tag); bprintf(&b, ":"); } bxml(&b, t[k]); }
             }
         bprintf(&b, "</wsd:Types><wsd:XAddrs>");
         any = 0;
@@ -346,7 +346,7 @@ static char *envelope(const char *action, const char *to, const char *relates, c
         bprintf(&b, "</wsd:XAddrs><wsd:MetadataVersion>1</wsd:MetadataVersion>");
         if (*item) bprintf(&b, "</wsd:%s>", item);
     }
-    bprintf(&b, "</wsd:%s></soap:Body></soap:Envelope>", wrap);
+    bprintf(&b, "</wsd:%s></soap:Body></soap:Envelope>", action);
     free(dev);
     return b.s;
 }
@@ -363,12 +363,12 @@ static char *answer(const char *msg, const char *from, int *match)
         int any = 0;
         for (int i = 0; i < table.n; i++) any |= advertised(&table.e[i]);
         *match = any && types_match(types);
-        r = envelope("ProbeMatches", WSA_NS "/role/anonymous", id, "ProbeMatches", *match ? "ProbeMatch" : NULL);
+        r = envelope("ProbeMatches", WSA_NS "/role/anonymous", id, *match ? "ProbeMatch" : NULL);
         free(types);
     } else if (action && strlen(action) > 8 && !strcmp(action + strlen(action) - 8, "/Resolve")) {
         char *addr = elem(msg, end, "Address"), *dev = device_id();
         *match = addr && !strcmp(addr + (strncmp(addr, "urn:uuid:", 9) ? 0 : 9), dev);
-        r = envelope("ResolveMatches", WSA_NS "/role/anonymous", id, "ResolveMatches", *match ? "ResolveMatch" : NULL);
+        r = envelope("ResolveMatches", WSA_NS "/role/anonymous", id, *match ? "ResolveMatch" : NULL);
         free(addr); free(dev);
     } else
         logf_(log_error, "discovery service: unsupported message from %s (action %s)", from, action ? action : "none");
@@ -391,7 +391,7 @@ int wsd_Announce(void)
         int any = 0;
         pthread_mutex_lock(&lock);
         for (int i = 0; i < table.n; i++) any |= advertised(&table.e[i]);
-        char *msg = any ? envelope("Hello", "urn:schemas-xmlsoap-org:ws:2005:04:discovery", NULL, "Hello", "") : NULL;
+        char *msg = any ? envelope("Hello", "urn:schemas-xmlsoap-org:ws:2005:04:discovery", NULL, "") : NULL;
         pthread_mutex_unlock(&lock);
         rc = 0;
         if (msg) {
