@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using NUnit.Framework;
 using Parts.Diagnostics;
 using Parts.Webservices;
+using Parts.Webservices.HttpSys;
 using Parts.Webservices.Transfer.Client;
 using GetType = Parts.Webservices.Transfer.Client.GetType;
 
@@ -70,12 +71,21 @@ namespace Tests.Parts.Webservices
             Assert.AreEqual("urn:test:gr\u00fc\u00dfe", Get().MetadataSection[0].Dialect);
         }
 
+        // The invocation-error subscribers get the request that failed (they used to get the empty response).
         [Test]
         public void MethodExceptionComesBackAsFault()
         {
             Host.Dialect = null;
-            SoapException e = Assert.Throws<SoapException>(() => Get());
-            StringAssert.Contains("no metadata here", e.Message);
+            string failed = null;
+            WebServiceMethodInvoker.InvocationError seen = (req, ex) => failed = req.Body.InnerXml;
+            WebServiceMethodInvoker.OnInvocationError += seen;
+            try
+            {
+                SoapException e = Assert.Throws<SoapException>(() => Get());
+                StringAssert.Contains("no metadata here", e.Message);
+            }
+            finally { WebServiceMethodInvoker.OnInvocationError -= seen; }
+            StringAssert.StartsWith("<Get ", failed);
         }
 
         [Test]

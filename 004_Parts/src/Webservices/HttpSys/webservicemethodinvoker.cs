@@ -181,7 +181,7 @@ namespace Parts.Webservices.HttpSys {
 
 					// Subscribers see the exception before it is serialized; if a subscriber
 					// throws, its own exception leaves the catch block.
-					RaiseInvocationError(response, e);
+					RaiseInvocationError(request, e);
 
 					WriteException(response, _service, e, _method);
 					return response;
