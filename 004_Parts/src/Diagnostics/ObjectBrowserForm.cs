@@ -19,7 +19,5 @@ namespace Parts.Diagnostics
             grid.SelectedObject = o;
             Controls.Add(grid);
         }
-
-        public object Browsed { get { return grid.SelectedObject; } }
     }
 }

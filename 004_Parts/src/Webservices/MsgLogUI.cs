@@ -35,8 +35,6 @@ namespace Parts.Webservices
             Controls.Add(text);
         }
 
-        public string Contents { get { return text.Text; } }
-
         static string Join(SoapMsgLog[] logs)
         {
             StringBuilder sb = new StringBuilder();

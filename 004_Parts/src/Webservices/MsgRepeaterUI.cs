@@ -45,8 +45,6 @@ namespace Parts.Webservices
             CancelButton = close;
         }
 
-        public string Reply { get { return reply.Text; } }
-
         /// <summary>Sends the edited message; after a send the dialog closes with OK.</summary>
         public void Send()
         {

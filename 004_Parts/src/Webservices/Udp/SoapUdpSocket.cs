@@ -58,8 +58,6 @@ namespace Parts.Webservices.Udp
             return s;
         }
 
-        public EndPoint LocalEndPoint { get { return socket == null ? null : socket.LocalEndPoint; } }
-
         public void SendTo(SoapEnvelope message, EndpointReference remote)
         {
             if (remote == null) throw new ArgumentNullException("remote");
