@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using NUnit.Framework;
 using Parts.Diagnostics;
 using Parts.Webservices;
+using Parts.Webservices.HttpSys;
 using Parts.Webservices.Transfer.Client;
 using GetType = Parts.Webservices.Transfer.Client.GetType;
 
@@ -66,15 +67,25 @@ namespace Tests.Parts.Webservices
         [Test]
         public void ListenHostsWebMethods()
         {
-            Assert.AreEqual("urn:test:one", Get().MetadataSection[0].Dialect);
+            Host.Dialect = "urn:test:gr\u00fc\u00dfe";
+            Assert.AreEqual("urn:test:gr\u00fc\u00dfe", Get().MetadataSection[0].Dialect);
         }
 
+        // The invocation-error subscribers get the request that failed (they used to get the empty response).
         [Test]
         public void MethodExceptionComesBackAsFault()
         {
             Host.Dialect = null;
-            SoapException e = Assert.Throws<SoapException>(() => Get());
-            StringAssert.Contains("no metadata here", e.Message);
+            string failed = null;
+            WebServiceMethodInvoker.InvocationError seen = (req, ex) => failed = req.Body.InnerXml;
+            WebServiceMethodInvoker.OnInvocationError += seen;
+            try
+            {
+                SoapException e = Assert.Throws<SoapException>(() => Get());
+                StringAssert.Contains("no metadata here", e.Message);
+            }
+            finally { WebServiceMethodInvoker.OnInvocationError -= seen; }
+            StringAssert.StartsWith("<Get ", failed);
         }
 
         [Test]
@@ -105,6 +116,9 @@ namespace Tests.Parts.Webservices
                 ListBox list = (ListBox)c.Controls.Find("msgs", true)[0];
                 Assert.AreEqual(2, list.Items.Count);
                 StringAssert.Contains("Metadata", (string)list.Items[0]);
+                Assert.DoesNotThrow(() => list.SelectedIndex = -1);
+                ((Button)c.Controls.Find("myClearBtn", true)[0]).PerformClick();
+                Assert.AreEqual(0, list.Items.Count);
             }
         }
     }
