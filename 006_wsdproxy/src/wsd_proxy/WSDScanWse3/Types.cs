@@ -28,7 +28,6 @@ namespace wsd_proxy.WSDScanWse3 {
     public partial class JobDescriptionType {
         public string JobName { get; set; }
         public string JobOriginatingUserName { get; set; }
-        public string JobInformation { get; set; }
         [System.Xml.Serialization.XmlAnyElementAttribute()] public System.Xml.XmlElement[] Any { get; set; }
         [System.Xml.Serialization.XmlAnyAttributeAttribute()] public System.Xml.XmlAttribute[] AnyAttr { get; set; }
     }
