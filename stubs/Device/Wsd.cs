@@ -83,6 +83,7 @@ namespace StandInDevice
             catch (Exception e) { return Reply(FaultXml(v12, "InvalidArgumentException", "", "Unreadable request: " + e.Message, ""), v12, mtom, 500); }
             XmlElement id = header == null ? null : header.ChildNodes.OfType<XmlElement>().FirstOrDefault(h => h.LocalName == "Identifier" && h.NamespaceURI == WSE);
             Program.Log("wsd " + r.Path + " " + req.LocalName + (mtom ? " mtom" : ""));
+            if (Delay > 0) Thread.Sleep(Delay);
             try
             {
                 XmlElement resp;

@@ -48,6 +48,15 @@ namespace Tests.Wsd
             Assert.Throws<SoapException>(() => client.RenewSubscription(later, id));
         }
 
+        // The client's timeout holds for its eventing bindings too, not only for the print one.
+        [Test]
+        public void SubscribeKeepsTheClientsTimeout()
+        {
+            StandIn.Device.Delay = 2000;
+            try { Assert.Throws<System.Net.WebException>(() => new PrintServiceClient(StandIn.Url + "/PrinterService/", 300, false).Subscribe("x", "http://127.0.0.1:9/sink", DateTime.Now.AddMinutes(1))); }
+            finally { StandIn.Device.Delay = 0; }
+        }
+
         [Test]
         public void DocumentForAnEndedOrUnknownJobIsRefused()
         {
