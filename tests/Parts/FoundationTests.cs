@@ -116,10 +116,14 @@ namespace Tests.Parts
             File.Copy("/bin/sleep", exe, true);
             try
             {
-                System.Diagnostics.Process p = System.Diagnostics.Process.Start(exe, "30");
-                System.Threading.Thread.Sleep(200);
+                System.Diagnostics.Process.Start(exe, "30");
+                for (int i = 0; i < 50 && System.Diagnostics.Process.GetProcessesByName(name).Length == 0; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.AreEqual(1, System.Diagnostics.Process.GetProcessesByName(name).Length);
                 global::Parts.Diagnostics.Process.KillByName(true, name + ".exe");
-                Assert.IsTrue(p.WaitForExit(5000));
+                for (int i = 0; i < 50 && System.Diagnostics.Process.GetProcessesByName(name).Length > 0; i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.AreEqual(0, System.Diagnostics.Process.GetProcessesByName(name).Length);
             }
             finally
             {

@@ -83,8 +83,15 @@ namespace Tests.Parts
             for (int i = 0; i < 50 && got != want; i++)
             {
                 Thread.Sleep(100);
-                NameValueCollection s = ConfigurationSettings.AppSettings;
-                got = s["partscore"];
+                try
+                {
+                    NameValueCollection s = ConfigurationSettings.AppSettings;
+                    got = s["partscore"];
+                }
+                catch (AppDomainUnloadedException)
+                {
+                    // a reload came between the two calls: read again, as ConfigChangeEvent asks
+                }
             }
             return got;
         }

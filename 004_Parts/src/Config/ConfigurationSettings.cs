@@ -73,11 +73,14 @@ namespace Parts.Config
 			get 
 			{
 				Trace.WriteLine(AppDomain.CurrentDomain.FriendlyName + ": AppSettings");
+				lock(typeof(ConfigurationSettings))		//not while cfgWatcher_Event unloads the domain
+				{
 				ConfigurationSettings cfg = GetConfig();
 				object o = cfg.mbrAppSettings;
 				NameValueCollection mock = (NameValueCollection)f.Intercept(typeof(NameValueCollection),  
 					o, new MethHandler("NameValueCollection proxy", null), new object[0]);
 				return mock;
+				}
 			}
 		}
 
