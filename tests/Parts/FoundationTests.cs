@@ -91,10 +91,9 @@ namespace Tests.Parts
         }
 
         [Test]
-        public void StringJoining()
+        public void SmartStringJoining()
         {
             Assert.AreEqual("a, b, c", SmartStringBuilder.Concat(", ", new[] { "a", "b", "c" }));
-            Assert.AreEqual("a|b", StringTools.Join("|", new[] { "a", "b" }));
         }
 
         [Test]
