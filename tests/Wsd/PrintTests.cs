@@ -20,7 +20,8 @@ namespace Tests.Wsd
         [Test]
         public void PrintJobRunsOnThePrinter()
         {
-            int id = client.CreatePrintJob("report", "alice", new Honorable<int>(2, true), new Honorable<int>(50, null), null, null, null).JobId.Value;
+            JobFinishingsType finish = new JobFinishingsType(new Honorable<bool>(true, true), "Left", null, new Honorable<bool>(false, null), new Honorable<string>(null, null), new Honorable<string>(null, null));
+            int id = client.CreatePrintJob("report", "alice", new Honorable<int>(2, true), new Honorable<int>(50, null), finish, null, new JobExtType()).JobId.Value;
             byte[] first = Enumerable.Range(0, 3000).Select(i => (byte)i).ToArray(), second = Enumerable.Range(0, 1000).Select(i => (byte)(i * 7)).ToArray();
             client.SendDocument(new MemoryStream(first), "a.pdf", id, 1, "None", "application/pdf", false);
             Assert.AreEqual("Processing", State(client.GetJobStatus(id)));
