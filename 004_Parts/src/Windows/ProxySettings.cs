@@ -44,6 +44,7 @@ namespace Parts.Windows {
             object ob;
             string connectionsRNKP = @"Software\Microsoft\Windows\CurrentVersion\Internet Settings\Connections";
             r.GetKeyValue(RegUtils.RegKeyType.CurrentUser, connectionsRNKP, "DefaultConnectionSettings", out ob);
+            if (ob == null) return;
             dcs = (byte[])ob;
 
             //now we have to mung ProxyAddress into DefaultConnectionSettings
@@ -57,7 +58,7 @@ namespace Parts.Windows {
 
 
             r.SetKeyValue(RegUtils.RegKeyType.CurrentUser, connectionsRNKP, "DefaultConnectionSettings",
-                System.Text.Encoding.GetEncoding(28591).GetBytes(new string(chars).Replace(oldProxyURL, ProxyAddress)),
+                System.Text.Encoding.GetEncoding(28591).GetBytes(String.IsNullOrEmpty(oldProxyURL) ? new string(chars) : new string(chars).Replace(oldProxyURL, ProxyAddress)),
                 RegistryValueKind.Binary, false
                 );
 
@@ -77,6 +78,7 @@ namespace Parts.Windows {
             object ob;
             string connectionsRNKP = @"Software\Microsoft\Windows\CurrentVersion\Internet Settings\Connections";
             r.GetKeyValue(RegUtils.RegKeyType.CurrentUser, connectionsRNKP, "DefaultConnectionSettings", out ob);
+            if (ob == null) return;
             dcs = (byte[])ob;
 
             //now we have to turn off the proxy switch in DefaultConnectionSettings
@@ -120,7 +122,7 @@ namespace Parts.Windows {
             RegUtils r = new RegUtils();
             object o;
             r.GetKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "ProxyEnable", out o);
-            return (int)o;
+            return o == null ? 0 : (int)o;
         }
 
         public static void SetManualProxyEnable(int val) {

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Xml;
 
@@ -5,19 +6,22 @@ namespace Parts.XML
 {
     public class Format
     {
-        /// <summary>The XML file's content, indented one element per line.</summary>
+        /// <summary>The XML file's content, indented one element per line; its own declaration is kept as written.</summary>
         public static string PrettyPrintXmlFile(string fname)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(fname);
+            XmlDeclaration decl = doc.FirstChild as XmlDeclaration;
+            if (decl != null)
+                doc.RemoveChild(decl);
             using (StringWriter sw = new StringWriter())
             {
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
-                settings.OmitXmlDeclaration = doc.FirstChild == null || doc.FirstChild.NodeType != XmlNodeType.XmlDeclaration;
+                settings.OmitXmlDeclaration = true;
                 using (XmlWriter w = XmlWriter.Create(sw, settings))
                     doc.Save(w);
-                return sw.ToString();
+                return (decl == null ? "" : decl.OuterXml + Environment.NewLine) + sw.ToString();
             }
         }
     }
