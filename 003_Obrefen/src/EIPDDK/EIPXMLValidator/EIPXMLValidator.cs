@@ -100,20 +100,22 @@ namespace Obrefen.EIPDDK.EIPXMLValidator
                         foreach (XmlElement n in list)
                         {
                             getElementValue = n.InnerText;
-                            validateXml(getElementValue, strXSDPath);
+                            RespMessage tagMessage = validateXml(getElementValue, strXSDPath);
+                            retMessage.isValid &= tagMessage.isValid;
+                            retMessage.strMessage.AddRange(tagMessage.strMessage);
                         }
                     } 
                 }
             }
 
-          return m_RespParams;
+          return retMessage;
         }
         /// <summary>
         /// Validates an XML string against an XSD file.
         /// </summary>
         public RespMessage validateXml(string strXML, string strXSDPath)
         {
-            m_RespParams.strMessage.Clear();
+            m_RespParams = new RespMessage();
 
             m_RespParams.isValid = true;
             ValidationEventHandler booksSettingsValidationEventHandler = new ValidationEventHandler(ShowCompileErrors);

@@ -325,7 +325,7 @@ namespace Obrefen.EIPDDK.EipConfigService {
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapHeaderAttribute("Security")]
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://xml.namespaces.obrefen.com/enterprise/EipConfig/1/GetWebServicesInfo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://xml.namespaces.obrefen.com/enterprise/EipConfig/1/SetWebServicesInfo", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
         [return: System.Xml.Serialization.XmlElementAttribute("SetWebServicesInfoResponseArgs", Namespace="http://xml.namespaces.obrefen.com/enterprise/EipConfig/1")]
         public SetWebServicesInfoResponseType SetWebServicesInfo([System.Xml.Serialization.XmlArrayItemAttribute("element", IsNullable=false)] [System.Xml.Serialization.XmlArrayAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/EipConfig/1")] WebServicesInfoElement[] SetWebServicesInfoRequestArgs) {
             object[] results = this.Invoke("SetWebServicesInfo", new object[] {
