@@ -3,10 +3,9 @@
  * callback form of each operation. Every call brackets its work with
  * TALRIRAApiWebservicesHandler.prepareToStart and prepareToStop, and points the proxy at the
  * given base url joined to the inherited service path in address. Callback forms keep the caller's
- * delegates in the inherited callback_success and callback_failure fields, start the proxy's async
- * call, and let the handlers wired in init forward the result. Because those fields are shared, if
- * a second async call starts before the first completes, the first call's completion runs the
- * second call's delegates. Credentials from setNonce go with every later request.
+ * delegates as the userState of the proxy's async call, and let the handlers wired in init forward
+ * the result, so overlapping calls keep their own delegates. Credentials from setNonce go with every
+ * later request.
  */
 using System;
 using System.Threading;
@@ -147,15 +146,15 @@ namespace DraveLio {
       /// <returns>InterfaceVersion, version of this interface</returns>
       public InterfaceVersion GetInterfaceVersion(string url) {
       	// Blocking form: mark the start, aim the proxy, send, mark the stop. If the proxy throws,
-      	// for example on a SOAP fault or a timeout, the exception reaches the caller and
-      	// prepareToStop is not reached.
+      	// for example on a SOAP fault or a timeout, the exception reaches the caller after
+      	// prepareToStop.
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         // The joined url is also copied into the handler's static Url, which every wrapper shares.
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 		DraveLio.Registration.InterfaceVersion response =  proxy.GetInterfaceVersion(new GetInterfaceVersionRequest());
-		// Runs only when the call returns normally, closing the start marker above.
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       /// <summary>
@@ -173,15 +172,13 @@ namespace DraveLio {
 		// delegate.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			// Both delegates are stored before the request starts, because the completion handler
-			// reads them back from these shared fields.
-			callback_success = success;
-			callback_failure = failure;
+			// Both delegates go with the request as its userState, where the completion handler
+			// reads them back.
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
-			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest());
+			proxy.GetInterfaceVersionAsync(new GetInterfaceVersionRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -189,16 +186,15 @@ namespace DraveLio {
 		/// Marks the stop, then reads ev.Result, which throws a TargetInvocationException wrapping
 		/// the error if the call failed, or an InvalidOperationException if it was cancelled. The
 		/// catch forwards e.InnerException: a SOAP fault reaches callback_failure unwrapped, but
-		/// for a cancellation, or an InvalidCastException when callback_success holds another
-		/// operation's delegate, the inner exception is null.
+		/// for a cancellation the inner exception is null.
 		/// </summary>
 		public void GetInterfaceVersionCompleted(object sender, GetInterfaceVersionCompletedEventArgs ev) {
 		TALRIRAApiWebservicesHandler.prepareToStop();
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((GetInterfaceVersionCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((GetInterfaceVersionCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -210,10 +206,11 @@ namespace DraveLio {
       	// Same bracketing as GetInterfaceVersion; the result is the array exactly as the proxy
       	// deserialized it.
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 		DraveLio.Registration.ListRegistrationsResponseElement[] response =  proxy.ListRegistrations(new ListRegistrationsRequest());
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       /// <summary>
@@ -226,18 +223,15 @@ namespace DraveLio {
       /// </summary>
       /// <param name="url">The http url of the web service.</param>
       public void ListRegistrationsAsync(string url, ListRegistrationsCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
-		// Follows the same steps as GetInterfaceVersionAsync; the stored success delegate must
-		// stay in place until ListRegistrationsCompleted casts it back to
-		// ListRegistrationsCallbackSuccess.
+		// Follows the same steps as GetInterfaceVersionAsync; ListRegistrationsCompleted casts the
+		// success delegate back to ListRegistrationsCallbackSuccess.
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
-			proxy.ListRegistrationsAsync(new ListRegistrationsRequest());
+			proxy.ListRegistrationsAsync(new ListRegistrationsRequest(), new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -250,8 +244,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((ListRegistrationsCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((ListRegistrationsCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -262,6 +256,7 @@ namespace DraveLio {
       /// <returns>GetRegistrationResponse, registration file</returns>
       public GetRegistrationResponse GetRegistration(string url, string name) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// The request object carries only the registration name; the url and the credentials come
       	// from the proxy itself.
@@ -270,8 +265,8 @@ namespace DraveLio {
       	request.name = name;
 
 		DraveLio.Registration.GetRegistrationResponse response =  proxy.GetRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       /// <summary>
@@ -287,19 +282,17 @@ namespace DraveLio {
       public void GetRegistrationAsync(string url, string name, GetRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	GetRegistrationRequest request = new GetRegistrationRequest();
 	      	// marshall parameters
 	      	request.name = name;
 			
-			proxy.GetRegistrationAsync(request);
+			proxy.GetRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			// A failure to start still gets its stop marker here, and the failure delegate
 			// receives the exception itself rather than an inner one.
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -312,8 +305,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((GetRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((GetRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -324,6 +317,7 @@ namespace DraveLio {
       /// <returns>checksum, checksum of the newly created Registration file</returns>
       public ChecksumResponse PutRegistration(string url, Registration entry) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// The entry is sent as given; any name clash is judged by the service, not here.
       	PutRegistrationRequest request = new PutRegistrationRequest();
@@ -333,8 +327,8 @@ namespace DraveLio {
 		// Keep the returned checksum, because UpdateRegistration and DeleteRegistration take the
 		// checksum of the existing registration.
 		DraveLio.Registration.ChecksumResponse response =  proxy.PutRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void PutRegistrationCallbackSuccess(ChecksumResponse response);
@@ -347,17 +341,15 @@ namespace DraveLio {
       public void PutRegistrationAsync(string url, Registration entry, PutRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	PutRegistrationRequest request = new PutRegistrationRequest();
 	      	// marshall parameters
 	      	request.entry = entry;
 			
-			proxy.PutRegistrationAsync(request);
+			proxy.PutRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -366,8 +358,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((PutRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((PutRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -379,6 +371,7 @@ namespace DraveLio {
       /// <returns>checksum, checksum of the newly created Registration file</returns>
       public ChecksumResponse UpdateRegistration(string url, Registration entry, System.Int32 checksum) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// The new entry and the checksum of the stored one go to the service in one request;
       	// nothing is compared on this side.
@@ -390,8 +383,8 @@ namespace DraveLio {
 		// The response carries the new checksum, which replaces the old one for any further update
 		// or delete.
 		DraveLio.Registration.ChecksumResponse response =  proxy.UpdateRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void UpdateRegistrationCallbackSuccess(ChecksumResponse response);
@@ -405,32 +398,29 @@ namespace DraveLio {
       public void UpdateRegistrationAsync(string url, Registration entry, System.Int32 checksum, UpdateRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	UpdateRegistrationRequest request = new UpdateRegistrationRequest();
 	      	// marshall parameters
 	      	request.entry = entry;
 	      	request.checksum = checksum;
 			
-			proxy.UpdateRegistrationAsync(request);
+			proxy.UpdateRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
 		/// <summary>
-		/// Like the other handlers, this reads callback_failure from the shared field, so if an
-		/// overlapping async call has started, its failure delegate receives this call's error.
+		/// Like the other handlers, this reads the failure delegate from this call's userState.
 		/// </summary>
 		public void UpdateRegistrationCompleted(object sender, UpdateRegistrationCompletedEventArgs ev) {
 		TALRIRAApiWebservicesHandler.prepareToStop();
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((UpdateRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((UpdateRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
       /// <summary>
@@ -442,6 +432,7 @@ namespace DraveLio {
       /// <returns>VoidResponse, catter all for webservice faults</returns>
       public VoidResponse DeleteRegistration(string url, string name, System.Int32 checksum) {
       	TALRIRAApiWebservicesHandler.prepareToStart();
+      	try {
         proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
       	// Deletion is addressed by name, unlike Put and Update, which send the whole entry; it
       	// also carries the existing checksum.
@@ -451,8 +442,8 @@ namespace DraveLio {
       	request.checksum = checksum;
 
 		DraveLio.Registration.VoidResponse response =  proxy.DeleteRegistration(request);
-		TALRIRAApiWebservicesHandler.prepareToStop();
 		return response;
+		} finally { TALRIRAApiWebservicesHandler.prepareToStop(); }
       }
 
       public delegate void DeleteRegistrationCallbackSuccess(VoidResponse response);
@@ -466,20 +457,18 @@ namespace DraveLio {
       public void DeleteRegistrationAsync(string url, string name, System.Int32 checksum, DeleteRegistrationCallbackSuccess success, TALRIRAApiWebservicesHandler.CallbackFailure failure) {
 		TALRIRAApiWebservicesHandler.prepareToStart();
 		try {
-			callback_success = success;
-			callback_failure = failure;
 		    proxy.Url = TALRIRAApiWebservicesHandler.Url = url + this.address;
 	      	DeleteRegistrationRequest request = new DeleteRegistrationRequest();
 	      	// marshall parameters
 	      	request.name = name;
 	      	request.checksum = checksum;
 			
-			proxy.DeleteRegistrationAsync(request);
+			proxy.DeleteRegistrationAsync(request, new object[] {success, failure});
 		} catch(Exception failure_e) {
 			// A failure to start still runs prepareToStop, so every prepareToStart in these async
 			// methods gets its matching stop, either here or in the completed handler.
 			TALRIRAApiWebservicesHandler.prepareToStop();
-			callback_failure(failure_e);
+			failure(failure_e);
 		}
       }
 
@@ -491,8 +480,8 @@ namespace DraveLio {
 		try {
 			// call back only if everything was ok
 			// Note: calling the callback_success delegate here to make sure the thread is managed on the main thread
-			((DeleteRegistrationCallbackSuccess)callback_success)(ev.Result);
-		} catch(Exception e) { callback_failure(e.InnerException);
+			((DeleteRegistrationCallbackSuccess)callback_success(ev))(ev.Result);
+		} catch(Exception e) { callback_failure(ev)(e.InnerException);
 		}
 	}
  
