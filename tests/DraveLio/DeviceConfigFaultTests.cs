@@ -5,10 +5,11 @@ using System.Net.Sockets;
 using System.Threading;
 using NUnit.Framework;
 using DraveLio;
-using DraveLio.DeviceConfig;
 
 namespace Tests.DraveLio
 {
+    using global::DraveLio.DeviceConfig;
+
     // Fault paths of the device-configuration wrapper against a loopback listener that answers late
     // (after `hold` requests have arrived) or never.
     [TestFixture]

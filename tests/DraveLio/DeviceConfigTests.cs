@@ -3,10 +3,11 @@ using System.IO;
 using System.Threading;
 using NUnit.Framework;
 using DraveLio;
-using DraveLio.DeviceConfig;
 
 namespace Tests.DraveLio
 {
+    using global::DraveLio.DeviceConfig;
+
     [TestFixture]
     public class DeviceConfigTests
     {
