@@ -7,7 +7,7 @@ using System.Collections.Generic;
 namespace Parts.Net {
     public class IP {
         public static bool IsNonRoutable(string hostorip) {
-            return hostorip.StartsWith("192.168.") || hostorip.StartsWith("10.") || hostorip.StartsWith("127.") || hostorip == "localhost";
+            return hostorip.StartsWith("192.168.") || hostorip.StartsWith("10.") || hostorip.StartsWith("127.") || hostorip == "localhost" || hostorip.StartsWith("169.254.") || System.Text.RegularExpressions.Regex.IsMatch(hostorip, @"^172\.(1[6-9]|2\d|3[01])\.");
         }
         public static string GetIPAddrMng() {
             string[] addrs = GetIPAddrsMng();
