@@ -114,6 +114,26 @@ namespace Tests.Parts.Net
             }
         }
 
+        [Test] // N1 through an HttpListener
+        public void ProxyOnHttpListener()
+        {
+            int port = int.Parse(proxyServer.Port);
+            proxyServer.Stop();
+            HttpListener l = new HttpListener();
+            l.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            l.Start();
+            Thread t = new Thread(() => { HttpListenerContext c = l.GetContext(); proxy.RequestHandler(c.Request, c.Response); });
+            t.Start();
+            int status;
+            string body = Body(Request("http://127.0.0.1:" + echo.Port + "/listener", true), out status);
+            t.Join();
+            l.Close();
+            Assert.AreEqual(200, status);
+            StringAssert.Contains("GET /listener", body);
+            proxyServer = new BareMetalWebServer(log, "0");
+            proxyServer.Start();
+        }
+
         [Test] // N1 CONNECT
         public void ConnectTunnelAnswers200AndClosesOnEof()
         {

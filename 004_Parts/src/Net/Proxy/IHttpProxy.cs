@@ -76,7 +76,7 @@ namespace Parts.Net.Proxy
         public bool KeepAlive { get { return req.KeepAlive; } }
         public Version ProtocolVersion { get { return req.ProtocolVersion; } }
         public string RawUrl { get { return req.RawUrl; } }
-        public Uri Url { get { return req.Url; } }
+        public Uri Url { get { return Uri.IsWellFormedUriString(req.RawUrl, UriKind.Absolute) ? new Uri(req.RawUrl) : req.Url; } }
         public IHttpFileCollection Files { get { throw new NotImplementedException(); } }
         public System.Collections.Specialized.NameValueCollection Params { get { return req.QueryString; } }
         public System.Collections.Specialized.NameValueCollection Form { get { throw new NotImplementedException(); } }
