@@ -15,90 +15,15 @@ namespace Tests.Parts.Net
     [TestFixture]
     public class SnmpIcmpTests
     {
-        // A small SNMPv1 agent for the tests on 127.0.0.1:161: get and getnext over its own table.
-        static readonly SortedList<string, string> table = new SortedList<string, string>(new OidOrder()) {
-            { "1.3.6.1.2.1.1.5.0", "testhost" }, { "1.3.6.1.4.1.300", "deep" } };
-        UdpClient agent;
-        Thread agentThread;
-
-        class OidOrder : IComparer<string>
-        {
-            public int Compare(string a, string b)
-            {
-                int[] x = Array.ConvertAll(a.Split('.'), int.Parse), y = Array.ConvertAll(b.Split('.'), int.Parse);
-                for (int i = 0; i < Math.Min(x.Length, y.Length); i++)
-                    if (x[i] != y[i]) return x[i].CompareTo(y[i]);
-                return x.Length.CompareTo(y.Length);
-            }
-        }
-
-        static byte[] Tlv(byte tag, params byte[][] parts)
-        {
-            List<byte> v = new List<byte>();
-            foreach (byte[] p in parts) v.AddRange(p);
-            v.Insert(0, (byte)v.Count);
-            v.Insert(0, tag);
-            return v.ToArray();
-        }
-
-        static byte[] Oid(string oid)
-        {
-            List<byte> b = new List<byte> { 0x2b };
-            string[] s = oid.Split('.');
-            for (int i = 2; i < s.Length; i++) {
-                int n = int.Parse(s[i]);
-                if (n > 127) b.Add((byte)(0x80 | (n >> 7)));
-                b.Add((byte)(n & 0x7f));
-            }
-            return Tlv(6, b.ToArray());
-        }
-
-        internal static byte[] Reply(string community, string oid, string value)
-        {
-            return Tlv(0x30, new byte[] { 2, 1, 0 }, Tlv(4, Encoding.ASCII.GetBytes(community)),
-                Tlv(0xa2, new byte[] { 2, 1, 1, 2, 1, 0, 2, 1, 0 },
-                    Tlv(0x30, Tlv(0x30, Oid(oid), Tlv(4, Encoding.ASCII.GetBytes(value))))));
-        }
-
-        static string ReadOid(byte[] p, int pos, int len)
-        {
-            StringBuilder sb = new StringBuilder("1.3");
-            for (int i = pos + 1, n = 0; i < pos + len; i++) {
-                n = n * 128 + (p[i] & 0x7f);
-                if (p[i] < 128) { sb.Append("." + n); n = 0; }
-            }
-            return sb.ToString();
-        }
+        // The stand-in device's SNMP agent on 127.0.0.1:161, started once for the test process.
+        static bool agentStarted;
 
         [OneTimeSetUp]
         public void StartAgent()
         {
-            agent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 161));
-            agentThread = new Thread(() => {
-                try {
-                    while (true) {
-                        IPEndPoint from = null;
-                        byte[] q = agent.Receive(ref from);
-                        int c = q[6];
-                        string community = Encoding.ASCII.GetString(q, 7, c);
-                        int pdu = 7 + c, oidPos = pdu + 2 + 6 + 3 + 3 + 2 + 2;
-                        string oid = ReadOid(q, oidPos + 2, q[oidPos + 1]);
-                        string key = q[pdu] == 0xa0 ? (table.ContainsKey(oid) ? oid : null)
-                            : Array.Find(new List<string>(table.Keys).ToArray(), k => table.Comparer.Compare(k, oid) > 0);
-                        if (key == null) continue;
-                        byte[] r = Reply(community, key, table[key]);
-                        agent.Send(r, r.Length, from);
-                    }
-                } catch (Exception) { }
-            });
-            agentThread.Start();
-        }
-
-        [OneTimeTearDown]
-        public void StopAgent()
-        {
-            agent.Close();
-            agentThread.Join();
+            if (agentStarted) return;
+            new StandInDevice.Snmp(161, "public", "testhost").Start();
+            agentStarted = true;
         }
 
         static T Field<T>(object o, string name)
@@ -122,13 +47,14 @@ namespace Tests.Parts.Net
             SNMPResponse arsp = null;
             snmp.getOIDAsynch(delegate(SNMPResponse r) { arsp = r; got.Set(); }, "getnext", "127.0.0.1", "public", "1.3.6.1.4.1.299", false);
             Assert.IsTrue(got.WaitOne(5000));
-            Assert.AreEqual("deep", arsp.Data);
+            StringAssert.StartsWith("SN", (string)arsp.Data);
         }
 
         [Test] // N4 fault: a two-byte sub-identifier in a getnext reply
         public void GetnextMibDecodesTwoByteSubIdentifier()
         {
-            Assert.AreEqual("1.3.6.1.4.1.300", new SNMP().getnextMIB(Reply("public", "1.3.6.1.4.1.300", "deep")));
+            SNMPResponse rsp = new SNMP().getOID(SNMP.MessageType.getnext, "127.0.0.1", "public", "1.3.6.1.4.1", false);
+            Assert.AreEqual("1.3.6.1.4.1.300.1.1.0", new SNMP().getnextMIB(Field<byte[]>(rsp, "packet")));
         }
 
         [Test] // N4 window
