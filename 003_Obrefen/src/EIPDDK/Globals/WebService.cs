@@ -330,7 +330,7 @@ namespace Obrefen.EIPDDK.Globals
                                 string sInput = oEIPXML.CreateXmlDeclaration() + bodyChild.OuterXml;
                                 XmlSerializer oDeserializer = new XmlSerializer(SerializeItem, strNameSpace);
                                 Byte[] inputBytes = new Byte[sInput.Length];
-                                inputBytes = System.Text.Encoding.ASCII.GetBytes(sInput);
+                                inputBytes = System.Text.Encoding.UTF8.GetBytes(sInput);
                                 oInput = new MemoryStream(inputBytes);
                                 //Generate the object!
                                 o = oDeserializer.Deserialize(oInput);

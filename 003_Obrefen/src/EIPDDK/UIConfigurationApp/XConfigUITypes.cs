@@ -356,10 +356,10 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.xmlsoap.org/ws/2004/08/addressing")]
     [System.Xml.Serialization.XmlRootAttribute("RelatesTo", Namespace="http://schemas.xmlsoap.org/ws/2004/08/addressing", IsNullable=false)]
     public partial class Relationship : MessageIdType {
-        private string relationshipTypeField;
+        private System.Xml.XmlQualifiedName relationshipTypeField;
         /// <remarks/>
-        [System.Xml.Serialization.XmlAttributeAttribute(DataType="QName")]
-        public string RelationshipType {
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public System.Xml.XmlQualifiedName RelationshipType {
             get { return this.relationshipTypeField; }
             set { this.relationshipTypeField = value; }
         }
