@@ -1,7 +1,6 @@
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -12,19 +11,11 @@ public partial class GetInterfaceVersionCompletedEventArgs : System.ComponentMod
             base(exception, cancelled, userState) {
         this.results = results;
     }
-    /// <remarks/>
-    public InterfaceVersion Result {
-        get {
-            this.RaiseExceptionIfNecessary();
-            return ((InterfaceVersion)(this.results[0]));
-        }
-    }
+    public InterfaceVersion Result { get { this.RaiseExceptionIfNecessary(); return ((InterfaceVersion)(this.results[0])); } }
 }
-
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetDeviceInformationCompletedEventHandler(object sender, GetDeviceInformationCompletedEventArgs e);
-
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -35,19 +26,11 @@ public partial class GetDeviceInformationCompletedEventArgs : System.ComponentMo
             base(exception, cancelled, userState) {
         this.results = results;
     }
-    /// <remarks/>
-    public DeviceInformationResponse Result {
-        get {
-            this.RaiseExceptionIfNecessary();
-            return ((DeviceInformationResponse)(this.results[0]));
-        }
-    }
+    public DeviceInformationResponse Result { get { this.RaiseExceptionIfNecessary(); return ((DeviceInformationResponse)(this.results[0])); } }
 }
-
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetDeviceCapabilitiesCompletedEventHandler(object sender, GetDeviceCapabilitiesCompletedEventArgs e);
-
 /// <remarks/>
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -58,12 +41,6 @@ public partial class GetDeviceCapabilitiesCompletedEventArgs : System.ComponentM
             base(exception, cancelled, userState) {
         this.results = results;
     }
-    /// <remarks/>
-    public GetDeviceCapabilitiesResponseType Result {
-        get {
-            this.RaiseExceptionIfNecessary();
-            return ((GetDeviceCapabilitiesResponseType)(this.results[0]));
-        }
-    }
+    public GetDeviceCapabilitiesResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetDeviceCapabilitiesResponseType)(this.results[0])); } }
 }
 

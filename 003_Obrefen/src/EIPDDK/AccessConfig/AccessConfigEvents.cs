@@ -2,7 +2,6 @@ namespace Obrefen.EIPDDK.AccessConfig {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,19 +12,11 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public InterfaceVersion Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterfaceVersion)(this.results[0]));
-            }
-        }
+        public InterfaceVersion Result { get { this.RaiseExceptionIfNecessary(); return ((InterfaceVersion)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAccessConfigInfoCompletedEventHandler(object sender, GetAccessConfigInfoCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -36,19 +27,11 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetAccessConfigInfoResponseElement[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetAccessConfigInfoResponseElement[])(this.results[0]));
-            }
-        }
+        public GetAccessConfigInfoResponseElement[] Result { get { this.RaiseExceptionIfNecessary(); return ((GetAccessConfigInfoResponseElement[])(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetAccessConfigInfoCompletedEventHandler(object sender, SetAccessConfigInfoCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -59,19 +42,11 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public VoidResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VoidResponse)(this.results[0]));
-            }
-        }
+        public VoidResponse Result { get { this.RaiseExceptionIfNecessary(); return ((VoidResponse)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAccountingMethodConfigurationCompletedEventHandler(object sender, GetAccountingMethodConfigurationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -82,19 +57,11 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetAccountingMethodConfigurationResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetAccountingMethodConfigurationResponseType)(this.results[0]));
-            }
-        }
+        public GetAccountingMethodConfigurationResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetAccountingMethodConfigurationResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetAccountingMethodConfigurationCompletedEventHandler(object sender, SetAccountingMethodConfigurationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -105,19 +72,11 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public VoidResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VoidResponse)(this.results[0]));
-            }
-        }
+        public VoidResponse Result { get { this.RaiseExceptionIfNecessary(); return ((VoidResponse)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAccessConfigurationCompletedEventHandler(object sender, GetAccessConfigurationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -128,19 +87,11 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetAccessConfigurationResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetAccessConfigurationResponseType)(this.results[0]));
-            }
-        }
+        public GetAccessConfigurationResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetAccessConfigurationResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetAccessConfigurationCompletedEventHandler(object sender, SetAccessConfigurationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -151,13 +102,7 @@ namespace Obrefen.EIPDDK.AccessConfig {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public VoidResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VoidResponse)(this.results[0]));
-            }
-        }
+        public VoidResponse Result { get { this.RaiseExceptionIfNecessary(); return ((VoidResponse)(this.results[0])); } }
     }
     
 }

@@ -2,7 +2,6 @@ namespace Obrefen.EIPDDK.EipConfigService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,19 +12,11 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetEipBrowserStateCompletedEventHandler(object sender, GetEipBrowserStateCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -36,19 +27,11 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetEipBrowserStateResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetEipBrowserStateResponseType)(this.results[0]));
-            }
-        }
+        public GetEipBrowserStateResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetEipBrowserStateResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetEipBrowserStateCompletedEventHandler(object sender, SetEipBrowserStateCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -59,19 +42,11 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetEipBrowserStateResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetEipBrowserStateResponseType)(this.results[0]));
-            }
-        }
+        public SetEipBrowserStateResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetEipBrowserStateResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetEipBrowserCertValidationStateCompletedEventHandler(object sender, GetEipBrowserCertValidationStateCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -82,19 +57,11 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetEipBrowserCertValidationStateResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetEipBrowserCertValidationStateResponseType)(this.results[0]));
-            }
-        }
+        public GetEipBrowserCertValidationStateResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetEipBrowserCertValidationStateResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetEipBrowserCertValidationStateCompletedEventHandler(object sender, SetEipBrowserCertValidationStateCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -105,19 +72,11 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetEipBrowserCertValidationStateResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetEipBrowserCertValidationStateResponseType)(this.results[0]));
-            }
-        }
+        public SetEipBrowserCertValidationStateResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetEipBrowserCertValidationStateResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetWebServicesInfoCompletedEventHandler(object sender, GetWebServicesInfoCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -128,19 +87,11 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public WebServicesInfoElement[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((WebServicesInfoElement[])(this.results[0]));
-            }
-        }
+        public WebServicesInfoElement[] Result { get { this.RaiseExceptionIfNecessary(); return ((WebServicesInfoElement[])(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetWebServicesInfoCompletedEventHandler(object sender, SetWebServicesInfoCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -151,13 +102,7 @@ namespace Obrefen.EIPDDK.EipConfigService {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetWebServicesInfoResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetWebServicesInfoResponseType)(this.results[0]));
-            }
-        }
+        public SetWebServicesInfoResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetWebServicesInfoResponseType)(this.results[0])); } }
     }
     
 }

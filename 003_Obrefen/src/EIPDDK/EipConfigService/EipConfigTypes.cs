@@ -18,21 +18,9 @@ namespace Obrefen.EIPDDK.EipConfigService {
         private short majorVersionField;
         private short minorVersionField;
         private short revisionField;
-        /// <remarks/>
-        public short MajorVersion {
-            get { return this.majorVersionField; }
-            set { this.majorVersionField = value; }
-        }
-        /// <remarks/>
-        public short MinorVersion {
-            get { return this.minorVersionField; }
-            set { this.minorVersionField = value; }
-        }
-        /// <remarks/>
-        public short Revision {
-            get { return this.revisionField; }
-            set { this.revisionField = value; }
-        }
+        public short MajorVersion { get { return this.majorVersionField; } set { this.majorVersionField = value; } }
+        public short MinorVersion { get { return this.minorVersionField; } set { this.minorVersionField = value; } }
+        public short Revision { get { return this.revisionField; } set { this.revisionField = value; } }
     }
     
     /// <remarks/>
@@ -52,11 +40,7 @@ namespace Obrefen.EIPDDK.EipConfigService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/EipConfig/1")]
     public partial class GetEipBrowserStateResponseType {
         private string eipBrowserStateField;
-        /// <remarks/>
-        public string EipBrowserState {
-            get { return this.eipBrowserStateField; }
-            set { this.eipBrowserStateField = value; }
-        }
+        public string EipBrowserState { get { return this.eipBrowserStateField; } set { this.eipBrowserStateField = value; } }
     }
     
     /// <remarks/>
@@ -67,11 +51,7 @@ namespace Obrefen.EIPDDK.EipConfigService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/EipConfig/1")]
     public partial class SetEipBrowserStateRequestType {
         private string eipBrowserStateField;
-        /// <remarks/>
-        public string EipBrowserState {
-            get { return this.eipBrowserStateField; }
-            set { this.eipBrowserStateField = value; }
-        }
+        public string EipBrowserState { get { return this.eipBrowserStateField; } set { this.eipBrowserStateField = value; } }
     }
     
     /// <remarks/>
@@ -100,11 +80,7 @@ namespace Obrefen.EIPDDK.EipConfigService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/EipConfig/1")]
     public partial class GetEipBrowserCertValidationStateResponseType {
         private string browserCertValidationStateField;
-        /// <remarks/>
-        public string BrowserCertValidationState {
-            get { return this.browserCertValidationStateField; }
-            set { this.browserCertValidationStateField = value; }
-        }
+        public string BrowserCertValidationState { get { return this.browserCertValidationStateField; } set { this.browserCertValidationStateField = value; } }
     }
     
     /// <remarks/>
@@ -115,11 +91,7 @@ namespace Obrefen.EIPDDK.EipConfigService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/EipConfig/1")]
     public partial class SetEipBrowserCertValidationStateRequestType {
         private string browserCertValidationStateField;
-        /// <remarks/>
-        public string BrowserCertValidationState {
-            get { return this.browserCertValidationStateField; }
-            set { this.browserCertValidationStateField = value; }
-        }
+        public string BrowserCertValidationState { get { return this.browserCertValidationStateField; } set { this.browserCertValidationStateField = value; } }
     }
     
     /// <remarks/>
@@ -149,16 +121,8 @@ namespace Obrefen.EIPDDK.EipConfigService {
     public partial class WebServicesInfoElement {
         private string webServiceNameField;
         private string webServiceStateField;
-        /// <remarks/>
-        public string WebServiceName {
-            get { return this.webServiceNameField; }
-            set { this.webServiceNameField = value; }
-        }
-        /// <remarks/>
-        public string WebServiceState {
-            get { return this.webServiceStateField; }
-            set { this.webServiceStateField = value; }
-        }
+        public string WebServiceName { get { return this.webServiceNameField; } set { this.webServiceNameField = value; } }
+        public string WebServiceState { get { return this.webServiceStateField; } set { this.webServiceStateField = value; } }
     }
     
     /// <remarks/>
@@ -181,17 +145,9 @@ namespace Obrefen.EIPDDK.EipConfigService {
     public partial class SecurityHeaderType : System.Web.Services.Protocols.SoapHeader {
         private System.Xml.XmlElement[] anyField;
         private System.Xml.XmlAttribute[] anyAttrField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any {
-            get { return this.anyField; }
-            set { this.anyField = value; }
-        }
-        /// <remarks/>
+        public System.Xml.XmlElement[] Any { get { return this.anyField; } set { this.anyField = value; } }
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr {
-            get { return this.anyAttrField; }
-            set { this.anyAttrField = value; }
-        }
+        public System.Xml.XmlAttribute[] AnyAttr { get { return this.anyAttrField; } set { this.anyAttrField = value; } }
     }
 }

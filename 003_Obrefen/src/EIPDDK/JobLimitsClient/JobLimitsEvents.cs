@@ -2,7 +2,6 @@ namespace Obrefen.EIPDDK.JobLimitsClient {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,19 +12,11 @@ namespace Obrefen.EIPDDK.JobLimitsClient {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionClientCompletedEventHandler(object sender, GetInterfaceVersionClientCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -36,19 +27,11 @@ namespace Obrefen.EIPDDK.JobLimitsClient {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void JobApprovalUpdateCompletedEventHandler(object sender, JobApprovalUpdateCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -59,13 +42,7 @@ namespace Obrefen.EIPDDK.JobLimitsClient {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public JobApprovalUpdateResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((JobApprovalUpdateResponseType)(this.results[0]));
-            }
-        }
+        public JobApprovalUpdateResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((JobApprovalUpdateResponseType)(this.results[0])); } }
     }
     
 }

@@ -8,16 +8,8 @@ namespace Obrefen.EIPDDK.JobManagementApp {
     public partial class JobIdentifier {
         private string jobIdField;
         private string jobTypeField;
-        /// <remarks/>
-        public string JobId {
-            get { return this.jobIdField; }
-            set { this.jobIdField = value; }
-        }
-        /// <remarks/>
-        public string JobType {
-            get { return this.jobTypeField; }
-            set { this.jobTypeField = value; }
-        }
+        public string JobId { get { return this.jobIdField; } set { this.jobIdField = value; } }
+        public string JobType { get { return this.jobTypeField; } set { this.jobTypeField = value; } }
     }
     
 }

@@ -2,7 +2,6 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,19 +12,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetPeripheralsInfoCompletedEventHandler(object sender, GetPeripheralsInfoCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -36,19 +27,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetPeripheralsInfoResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetPeripheralsInfoResponseType)(this.results[0]));
-            }
-        }
+        public GetPeripheralsInfoResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetPeripheralsInfoResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetPartitionsInfoCompletedEventHandler(object sender, GetPartitionsInfoCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -59,19 +42,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetPartitionsInfoResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetPartitionsInfoResponseType)(this.results[0]));
-            }
-        }
+        public GetPartitionsInfoResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetPartitionsInfoResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetDirectoryListingCompletedEventHandler(object sender, GetDirectoryListingCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -82,19 +57,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetDirectoryListingResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetDirectoryListingResponseType)(this.results[0]));
-            }
-        }
+        public GetDirectoryListingResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetDirectoryListingResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void CreateDirectoryCompletedEventHandler(object sender, CreateDirectoryCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -105,19 +72,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public CreateDirectoryResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((CreateDirectoryResponseType)(this.results[0]));
-            }
-        }
+        public CreateDirectoryResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((CreateDirectoryResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void DeleteDirectoryCompletedEventHandler(object sender, DeleteDirectoryCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -128,19 +87,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public DeleteDirectoryResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((DeleteDirectoryResponseType)(this.results[0]));
-            }
-        }
+        public DeleteDirectoryResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((DeleteDirectoryResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetFileCompletedEventHandler(object sender, GetFileCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -151,19 +102,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetFileResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetFileResponseType)(this.results[0]));
-            }
-        }
+        public GetFileResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetFileResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void DeleteFileCompletedEventHandler(object sender, DeleteFileCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -174,19 +117,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public DeleteFileResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((DeleteFileResponseType)(this.results[0]));
-            }
-        }
+        public DeleteFileResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((DeleteFileResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void PutFileCompletedEventHandler(object sender, PutFileCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -197,19 +132,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public PutFileResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((PutFileResponseType)(this.results[0]));
-            }
-        }
+        public PutFileResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((PutFileResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void LockCompletedEventHandler(object sender, LockCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -220,19 +147,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public LockResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((LockResponseType)(this.results[0]));
-            }
-        }
+        public LockResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((LockResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void UnLockCompletedEventHandler(object sender, UnLockCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -243,13 +162,7 @@ namespace Obrefen.EIPDDK.MassStorageApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public UnLockResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((UnLockResponseType)(this.results[0]));
-            }
-        }
+        public UnLockResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((UnLockResponseType)(this.results[0])); } }
     }
     
 }

@@ -18,21 +18,9 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private short majorVersionField;
         private short minorVersionField;
         private short revisionField;
-        /// <remarks/>
-        public short MajorVersion {
-            get { return this.majorVersionField; }
-            set { this.majorVersionField = value; }
-        }
-        /// <remarks/>
-        public short MinorVersion {
-            get { return this.minorVersionField; }
-            set { this.minorVersionField = value; }
-        }
-        /// <remarks/>
-        public short Revision {
-            get { return this.revisionField; }
-            set { this.revisionField = value; }
-        }
+        public short MajorVersion { get { return this.majorVersionField; } set { this.majorVersionField = value; } }
+        public short MinorVersion { get { return this.minorVersionField; } set { this.minorVersionField = value; } }
+        public short Revision { get { return this.revisionField; } set { this.revisionField = value; } }
     }
     
     /// <remarks/>
@@ -52,12 +40,8 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/MassStorage/1")]
     public partial class GetPeripheralsInfoResponseType {
         private PeripheralInfoType[] peripheralInfoField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("PeripheralInfo")]
-        public PeripheralInfoType[] PeripheralInfo {
-            get { return this.peripheralInfoField; }
-            set { this.peripheralInfoField = value; }
-        }
+        public PeripheralInfoType[] PeripheralInfo { get { return this.peripheralInfoField; } set { this.peripheralInfoField = value; } }
     }
     
     /// <remarks/>
@@ -71,26 +55,10 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string deviceNameField;
         private short numberOfPartitionsField;
         private bool lockedField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public string DeviceName {
-            get { return this.deviceNameField; }
-            set { this.deviceNameField = value; }
-        }
-        /// <remarks/>
-        public short NumberOfPartitions {
-            get { return this.numberOfPartitionsField; }
-            set { this.numberOfPartitionsField = value; }
-        }
-        /// <remarks/>
-        public bool Locked {
-            get { return this.lockedField; }
-            set { this.lockedField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public string DeviceName { get { return this.deviceNameField; } set { this.deviceNameField = value; } }
+        public short NumberOfPartitions { get { return this.numberOfPartitionsField; } set { this.numberOfPartitionsField = value; } }
+        public bool Locked { get { return this.lockedField; } set { this.lockedField = value; } }
     }
     
     /// <remarks/>
@@ -102,16 +70,8 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     public partial class GetPartitionsInfoRequestType {
         private short deviceNumberField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -122,12 +82,8 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/MassStorage/1")]
     public partial class GetPartitionsInfoResponseType {
         private PartitionInfoType[] partitionInfoField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("PartitionInfo")]
-        public PartitionInfoType[] PartitionInfo {
-            get { return this.partitionInfoField; }
-            set { this.partitionInfoField = value; }
-        }
+        public PartitionInfoType[] PartitionInfo { get { return this.partitionInfoField; } set { this.partitionInfoField = value; } }
     }
     
     /// <remarks/>
@@ -141,26 +97,10 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string fileSystemField;
         private long totalSizeField;
         private long freeSpaceField;
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string FileSystem {
-            get { return this.fileSystemField; }
-            set { this.fileSystemField = value; }
-        }
-        /// <remarks/>
-        public long TotalSize {
-            get { return this.totalSizeField; }
-            set { this.totalSizeField = value; }
-        }
-        /// <remarks/>
-        public long FreeSpace {
-            get { return this.freeSpaceField; }
-            set { this.freeSpaceField = value; }
-        }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string FileSystem { get { return this.fileSystemField; } set { this.fileSystemField = value; } }
+        public long TotalSize { get { return this.totalSizeField; } set { this.totalSizeField = value; } }
+        public long FreeSpace { get { return this.freeSpaceField; } set { this.freeSpaceField = value; } }
     }
     
     /// <remarks/>
@@ -174,26 +114,10 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private short partitionNumberField;
         private string directoryPathField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryPath {
-            get { return this.directoryPathField; }
-            set { this.directoryPathField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string DirectoryPath { get { return this.directoryPathField; } set { this.directoryPathField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -204,12 +128,8 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/MassStorage/1")]
     public partial class GetDirectoryListingResponseType {
         private DirectoryEntryType[] directoryEntryField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute("DirectoryEntry")]
-        public DirectoryEntryType[] DirectoryEntry {
-            get { return this.directoryEntryField; }
-            set { this.directoryEntryField = value; }
-        }
+        public DirectoryEntryType[] DirectoryEntry { get { return this.directoryEntryField; } set { this.directoryEntryField = value; } }
     }
     
     /// <remarks/>
@@ -222,21 +142,9 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string nameField;
         private bool isDirectoryField;
         private long sizeField;
-        /// <remarks/>
-        public string Name {
-            get { return this.nameField; }
-            set { this.nameField = value; }
-        }
-        /// <remarks/>
-        public bool IsDirectory {
-            get { return this.isDirectoryField; }
-            set { this.isDirectoryField = value; }
-        }
-        /// <remarks/>
-        public long Size {
-            get { return this.sizeField; }
-            set { this.sizeField = value; }
-        }
+        public string Name { get { return this.nameField; } set { this.nameField = value; } }
+        public bool IsDirectory { get { return this.isDirectoryField; } set { this.isDirectoryField = value; } }
+        public long Size { get { return this.sizeField; } set { this.sizeField = value; } }
     }
     
     /// <remarks/>
@@ -251,31 +159,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string directoryPathField;
         private string directoryNameField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryPath {
-            get { return this.directoryPathField; }
-            set { this.directoryPathField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryName {
-            get { return this.directoryNameField; }
-            set { this.directoryNameField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string DirectoryPath { get { return this.directoryPathField; } set { this.directoryPathField = value; } }
+        public string DirectoryName { get { return this.directoryNameField; } set { this.directoryNameField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -300,36 +188,12 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string directoryNameField;
         private bool forceDeleteField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryPath {
-            get { return this.directoryPathField; }
-            set { this.directoryPathField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryName {
-            get { return this.directoryNameField; }
-            set { this.directoryNameField = value; }
-        }
-        /// <remarks/>
-        public bool ForceDelete {
-            get { return this.forceDeleteField; }
-            set { this.forceDeleteField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string DirectoryPath { get { return this.directoryPathField; } set { this.directoryPathField = value; } }
+        public string DirectoryName { get { return this.directoryNameField; } set { this.directoryNameField = value; } }
+        public bool ForceDelete { get { return this.forceDeleteField; } set { this.forceDeleteField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -353,31 +217,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string directoryPathField;
         private string fileNameField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryPath {
-            get { return this.directoryPathField; }
-            set { this.directoryPathField = value; }
-        }
-        /// <remarks/>
-        public string FileName {
-            get { return this.fileNameField; }
-            set { this.fileNameField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string DirectoryPath { get { return this.directoryPathField; } set { this.directoryPathField = value; } }
+        public string FileName { get { return this.fileNameField; } set { this.fileNameField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -388,11 +232,7 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/MassStorage/1")]
     public partial class GetFileResponseType {
         private byte[] bytesField;
-        /// <remarks/>
-        public byte[] Bytes {
-            get { return this.bytesField; }
-            set { this.bytesField = value; }
-        }
+        public byte[] Bytes { get { return this.bytesField; } set { this.bytesField = value; } }
     }
     
     /// <remarks/>
@@ -407,31 +247,11 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string directoryPathField;
         private string fileNameField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryPath {
-            get { return this.directoryPathField; }
-            set { this.directoryPathField = value; }
-        }
-        /// <remarks/>
-        public string FileName {
-            get { return this.fileNameField; }
-            set { this.fileNameField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string DirectoryPath { get { return this.directoryPathField; } set { this.directoryPathField = value; } }
+        public string FileName { get { return this.fileNameField; } set { this.fileNameField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -457,41 +277,13 @@ namespace Obrefen.EIPDDK.MassStorageApp {
         private string keyField;
         private bool overwriteField;
         private byte[] bytesField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public short PartitionNumber {
-            get { return this.partitionNumberField; }
-            set { this.partitionNumberField = value; }
-        }
-        /// <remarks/>
-        public string DirectoryPath {
-            get { return this.directoryPathField; }
-            set { this.directoryPathField = value; }
-        }
-        /// <remarks/>
-        public string FileName {
-            get { return this.fileNameField; }
-            set { this.fileNameField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
-        /// <remarks/>
-        public bool Overwrite {
-            get { return this.overwriteField; }
-            set { this.overwriteField = value; }
-        }
-        /// <remarks/>
-        public byte[] Bytes {
-            get { return this.bytesField; }
-            set { this.bytesField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public short PartitionNumber { get { return this.partitionNumberField; } set { this.partitionNumberField = value; } }
+        public string DirectoryPath { get { return this.directoryPathField; } set { this.directoryPathField = value; } }
+        public string FileName { get { return this.fileNameField; } set { this.fileNameField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
+        public bool Overwrite { get { return this.overwriteField; } set { this.overwriteField = value; } }
+        public byte[] Bytes { get { return this.bytesField; } set { this.bytesField = value; } }
     }
     
     /// <remarks/>
@@ -511,11 +303,7 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/MassStorage/1")]
     public partial class LockRequestType {
         private short deviceNumberField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
     }
     
     /// <remarks/>
@@ -526,11 +314,7 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/MassStorage/1")]
     public partial class LockResponseType {
         private string keyField;
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>
@@ -542,16 +326,8 @@ namespace Obrefen.EIPDDK.MassStorageApp {
     public partial class UnLockRequestType {
         private short deviceNumberField;
         private string keyField;
-        /// <remarks/>
-        public short DeviceNumber {
-            get { return this.deviceNumberField; }
-            set { this.deviceNumberField = value; }
-        }
-        /// <remarks/>
-        public string Key {
-            get { return this.keyField; }
-            set { this.keyField = value; }
-        }
+        public short DeviceNumber { get { return this.deviceNumberField; } set { this.deviceNumberField = value; } }
+        public string Key { get { return this.keyField; } set { this.keyField = value; } }
     }
     
     /// <remarks/>

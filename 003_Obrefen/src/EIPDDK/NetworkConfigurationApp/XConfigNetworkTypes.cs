@@ -18,21 +18,9 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
         private short majorVersionField;
         private short minorVersionField;
         private short revisionField;
-        /// <remarks/>
-        public short MajorVersion {
-            get { return this.majorVersionField; }
-            set { this.majorVersionField = value; }
-        }
-        /// <remarks/>
-        public short MinorVersion {
-            get { return this.minorVersionField; }
-            set { this.minorVersionField = value; }
-        }
-        /// <remarks/>
-        public short Revision {
-            get { return this.revisionField; }
-            set { this.revisionField = value; }
-        }
+        public short MajorVersion { get { return this.majorVersionField; } set { this.majorVersionField = value; } }
+        public short MinorVersion { get { return this.minorVersionField; } set { this.minorVersionField = value; } }
+        public short Revision { get { return this.revisionField; } set { this.revisionField = value; } }
     }
     
     /// <remarks/>
@@ -55,26 +43,10 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
         private string proxyServerField;
         private int proxyPortField;
         private string bypassListField;
-        /// <remarks/>
-        public bool ProxyEnabled {
-            get { return this.proxyEnabledField; }
-            set { this.proxyEnabledField = value; }
-        }
-        /// <remarks/>
-        public string ProxyServer {
-            get { return this.proxyServerField; }
-            set { this.proxyServerField = value; }
-        }
-        /// <remarks/>
-        public int ProxyPort {
-            get { return this.proxyPortField; }
-            set { this.proxyPortField = value; }
-        }
-        /// <remarks/>
-        public string BypassList {
-            get { return this.bypassListField; }
-            set { this.bypassListField = value; }
-        }
+        public bool ProxyEnabled { get { return this.proxyEnabledField; } set { this.proxyEnabledField = value; } }
+        public string ProxyServer { get { return this.proxyServerField; } set { this.proxyServerField = value; } }
+        public int ProxyPort { get { return this.proxyPortField; } set { this.proxyPortField = value; } }
+        public string BypassList { get { return this.bypassListField; } set { this.bypassListField = value; } }
     }
     
     /// <remarks/>
@@ -88,26 +60,10 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
         private string proxyServerField;
         private int proxyPortField;
         private string bypassListField;
-        /// <remarks/>
-        public bool ProxyEnabled {
-            get { return this.proxyEnabledField; }
-            set { this.proxyEnabledField = value; }
-        }
-        /// <remarks/>
-        public string ProxyServer {
-            get { return this.proxyServerField; }
-            set { this.proxyServerField = value; }
-        }
-        /// <remarks/>
-        public int ProxyPort {
-            get { return this.proxyPortField; }
-            set { this.proxyPortField = value; }
-        }
-        /// <remarks/>
-        public string BypassList {
-            get { return this.bypassListField; }
-            set { this.bypassListField = value; }
-        }
+        public bool ProxyEnabled { get { return this.proxyEnabledField; } set { this.proxyEnabledField = value; } }
+        public string ProxyServer { get { return this.proxyServerField; } set { this.proxyServerField = value; } }
+        public int ProxyPort { get { return this.proxyPortField; } set { this.proxyPortField = value; } }
+        public string BypassList { get { return this.bypassListField; } set { this.bypassListField = value; } }
     }
     
     /// <remarks/>
@@ -130,23 +86,14 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
     public partial class SecurityHeaderType : System.Web.Services.Protocols.SoapHeader {
         private System.Xml.XmlElement[] anyField;
         private System.Xml.XmlAttribute[] anyAttrField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any {
-            get { return this.anyField; }
-            set { this.anyField = value; }
-        }
-        /// <remarks/>
+        public System.Xml.XmlElement[] Any { get { return this.anyField; } set { this.anyField = value; } }
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr {
-            get { return this.anyAttrField; }
-            set { this.anyAttrField = value; }
-        }
+        public System.Xml.XmlAttribute[] AnyAttr { get { return this.anyAttrField; } set { this.anyAttrField = value; } }
     }
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -157,19 +104,11 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetProxyCompletedEventHandler(object sender, GetProxyCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -180,19 +119,11 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetProxyResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetProxyResponseType)(this.results[0]));
-            }
-        }
+        public GetProxyResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetProxyResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetProxyCompletedEventHandler(object sender, SetProxyCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -203,13 +134,7 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetProxyResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetProxyResponseType)(this.results[0]));
-            }
-        }
+        public SetProxyResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetProxyResponseType)(this.results[0])); } }
     }
     
 }

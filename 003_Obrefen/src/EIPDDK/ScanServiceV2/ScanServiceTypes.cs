@@ -18,21 +18,9 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
         private short majorVersionField;
         private short minorVersionField;
         private short revisionField;
-        /// <remarks/>
-        public short MajorVersion {
-            get { return this.majorVersionField; }
-            set { this.majorVersionField = value; }
-        }
-        /// <remarks/>
-        public short MinorVersion {
-            get { return this.minorVersionField; }
-            set { this.minorVersionField = value; }
-        }
-        /// <remarks/>
-        public short Revision {
-            get { return this.revisionField; }
-            set { this.revisionField = value; }
-        }
+        public short MajorVersion { get { return this.majorVersionField; } set { this.majorVersionField = value; } }
+        public short MinorVersion { get { return this.minorVersionField; } set { this.minorVersionField = value; } }
+        public short Revision { get { return this.revisionField; } set { this.revisionField = value; } }
     }
     
     /// <remarks/>
@@ -43,11 +31,7 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/ScanService/2")]
     public partial class InitiateScanWithTemplateRequest {
         private string templateNameField;
-        /// <remarks/>
-        public string TemplateName {
-            get { return this.templateNameField; }
-            set { this.templateNameField = value; }
-        }
+        public string TemplateName { get { return this.templateNameField; } set { this.templateNameField = value; } }
     }
     
     /// <remarks/>
@@ -58,11 +42,7 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/ScanService/2")]
     public partial class InitiateScanWithTicketRequest {
         private string scanTicketField;
-        /// <remarks/>
-        public string ScanTicket {
-            get { return this.scanTicketField; }
-            set { this.scanTicketField = value; }
-        }
+        public string ScanTicket { get { return this.scanTicketField; } set { this.scanTicketField = value; } }
     }
     
     /// <remarks/>
@@ -73,11 +53,7 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/ScanService/2")]
     public partial class InitiateScanResponseType {
         private string jobIdField;
-        /// <remarks/>
-        public string JobId {
-            get { return this.jobIdField; }
-            set { this.jobIdField = value; }
-        }
+        public string JobId { get { return this.jobIdField; } set { this.jobIdField = value; } }
     }
     
     /// <remarks/>
@@ -88,11 +64,7 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/ScanService/2")]
     public partial class GetImageFileRequest {
         private string jobIdField;
-        /// <remarks/>
-        public string JobId {
-            get { return this.jobIdField; }
-            set { this.jobIdField = value; }
-        }
+        public string JobId { get { return this.jobIdField; } set { this.jobIdField = value; } }
     }
     
     /// <remarks/>
@@ -103,17 +75,11 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/ScanService/2")]
     public partial class GetImageFileResponse {
         private byte[] bytesField;
-        /// <remarks/>
-        public byte[] Bytes {
-            get { return this.bytesField; }
-            set { this.bytesField = value; }
-        }
+        public byte[] Bytes { get { return this.bytesField; } set { this.bytesField = value; } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -124,19 +90,11 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void InitiateScanJobWithTemplateCompletedEventHandler(object sender, InitiateScanJobWithTemplateCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -147,19 +105,11 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public InitiateScanResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InitiateScanResponseType)(this.results[0]));
-            }
-        }
+        public InitiateScanResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((InitiateScanResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void InitiateScanJobCompletedEventHandler(object sender, InitiateScanJobCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -170,19 +120,11 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public InitiateScanResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InitiateScanResponseType)(this.results[0]));
-            }
-        }
+        public InitiateScanResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((InitiateScanResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetImageFileCompletedEventHandler(object sender, GetImageFileCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -193,13 +135,7 @@ namespace Obrefen.EIPDDK.ScanServiceV2 {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetImageFileResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetImageFileResponse)(this.results[0]));
-            }
-        }
+        public GetImageFileResponse Result { get { this.RaiseExceptionIfNecessary(); return ((GetImageFileResponse)(this.results[0])); } }
     }
     
 }

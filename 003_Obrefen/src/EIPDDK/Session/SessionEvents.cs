@@ -2,7 +2,6 @@ namespace Obrefen.EIPDDK.Session {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,19 +12,11 @@ namespace Obrefen.EIPDDK.Session {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public InterfaceVersion Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InterfaceVersion)(this.results[0]));
-            }
-        }
+        public InterfaceVersion Result { get { this.RaiseExceptionIfNecessary(); return ((InterfaceVersion)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void ExitApplicationCompletedEventHandler(object sender, ExitApplicationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -36,19 +27,11 @@ namespace Obrefen.EIPDDK.Session {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public VoidResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VoidResponse)(this.results[0]));
-            }
-        }
+        public VoidResponse Result { get { this.RaiseExceptionIfNecessary(); return ((VoidResponse)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetSessionParametersCompletedEventHandler(object sender, SetSessionParametersCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -59,19 +42,11 @@ namespace Obrefen.EIPDDK.Session {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public VoidResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((VoidResponse)(this.results[0]));
-            }
-        }
+        public VoidResponse Result { get { this.RaiseExceptionIfNecessary(); return ((VoidResponse)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetSessionInformationCompletedEventHandler(object sender, GetSessionInformationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -82,13 +57,7 @@ namespace Obrefen.EIPDDK.Session {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SessionInformationResponse Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SessionInformationResponse)(this.results[0]));
-            }
-        }
+        public SessionInformationResponse Result { get { this.RaiseExceptionIfNecessary(); return ((SessionInformationResponse)(this.results[0])); } }
     }
     
 }

@@ -2,7 +2,6 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void EnumeratePathwayListCompletedEventHandler(object sender, EnumeratePathwayListCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -13,19 +12,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public PathwayType[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((PathwayType[])(this.results[0]));
-            }
-        }
+        public PathwayType[] Result { get { this.RaiseExceptionIfNecessary(); return ((PathwayType[])(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void EnumerateApplicationListCompletedEventHandler(object sender, EnumerateApplicationListCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -36,19 +27,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public ApplicationType[] Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((ApplicationType[])(this.results[0]));
-            }
-        }
+        public ApplicationType[] Result { get { this.RaiseExceptionIfNecessary(); return ((ApplicationType[])(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetDefaultPathwayCompletedEventHandler(object sender, GetDefaultPathwayCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -59,19 +42,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetDefaultPathwayResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetDefaultPathwayResponseType)(this.results[0]));
-            }
-        }
+        public GetDefaultPathwayResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetDefaultPathwayResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetDefaultPathwayCompletedEventHandler(object sender, SetDefaultPathwayCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -82,19 +57,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetDefaultPathwayResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetDefaultPathwayResponseType)(this.results[0]));
-            }
-        }
+        public SetDefaultPathwayResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetDefaultPathwayResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetPathwayDefaultApplicationCompletedEventHandler(object sender, GetPathwayDefaultApplicationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -105,19 +72,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetPathwayDefaultApplicationResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetPathwayDefaultApplicationResponseType)(this.results[0]));
-            }
-        }
+        public GetPathwayDefaultApplicationResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetPathwayDefaultApplicationResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetPathwayDefaultApplicationCompletedEventHandler(object sender, SetPathwayDefaultApplicationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -128,19 +87,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetPathwayDefaultApplicationResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetPathwayDefaultApplicationResponseType)(this.results[0]));
-            }
-        }
+        public SetPathwayDefaultApplicationResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetPathwayDefaultApplicationResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetDADHDefaultApplicationCompletedEventHandler(object sender, GetDADHDefaultApplicationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -151,19 +102,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetDADHDefaultApplicationResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetDADHDefaultApplicationResponseType)(this.results[0]));
-            }
-        }
+        public GetDADHDefaultApplicationResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetDADHDefaultApplicationResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void SetDADHDefaultApplicationCompletedEventHandler(object sender, SetDADHDefaultApplicationCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -174,19 +117,11 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public SetDADHDefaultApplicationResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((SetDADHDefaultApplicationResponseType)(this.results[0]));
-            }
-        }
+        public SetDADHDefaultApplicationResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((SetDADHDefaultApplicationResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -197,13 +132,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
     
 }

@@ -7,11 +7,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class PathwayType {
         private string nameField;
-        /// <remarks/>
-        public string Name {
-            get { return this.nameField; }
-            set { this.nameField = value; }
-        }
+        public string Name { get { return this.nameField; } set { this.nameField = value; } }
     }
     
     /// <remarks/>
@@ -23,16 +19,8 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class ApplicationType {
         private string nameField;
         private string vendorField;
-        /// <remarks/>
-        public string Name {
-            get { return this.nameField; }
-            set { this.nameField = value; }
-        }
-        /// <remarks/>
-        public string Vendor {
-            get { return this.vendorField; }
-            set { this.vendorField = value; }
-        }
+        public string Name { get { return this.nameField; } set { this.nameField = value; } }
+        public string Vendor { get { return this.vendorField; } set { this.vendorField = value; } }
     }
     
     /// <remarks/>
@@ -52,11 +40,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class EnumerateApplicationListRequestType {
         private PathwayType pathwayField;
-        /// <remarks/>
-        public PathwayType Pathway {
-            get { return this.pathwayField; }
-            set { this.pathwayField = value; }
-        }
+        public PathwayType Pathway { get { return this.pathwayField; } set { this.pathwayField = value; } }
     }
     
     /// <remarks/>
@@ -76,11 +60,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class GetDefaultPathwayResponseType {
         private PathwayType pathwayField;
-        /// <remarks/>
-        public PathwayType Pathway {
-            get { return this.pathwayField; }
-            set { this.pathwayField = value; }
-        }
+        public PathwayType Pathway { get { return this.pathwayField; } set { this.pathwayField = value; } }
     }
     
     /// <remarks/>
@@ -91,11 +71,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class SetDefaultPathwayRequestType {
         private PathwayType pathwayField;
-        /// <remarks/>
-        public PathwayType Pathway {
-            get { return this.pathwayField; }
-            set { this.pathwayField = value; }
-        }
+        public PathwayType Pathway { get { return this.pathwayField; } set { this.pathwayField = value; } }
     }
     
     /// <remarks/>
@@ -115,11 +91,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class GetPathwayDefaultApplicationRequestType {
         private PathwayType pathwayField;
-        /// <remarks/>
-        public PathwayType Pathway {
-            get { return this.pathwayField; }
-            set { this.pathwayField = value; }
-        }
+        public PathwayType Pathway { get { return this.pathwayField; } set { this.pathwayField = value; } }
     }
     
     /// <remarks/>
@@ -130,11 +102,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class GetPathwayDefaultApplicationResponseType {
         private ApplicationType applicationField;
-        /// <remarks/>
-        public ApplicationType Application {
-            get { return this.applicationField; }
-            set { this.applicationField = value; }
-        }
+        public ApplicationType Application { get { return this.applicationField; } set { this.applicationField = value; } }
     }
     
     /// <remarks/>
@@ -146,16 +114,8 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class SetPathwayDefaultApplicationRequestType {
         private ApplicationType applicationField;
         private PathwayType pathwayField;
-        /// <remarks/>
-        public ApplicationType Application {
-            get { return this.applicationField; }
-            set { this.applicationField = value; }
-        }
-        /// <remarks/>
-        public PathwayType Pathway {
-            get { return this.pathwayField; }
-            set { this.pathwayField = value; }
-        }
+        public ApplicationType Application { get { return this.applicationField; } set { this.applicationField = value; } }
+        public PathwayType Pathway { get { return this.pathwayField; } set { this.pathwayField = value; } }
     }
     
     /// <remarks/>
@@ -184,11 +144,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class GetDADHDefaultApplicationResponseType {
         private ApplicationType applicationField;
-        /// <remarks/>
-        public ApplicationType Application {
-            get { return this.applicationField; }
-            set { this.applicationField = value; }
-        }
+        public ApplicationType Application { get { return this.applicationField; } set { this.applicationField = value; } }
     }
     
     /// <remarks/>
@@ -199,11 +155,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/XConfig-UI/1")]
     public partial class SetDADHDefaultApplicationRequestType {
         private ApplicationType applicationField;
-        /// <remarks/>
-        public ApplicationType Application {
-            get { return this.applicationField; }
-            set { this.applicationField = value; }
-        }
+        public ApplicationType Application { get { return this.applicationField; } set { this.applicationField = value; } }
     }
     
     /// <remarks/>
@@ -234,21 +186,9 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
         private short majorVersionField;
         private short minorVersionField;
         private short revisionField;
-        /// <remarks/>
-        public short MajorVersion {
-            get { return this.majorVersionField; }
-            set { this.majorVersionField = value; }
-        }
-        /// <remarks/>
-        public short MinorVersion {
-            get { return this.minorVersionField; }
-            set { this.minorVersionField = value; }
-        }
-        /// <remarks/>
-        public short Revision {
-            get { return this.revisionField; }
-            set { this.revisionField = value; }
-        }
+        public short MajorVersion { get { return this.majorVersionField; } set { this.majorVersionField = value; } }
+        public short MinorVersion { get { return this.minorVersionField; } set { this.minorVersionField = value; } }
+        public short Revision { get { return this.revisionField; } set { this.revisionField = value; } }
     }
     
     
@@ -262,18 +202,10 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class SecurityHeaderType : System.Web.Services.Protocols.SoapHeader {
         private System.Xml.XmlElement[] anyField;
         private System.Xml.XmlAttribute[] anyAttrField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any {
-            get { return this.anyField; }
-            set { this.anyField = value; }
-        }
-        /// <remarks/>
+        public System.Xml.XmlElement[] Any { get { return this.anyField; } set { this.anyField = value; } }
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr {
-            get { return this.anyAttrField; }
-            set { this.anyAttrField = value; }
-        }
+        public System.Xml.XmlAttribute[] AnyAttr { get { return this.anyAttrField; } set { this.anyAttrField = value; } }
     }
     
     /// <remarks/>
@@ -286,18 +218,10 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class ToType : System.Web.Services.Protocols.SoapHeader {
         private System.Xml.XmlAttribute[] anyAttrField;
         private string valueField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr {
-            get { return this.anyAttrField; }
-            set { this.anyAttrField = value; }
-        }
-        /// <remarks/>
+        public System.Xml.XmlAttribute[] AnyAttr { get { return this.anyAttrField; } set { this.anyAttrField = value; } }
         [System.Xml.Serialization.XmlTextAttribute(DataType="anyURI")]
-        public string Value {
-            get { return this.valueField; }
-            set { this.valueField = value; }
-        }
+        public string Value { get { return this.valueField; } set { this.valueField = value; } }
     }
     
     /// <remarks/>
@@ -310,18 +234,10 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class ActionType : System.Web.Services.Protocols.SoapHeader {
         private System.Xml.XmlAttribute[] anyAttrField;
         private string valueField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr {
-            get { return this.anyAttrField; }
-            set { this.anyAttrField = value; }
-        }
-        /// <remarks/>
+        public System.Xml.XmlAttribute[] AnyAttr { get { return this.anyAttrField; } set { this.anyAttrField = value; } }
         [System.Xml.Serialization.XmlTextAttribute(DataType="anyURI")]
-        public string Value {
-            get { return this.valueField; }
-            set { this.valueField = value; }
-        }
+        public string Value { get { return this.valueField; } set { this.valueField = value; } }
     }
     
     /// <remarks/>
@@ -334,18 +250,10 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class MessageIdType : System.Web.Services.Protocols.SoapHeader {
         private System.Xml.XmlAttribute[] anyAttrField;
         private string valueField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAnyAttributeAttribute()]
-        public System.Xml.XmlAttribute[] AnyAttr {
-            get { return this.anyAttrField; }
-            set { this.anyAttrField = value; }
-        }
-        /// <remarks/>
+        public System.Xml.XmlAttribute[] AnyAttr { get { return this.anyAttrField; } set { this.anyAttrField = value; } }
         [System.Xml.Serialization.XmlTextAttribute(DataType="anyURI")]
-        public string Value {
-            get { return this.valueField; }
-            set { this.valueField = value; }
-        }
+        public string Value { get { return this.valueField; } set { this.valueField = value; } }
     }
     
     /// <remarks/>
@@ -357,12 +265,8 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     [System.Xml.Serialization.XmlRootAttribute("RelatesTo", Namespace="http://schemas.xmlsoap.org/ws/2004/08/addressing", IsNullable=false)]
     public partial class Relationship : MessageIdType {
         private System.Xml.XmlQualifiedName relationshipTypeField;
-        /// <remarks/>
         [System.Xml.Serialization.XmlAttributeAttribute()]
-        public System.Xml.XmlQualifiedName RelationshipType {
-            get { return this.relationshipTypeField; }
-            set { this.relationshipTypeField = value; }
-        }
+        public System.Xml.XmlQualifiedName RelationshipType { get { return this.relationshipTypeField; } set { this.relationshipTypeField = value; } }
     }
     
     /// <remarks/>
@@ -375,17 +279,9 @@ namespace Obrefen.EIPDDK.UIConfigurationApp {
     public partial class EndpointReferenceType : System.Web.Services.Protocols.SoapHeader {
         private ToType addressField;
         private System.Xml.XmlElement[] anyField;
-        /// <remarks/>
-        public ToType Address {
-            get { return this.addressField; }
-            set { this.addressField = value; }
-        }
-        /// <remarks/>
+        public ToType Address { get { return this.addressField; } set { this.addressField = value; } }
         [System.Xml.Serialization.XmlAnyElementAttribute()]
-        public System.Xml.XmlElement[] Any {
-            get { return this.anyField; }
-            set { this.anyField = value; }
-        }
+        public System.Xml.XmlElement[] Any { get { return this.anyField; } set { this.anyField = value; } }
     }
     
     /// <remarks/>

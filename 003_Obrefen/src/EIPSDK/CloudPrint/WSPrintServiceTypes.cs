@@ -18,21 +18,9 @@ namespace Obrefen.EIPSDK.CloudPrint {
         private short majorVersionField;
         private short minorVersionField;
         private short revisionField;
-        /// <remarks/>
-        public short MajorVersion {
-            get { return this.majorVersionField; }
-            set { this.majorVersionField = value; }
-        }
-        /// <remarks/>
-        public short MinorVersion {
-            get { return this.minorVersionField; }
-            set { this.minorVersionField = value; }
-        }
-        /// <remarks/>
-        public short Revision {
-            get { return this.revisionField; }
-            set { this.revisionField = value; }
-        }
+        public short MajorVersion { get { return this.majorVersionField; } set { this.majorVersionField = value; } }
+        public short MinorVersion { get { return this.minorVersionField; } set { this.minorVersionField = value; } }
+        public short Revision { get { return this.revisionField; } set { this.revisionField = value; } }
     }
     
     /// <remarks/>
@@ -44,16 +32,8 @@ namespace Obrefen.EIPSDK.CloudPrint {
     public partial class InitiatePrintJobURLRequestType {
         private string documentURLField;
         private string jobNameField;
-        /// <remarks/>
-        public string DocumentURL {
-            get { return this.documentURLField; }
-            set { this.documentURLField = value; }
-        }
-        /// <remarks/>
-        public string JobName {
-            get { return this.jobNameField; }
-            set { this.jobNameField = value; }
-        }
+        public string DocumentURL { get { return this.documentURLField; } set { this.documentURLField = value; } }
+        public string JobName { get { return this.jobNameField; } set { this.jobNameField = value; } }
     }
     
     /// <remarks/>
@@ -64,17 +44,11 @@ namespace Obrefen.EIPSDK.CloudPrint {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://xml.namespaces.obrefen.com/enterprise/WS-PrintService/1")]
     public partial class InitiatePrintJobURLResponseType {
         private string jobIdField;
-        /// <remarks/>
-        public string JobId {
-            get { return this.jobIdField; }
-            set { this.jobIdField = value; }
-        }
+        public string JobId { get { return this.jobIdField; } set { this.jobIdField = value; } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetInterfaceVersionCompletedEventHandler(object sender, GetInterfaceVersionCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -85,19 +59,11 @@ namespace Obrefen.EIPSDK.CloudPrint {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public GetInterfaceVersionResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((GetInterfaceVersionResponseType)(this.results[0]));
-            }
-        }
+        public GetInterfaceVersionResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((GetInterfaceVersionResponseType)(this.results[0])); } }
     }
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void InitiatePrintJobURLCompletedEventHandler(object sender, InitiatePrintJobURLCompletedEventArgs e);
-    
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -108,13 +74,7 @@ namespace Obrefen.EIPSDK.CloudPrint {
                 base(exception, cancelled, userState) {
             this.results = results;
         }
-        /// <remarks/>
-        public InitiatePrintJobURLResponseType Result {
-            get {
-                this.RaiseExceptionIfNecessary();
-                return ((InitiatePrintJobURLResponseType)(this.results[0]));
-            }
-        }
+        public InitiatePrintJobURLResponseType Result { get { this.RaiseExceptionIfNecessary(); return ((InitiatePrintJobURLResponseType)(this.results[0])); } }
     }
     
 }

@@ -10,26 +10,10 @@ namespace Obrefen.EIPSDK.DeviceInfoSchema {
         private string serialNumberField;
         private string ipv4AddressField;
         private string hostNameField;
-        /// <remarks/>
-        public string name {
-            get { return this.nameField; }
-            set { this.nameField = value; }
-        }
-        /// <remarks/>
-        public string serialNumber {
-            get { return this.serialNumberField; }
-            set { this.serialNumberField = value; }
-        }
-        /// <remarks/>
-        public string ipv4Address {
-            get { return this.ipv4AddressField; }
-            set { this.ipv4AddressField = value; }
-        }
-        /// <remarks/>
-        public string hostName {
-            get { return this.hostNameField; }
-            set { this.hostNameField = value; }
-        }
+        public string name { get { return this.nameField; } set { this.nameField = value; } }
+        public string serialNumber { get { return this.serialNumberField; } set { this.serialNumberField = value; } }
+        public string ipv4Address { get { return this.ipv4AddressField; } set { this.ipv4AddressField = value; } }
+        public string hostName { get { return this.hostNameField; } set { this.hostNameField = value; } }
     }
     
     /// <remarks/>
@@ -41,16 +25,8 @@ namespace Obrefen.EIPSDK.DeviceInfoSchema {
     public partial class DeviceInformationDisplay {
         private int widthField;
         private int heightField;
-        /// <remarks/>
-        public int width {
-            get { return this.widthField; }
-            set { this.widthField = value; }
-        }
-        /// <remarks/>
-        public int height {
-            get { return this.heightField; }
-            set { this.heightField = value; }
-        }
+        public int width { get { return this.widthField; } set { this.widthField = value; } }
+        public int height { get { return this.heightField; } set { this.heightField = value; } }
     }
     
     /// <remarks/>
@@ -61,11 +37,7 @@ namespace Obrefen.EIPSDK.DeviceInfoSchema {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.obrefen.com/office/cui/deviceinformation/1")]
     public partial class DeviceInformationStyle {
         private string nameField;
-        /// <remarks/>
-        public string name {
-            get { return this.nameField; }
-            set { this.nameField = value; }
-        }
+        public string name { get { return this.nameField; } set { this.nameField = value; } }
     }
     
     /// <remarks/>
@@ -77,16 +49,8 @@ namespace Obrefen.EIPSDK.DeviceInfoSchema {
     public partial class DeviceInformationServiceSelectButton {
         private string nameField;
         private string urlField;
-        /// <remarks/>
-        public string name {
-            get { return this.nameField; }
-            set { this.nameField = value; }
-        }
-        /// <remarks/>
-        public string url {
-            get { return this.urlField; }
-            set { this.urlField = value; }
-        }
+        public string name { get { return this.nameField; } set { this.nameField = value; } }
+        public string url { get { return this.urlField; } set { this.urlField = value; } }
     }
     
     /// <remarks/>
@@ -97,11 +61,7 @@ namespace Obrefen.EIPSDK.DeviceInfoSchema {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.obrefen.com/office/cui/deviceinformation/1")]
     public partial class DeviceInformationWebUI {
         private string urlField;
-        /// <remarks/>
-        public string url {
-            get { return this.urlField; }
-            set { this.urlField = value; }
-        }
+        public string url { get { return this.urlField; } set { this.urlField = value; } }
     }
     
     /// <remarks/>
@@ -112,11 +72,7 @@ namespace Obrefen.EIPSDK.DeviceInfoSchema {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.obrefen.com/office/cui/deviceinformation/1")]
     public partial class DeviceInformationVersion {
         private string systemVersionField;
-        /// <remarks/>
-        public string systemVersion {
-            get { return this.systemVersionField; }
-            set { this.systemVersionField = value; }
-        }
+        public string systemVersion { get { return this.systemVersionField; } set { this.systemVersionField = value; } }
     }
     
 }
