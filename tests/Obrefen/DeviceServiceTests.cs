@@ -91,6 +91,8 @@ namespace Tests.Obrefen
             string key = helper.LockNoExtender(1).Key;
             try
             {
+                Assert.IsTrue(helper.GetPeripheralsInfo().PeripheralInfo.Single().Locked);
+                Assert.AreEqual(1, helper.GetPartitionsInfo(1, key).PartitionInfo.Single().PartitionNumber);
                 byte[] data = Enumerable.Range(0, 3000).Select(i => (byte)(i * 7)).ToArray();
                 helper.CreateDirectory(1, "docs", key, 1, "/");
                 helper.putFile(data, 1, 1, "a.bin", key, false, "/docs");
