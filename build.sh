@@ -6,5 +6,9 @@ export MONO_IOMAP=all
 dotnet build ePOx.sln
 if [ "${1:-}" = test ]; then
   bash stubs/Device/make-cert.sh >/dev/null
-  xvfb-run -a dotnet test tests/Tests.csproj --no-build
+  out=$(mktemp)
+  xvfb-run -a dotnet test tests/Tests.csproj --no-build | tee "$out"
+  # the plain closing line: N passed, N failed
+  sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/\2 passed, \1 failed/p' "$out" | tail -1
+  rm -f "$out"
 fi
