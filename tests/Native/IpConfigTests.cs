@@ -29,5 +29,13 @@ namespace Tests.Native
                     StringAssert.Contains("IP Address. . . . . . . . . . : " + a.Address, text);
             }
         }
+
+        [Test] // 64-bit pointers: the index map is walked without truncating its address
+        public void InterfaceIndexesAreThisMachinesAdapters()
+        {
+            int[] expected = NetworkInterface.GetAllNetworkInterfaces().Where(n => n.NetworkInterfaceType != NetworkInterfaceType.Loopback)
+                .Select(n => n.GetIPProperties().GetIPv4Properties().Index).ToArray();
+            CollectionAssert.AreEquivalent(expected, IpConfig.GetInterfaceIndexes());
+        }
     }
 }

@@ -65,11 +65,11 @@ namespace Parts.Net {
                     return null;
                 }
                 IPInterfaceInfo info = (IPInterfaceInfo)Marshal.PtrToStructure(pArray, typeof(IPInterfaceInfo));
-                IntPtr pAdapter = new IntPtr(pArray.ToInt32() + Marshal.SizeOf(typeof(int)));
+                IntPtr pAdapter = new IntPtr(pArray.ToInt64() + Marshal.SizeOf(typeof(int)));
                 for (int i = 0; i < info.NumAdapters; i++) {
                     IPAdapterIndexMap map = (IPAdapterIndexMap)Marshal.PtrToStructure(pAdapter, typeof(IPAdapterIndexMap));
                     indexes.Add(map.Index);
-                    pAdapter = new IntPtr(pAdapter.ToInt32() + Marshal.SizeOf(typeof(IPAdapterIndexMap)));
+                    pAdapter = new IntPtr(pAdapter.ToInt64() + Marshal.SizeOf(typeof(IPAdapterIndexMap)));
                 }
             }
             finally {
