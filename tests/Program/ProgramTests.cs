@@ -24,13 +24,7 @@ namespace Tests.Program
             TcpListener probe = new TcpListener(IPAddress.Loopback, port);
             try { probe.Start(); port = ((IPEndPoint)probe.LocalEndpoint).Port; probe.Stop(); }
             catch (SocketException) { return port; }
-            new Thread(() => StandInDevice.Program.Main(new[] { "--https", port.ToString(), "--http", "0", "--snmp", "0",
-                "--admin", "admin", "--password", password })) { IsBackground = true }.Start();
-            for (int i = 0; i < 100; i++)
-            {
-                try { new TcpClient("127.0.0.1", port).Close(); break; }
-                catch (SocketException) { Thread.Sleep(50); }
-            }
+            StandInRunner.Run(port, "--https", port.ToString(), "--http", "0", "--snmp", "0", "--admin", "admin", "--password", password);
             return port;
         }
 

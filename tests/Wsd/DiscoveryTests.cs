@@ -53,7 +53,7 @@ namespace Tests.Wsd
             c.Hello(StandIn.Url + "/DiscoveryProxy", "http://127.0.0.1:1/me", "urn:uuid:" + Guid.NewGuid(), 2, 10);
             Assert.AreEqual(2, StandIn.Device.WsdHellos.Count(x => x == "http://127.0.0.1:1/me"));
 
-            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
+            string at = "soap.udp://127.0.0.1:" + StandInRunner.FreeUdpPort() + "/";
             HelloType hello = null;
             got.Reset();
             c.OnHello += h => { hello = h; got.Set(); };

@@ -17,10 +17,7 @@ namespace Tests.Wsd
             lock (typeof(StandIn))
             {
                 if (url != null) return;
-                TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-                free.Start();
-                int port = ((IPEndPoint)free.LocalEndpoint).Port;
-                free.Stop();
+                int port = StandInRunner.FreeTcpPort();
                 device = new StandInDevice.Soap("admin", "secret", null);
                 StandInDevice.Soap.WsdListen(port, device);
                 url = "http://127.0.0.1:" + port;

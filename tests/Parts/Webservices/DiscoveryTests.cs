@@ -60,7 +60,7 @@ namespace Tests.Parts.Webservices
         [Test]
         public void HelloFromDeviceIsHeard()
         {
-            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
+            string at = "soap.udp://127.0.0.1:" + StandInRunner.FreeUdpPort() + "/";
             DiscoveryClient c = new DiscoveryClient(null);
             HelloType hello = null;
             ManualResetEvent got = new ManualResetEvent(false);
@@ -96,7 +96,7 @@ namespace Tests.Parts.Webservices
         [Test]
         public void ListenForProbeReceivesProbe()
         {
-            string at = "soap.udp://127.0.0.1:" + WsdDevice.FreeUdpPort() + "/";
+            string at = "soap.udp://127.0.0.1:" + StandInRunner.FreeUdpPort() + "/";
             DiscoveryClient listener = new DiscoveryClient(null);
             Probe probe = null;
             ManualResetEvent got = new ManualResetEvent(false);

@@ -41,7 +41,7 @@ namespace Tests.Parts.Webservices
         public static string Start()
         {
             if (Url == null)
-                Url = "http://127.0.0.1:" + WsdDevice.FreeTcpPort() + "/transfer/";
+                Url = "http://127.0.0.1:" + StandInRunner.FreeTcpPort() + "/transfer/";
             if (!Microsoft.Web.Services3.Messaging.SoapReceivers.Contains(new Microsoft.Web.Services3.Addressing.EndpointReference(new Uri(Url))))
                 Listen.Register(Url, Host);
             return Url;

@@ -19,33 +19,10 @@ namespace Tests.Parts.Webservices
             lock (typeof(WsdDevice))
             {
                 if (HttpPort != 0) return;
-                UdpPort = FreeUdpPort();
-                HttpPort = FreeTcpPort();
-                new Thread(() => StandInDevice.Program.Main(new[] { "--https", "0", "--http", "0", "--snmp", "0",
-                    "--wsd-udp", UdpPort.ToString(), "--wsd-http", HttpPort.ToString(), "--wsd-hosted", HostedType })) { IsBackground = true }.Start();
-                for (int i = 0; i < 100; i++)
-                {
-                    try { new TcpClient("127.0.0.1", HttpPort).Close(); break; }
-                    catch (SocketException) { Thread.Sleep(50); }
-                }
-            }
-        }
-
-        public static int FreeTcpPort()
-        {
-            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            int port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        public static int FreeUdpPort()
-        {
-            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
-            {
-                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
-                return ((IPEndPoint)s.LocalEndPoint).Port;
+                UdpPort = StandInRunner.FreeUdpPort();
+                HttpPort = StandInRunner.FreeTcpPort();
+                StandInRunner.Run(HttpPort, "--https", "0", "--http", "0", "--snmp", "0",
+                    "--wsd-udp", UdpPort.ToString(), "--wsd-http", HttpPort.ToString(), "--wsd-hosted", HostedType);
             }
         }
     }
