@@ -520,7 +520,7 @@ namespace Parts.Net
             int cm;
             for (int x = mibstart;x < mibstart + miblen;x++)
             {
-                // A byte above 128 is joined with the following byte as (byte/128)*128 plus that
+                // A byte above 127 is joined with the following byte as (byte%128)*128 plus that
                 // byte and both are consumed, so 0x81 0x05 gives 133.
                 cm = Convert.ToInt16(mibin[x]);
                 // this wordaround for the 0x80 problem for MIB variables

@@ -54,7 +54,7 @@ namespace Parts.StateCharts
         }
 
         /// <summary>
-        /// Builds a default name from the kind plus a count read from _nameCounters, starting at 1
+        /// Builds a default name from the kind plus a count kept per parent, starting at 1
         /// and stored back one higher, so a first History gets 'History1'. Complex returns an empty
         /// name and Start returns 'Start' without touching the counters.
         /// </summary>

@@ -17,7 +17,7 @@ namespace Parts.Webservices.HttpSys {
             ctx.Response.SendChunked = false;
             ctx.Response.KeepAlive = false;
 
-            //we just want to send the message xml as ascii
+            //we just want to send the message xml as utf-8
             MemoryStream ms = new MemoryStream();
             System.Xml.XmlWriterSettings settings = new System.Xml.XmlWriterSettings();
             settings.OmitXmlDeclaration = false;

@@ -801,7 +801,7 @@ public class TypeFab : MarshalByRefObject
 
     /// <summary>
     /// Emits the same guarded pattern around After(context, ref args, ref result, ref setStatus),
-    /// passing a null reference in place of the result for void methods. The result goes through
+    /// passing an empty local in place of the result for void methods. The result goes through
     /// the copy retValAfterLoad and is not copied back into retVal, so the method returns the value
     /// computed before After. An exception from After is rethrown only if setStatus was set.
     /// </summary>

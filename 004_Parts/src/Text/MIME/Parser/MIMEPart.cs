@@ -527,8 +527,8 @@ namespace Parts.Text.MIME.Parser
 		/// Finds what follows the boundary that starts at bufPos. A lone LF gives {offset after it,
 		/// 1}; CR LF or "--" gives {offset after them, 2}, and any other pair fails the assertion.
 		/// Example: a 10-byte boundary at 100, followed by CR LF at 110 and 111 in a 200-byte read,
-		/// gives {112, 2}. When too few bytes remain in the buffer, the terminator is read from the
-		/// stream instead.
+		/// gives {112, 2}. When too few bytes remain in the buffer, the rest of the terminator is
+		/// read from the stream.
 		/// </summary>
 		private long[] EatPatternAndTerminator(byte[] buffer, long readCount, 
 			long bufPos, long patternLen)
@@ -558,8 +558,8 @@ namespace Parts.Text.MIME.Parser
 			}
 			else		// ensure we gobble the mime terminator
 			{
-				// Nothing in the buffer is left to put back, since the terminator comes straight
-				// from the stream.
+				// Nothing in the buffer is left to put back, since the rest of the terminator comes
+				// straight from the stream.
 				b[0] = readCount;
 				int bi;
 				bi = bufPos + patternLen < readCount ? buffer[bufPos + patternLen] : inputStream.ReadByte();
