@@ -463,25 +463,6 @@ namespace Microsoft.Web.Services3.Configuration
             HttpTransport http = new HttpTransport();
             _transports["http"] = http;
             _transports["https"] = http;
-            LoadConfiguredTransports();
-        }
-
-        /// <summary>Adds the transports named in the application's .config file, as WSE 3.0 configures them:
-        /// microsoft.web.services3/messaging/transports/add[@scheme, @type]; the type is built with its
-        /// (XmlNodeList) constructor if it has one, else its default constructor.</summary>
-        void LoadConfiguredTransports()
-        {
-            string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
-            if (string.IsNullOrEmpty(file) || !File.Exists(file)) return;
-            XmlDocument doc = new XmlDocument();
-            try { doc.Load(file); } catch (XmlException) { return; }
-            foreach (XmlElement add in doc.SelectNodes("/configuration/microsoft.web.services3/messaging/transports/add"))
-            {
-                Type t = Type.GetType(add.GetAttribute("type"), true);
-                System.Reflection.ConstructorInfo withConfig = t.GetConstructor(new Type[] { typeof(XmlNodeList) });
-                object o = withConfig != null ? withConfig.Invoke(new object[] { add.ChildNodes }) : Activator.CreateInstance(t);
-                _transports[add.GetAttribute("scheme")] = (ISoapTransport)o;
-            }
         }
 
         public void AddTransport(string scheme, ISoapTransport transport)

@@ -2,8 +2,9 @@
  * 001 DiscSvc, 004 Webservices/Discovery/IPv6Helper.cs and 006 DiscoveryClient.cs.
  * Keeps the service table (saved/restored as XML), calls the registered log and device
  * callbacks, answers WS-Discovery Probe/Resolve (SOAP 1.2, 2005/04) over UDP and HTTP on
- * the ports it is given, sends Hello to ("Discovery","AnnounceAddress") (default the
- * WS-Discovery multicast address), binds ("Discovery","ListenAddress") (default any),
+ * the ports it is given, sends Hello to ("Discovery","AnnounceAddress") (default
+ * 127.0.0.1:3702: this stand-in stays on this machine), binds ("Discovery","ListenAddress")
+ * (default 127.0.0.1),
  * and lists this machine's IPv6 multicast-capable interfaces (getifaddrs).
  * No multicast group is joined; additionalMetadata is only stored. The SOAP message log
  * callbacks are kept but not called: their WebRequest parameter can't be marshaled from
@@ -382,7 +383,7 @@ static char *answer(const char *msg, const char *from, int *match)
 
 int wsd_Announce(void)
 {
-    char *target = config("Discovery", "AnnounceAddress", "239.255.255.250:3702"), *colon = strrchr(target, ':');
+    char *target = config("Discovery", "AnnounceAddress", "127.0.0.1:3702"), *colon = strrchr(target, ':');
     struct addrinfo hints = {0}, *ai = NULL; int fd = -1, rc = -1, sent = 0;
     hints.ai_socktype = SOCK_DGRAM;
     if (colon) *colon = 0;
@@ -431,7 +432,7 @@ static void close_sockets(ListenContext *c)
 
 int wsd_run_disc_service(ListenContext *c, int *ports, int numports)
 {
-    char *addr = config("Discovery", "ListenAddress", "0.0.0.0");
+    char *addr = config("Discovery", "ListenAddress", "127.0.0.1");
     struct addrinfo hints = {0}, *ai;
     int err = 0;
     if (!c || numports < 1 || numports * 2 >= MAXFD) { free(addr); return EINVAL; }

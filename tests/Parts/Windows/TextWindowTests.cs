@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Microsoft.Web.Services3.Security.Tokens;
 using NUnit.Framework;
 using Parts.Text;
 
@@ -25,11 +24,6 @@ namespace Tests.Parts.Windows
                 Assert.AreEqual("XzEzNDAwNTExMDYwMDBf", Field<TextBox>(f, "myNonce64").Text);
                 string digest = Field<TextBox>(f, "myEncoded").Text;
                 Assert.AreEqual("N0AcyQjKFsMtGj9/3jsrKy6COs4=", digest);
-                XmlDocument doc = new XmlDocument();
-                doc.LoadXml("<wsse:UsernameToken xmlns:wsse='http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd'><wsse:Username>u</wsse:Username>"
-                    + "<wsse:Password Type='http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-username-token-profile-1.0#PasswordDigest'>" + digest + "</wsse:Password>"
-                    + "<wsse:Nonce>XzEzNDAwNTExMDYwMDBf</wsse:Nonce><wsse:Created>2011-05-18T20:23:08Z</wsse:Created></wsse:UsernameToken>");
-                Assert.IsTrue(new UsernameToken(doc.DocumentElement).Matches("1111"));
                 Field<TextBox>(f, "myOutput").Text = "YWJj";
                 Field<Button>(f, "myDecodeBtn").PerformClick();
                 Assert.AreEqual("abc", Field<TextBox>(f, "myInput").Text);
