@@ -5,6 +5,8 @@ using System.Threading;
 using NUnit.Framework;
 using Parts.Config;
 using Parts.Intercept.Cache;
+using Parts.Intercept.Factory;
+using Parts.Intercept.Factory.Gen;
 
 namespace Tests.Parts
 {
@@ -15,6 +17,13 @@ namespace Tests.Parts
         {
             Calls++;
             return x * 100 + Calls;
+        }
+        public virtual void Split(int n, out int half, ref int calls) { half = n / 2; calls++; }
+        public virtual string Risky(string s)
+        {
+            Calls++;
+            if (s == "bad") throw new ArgumentException(s);
+            return s;
         }
     }
 
@@ -30,6 +39,33 @@ namespace Tests.Parts
             Assert.AreEqual(101, cached.Next(1));
             Assert.AreEqual(202, cached.Next(2));
             Assert.AreEqual(2, c.Calls);
+        }
+
+        [Test]
+        public void CacheDoesNotKeepACallThatThrew()
+        {
+            Counter c = new Counter();
+            Counter cached = (Counter)CacheFactory.CacheObject(c);
+            Assert.Throws<ArgumentException>(() => cached.Risky("bad"));
+            Assert.Throws<ArgumentException>(() => cached.Risky("bad"));
+            Assert.AreEqual(2, c.Calls);
+        }
+
+        [Test]
+        public void InterceptedCallHandsBackRefAndOutValues()
+        {
+            GenInterceptFactory f = GenInterceptFactory.GetFactory(false);
+            object[] seen = null;
+            After after = delegate(object o, string m, object[] args, ref object r) { seen = args; };
+            foreach (Counter p in new[] { (Counter)f.InterceptObjectByDelegate(new Counter(), null, after),
+                (Counter)f.InterceptByDelegate(typeof(Counter), null, null, after, new object[0]) })
+            {
+                int half, calls = 7;
+                p.Split(11, out half, ref calls);
+                Assert.AreEqual(5, half);
+                Assert.AreEqual(8, calls);
+                Assert.AreEqual(new object[] { 11, 5, 8 }, seen);
+            }
         }
 
         [Test]

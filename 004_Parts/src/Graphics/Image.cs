@@ -81,7 +81,7 @@ namespace Parts.Graphics {
 
 		public static void RescaleLossy(string sourceFile, int maximumHeight, InterpolationMode iMode,
 			string destImageFile, string mimeType, int quality) {
-			using (System.IO.Stream s = System.IO.File.OpenWrite(destImageFile)) {
+			using (System.IO.Stream s = System.IO.File.Create(destImageFile)) {
 				RescaleLossy(sourceFile, maximumHeight, iMode, s, mimeType, quality);
 				s.Close();
 			}

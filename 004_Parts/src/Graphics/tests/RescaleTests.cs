@@ -33,6 +33,19 @@ namespace Parts.Graphics.tests
         }
 
         [Test]
+        public void RescaleOverALongerFileLeavesOnlyTheImage()
+        {
+            String sample = Path.Combine("Graphics", "tests", "testImage.tif");
+            String outfile = Path.Combine("Graphics", "tests", "rescaledOverOld.jpg");
+            File.WriteAllBytes(outfile, new byte[200000]);
+
+            Image.RescaleLossy(sample, 400, System.Drawing.Drawing2D.InterpolationMode.Bicubic, outfile, "image/jpeg", 40);
+            byte[] got = Image.RescaleLossy(sample, 400, System.Drawing.Drawing2D.InterpolationMode.Bicubic, "image/jpeg", 40);
+            Assert.AreEqual(got, File.ReadAllBytes(outfile));
+            File.Delete(outfile);
+        }
+
+        [Test]
         public void InMemTest()
         {
             String sample = Path.Combine("Graphics", "tests", "testImage.tif");

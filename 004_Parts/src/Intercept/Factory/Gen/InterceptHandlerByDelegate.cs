@@ -63,17 +63,14 @@ namespace Parts.Intercept.Factory.Gen
 		}
 		
 		///<summary>
-		/// Method called after the method invocation throws an exception, it calls
-		/// the after delegate with no return value
+		/// Method called after the method invocation throws an exception; the after
+		/// delegate is not called, as there is no return value, and the exception goes on
 		///</summary>
 		public void AfterException(MethodContextInfo CurrentMethod, ref object[] MethodArgs, 
 			Exception GeneratedException, 
 			ref bool BubbleGeneratedException, 
 			ref bool BubbleException)
 		{
-			object o = null;
-			if (_after != null)
-				_after(_o, CurrentMethod.MethodName, MethodArgs, ref o);
 		}
 	}
 }

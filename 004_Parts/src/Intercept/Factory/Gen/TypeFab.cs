@@ -7,8 +7,9 @@
  * Constructors must come before methods because each constructor fills one MethodContextInfo field
  * per target, and the method bodies read those fields by the same keys. Each emitted body boxes
  * its arguments into an object array and calls Before. It then makes the real call inside a try
- * block whose catch reports to AfterException, and calls After. Finally it copies ref and out
- * values back and unboxes the result.
+ * block whose catch reports to AfterException, refreshes the array's ref and out values from
+ * what the method set, and calls After. Finally it copies ref and out values back and unboxes
+ * the result.
  */
 using System;
 using System.Collections;
@@ -679,6 +680,7 @@ public class TypeFab : MarshalByRefObject
         invokeMethodIL.BeginExceptionBlock();
 
         InvokeMethod(transparentProxy, mm, invokeMethodIL, WrappedObject, retVal);
+        StoreArgs(mm, invokeMethodIL, argValues, true);
 
         invokeMethodIL.BeginCatchBlock(typeof(Exception));
 
@@ -1038,36 +1040,47 @@ public class TypeFab : MarshalByRefObject
         else
         {
             invokeMethodIL.Emit(OpCodes.Stloc, argValues);
-            for (int i = 0; i < mm.Method.GetParameters().Length; i++)
-            {
-                //the attrs and permissions mean you must do all the work on one
-                //line -- joy
-                invokeMethodIL.Emit(OpCodes.Ldloc, argValues);
-                invokeMethodIL.Emit(OpCodes.Ldc_I4, i);
-                invokeMethodIL.Emit(OpCodes.Ldarg, i + 1);
-
-                ParameterInfo pi = mm.Method.GetParameters()[i];
-                Type argType = pi.ParameterType;
-                String argName = pi.ParameterType.ToString();
-                argName = argName.Replace("&", "");
-                // A ref int parameter has type Int32&, so its element type Int32 is what gets
-                // loaded and boxed.
-                if (pi.ParameterType.IsByRef)
-                {
-                    //strip ref off of the type so that we can process the type REF
-                    argType = argType.GetElementType();
-                    invokeMethodIL.Emit(OpCodes.Ldobj, argType);
-                }
-
-                if (argType.IsValueType)
-                {
-                    invokeMethodIL.Emit(OpCodes.Box, argType);
-                }
-                invokeMethodIL.Emit(OpCodes.Stelem_Ref);
-            }
+            StoreArgs(mm, invokeMethodIL, argValues, false);
         }
 
         return argValues;
+    }
+
+    /// <summary>
+    /// Fills slot i from argument i+1; with byRefOnly, only the ref and out slots, so after the
+    /// real call the array holds the values that the method set.
+    /// </summary>
+    private void StoreArgs(MethodMap mm, ILGenerator invokeMethodIL, LocalBuilder argValues, bool byRefOnly)
+    {
+        for (int i = 0; i < mm.Method.GetParameters().Length; i++)
+        {
+            if (byRefOnly && !mm.Method.GetParameters()[i].ParameterType.IsByRef)
+                continue;
+            //the attrs and permissions mean you must do all the work on one
+            //line -- joy
+            invokeMethodIL.Emit(OpCodes.Ldloc, argValues);
+            invokeMethodIL.Emit(OpCodes.Ldc_I4, i);
+            invokeMethodIL.Emit(OpCodes.Ldarg, i + 1);
+
+            ParameterInfo pi = mm.Method.GetParameters()[i];
+            Type argType = pi.ParameterType;
+            String argName = pi.ParameterType.ToString();
+            argName = argName.Replace("&", "");
+            // A ref int parameter has type Int32&, so its element type Int32 is what gets
+            // loaded and boxed.
+            if (pi.ParameterType.IsByRef)
+            {
+                //strip ref off of the type so that we can process the type REF
+                argType = argType.GetElementType();
+                invokeMethodIL.Emit(OpCodes.Ldobj, argType);
+            }
+
+            if (argType.IsValueType)
+            {
+                invokeMethodIL.Emit(OpCodes.Box, argType);
+            }
+            invokeMethodIL.Emit(OpCodes.Stelem_Ref);
+        }
     }
 
     /// <summary>
