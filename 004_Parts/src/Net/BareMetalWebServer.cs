@@ -18,7 +18,7 @@ namespace Parts.Net {
         private Thread mainThread;
         private List<Thread> conThreads = new List<Thread>();
 
-        private static ManualResetEvent allDone = new ManualResetEvent(false);
+        private ManualResetEvent allDone = new ManualResetEvent(false);
         int backlog = 1000;
         bool stopRequested = false;
 

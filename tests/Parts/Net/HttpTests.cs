@@ -100,6 +100,15 @@ namespace Tests.Parts.Net
             StringAssert.Contains("Received 11 bytes", body);
         }
 
+        [Test] // N2 fault: two servers in one process shared one wake-up
+        public void EchoAnswersEveryRequestBesideAnotherServer()
+        {
+            for (int i = 0; i < 12; i++) {
+                int status;
+                StringAssert.Contains("GET /n" + i, Body(Request("http://127.0.0.1:" + echo.Port + "/n" + i, false), out status));
+            }
+        }
+
         [Test] // N1
         public void ProxyForwardsAndRecordsEachStepOnce()
         {
@@ -171,6 +180,8 @@ namespace Tests.Parts.Net
         [Test] // N1 fault: a chunked body carries the restricted Transfer-Encoding header
         public void ChunkedPostThroughProxy()
         {
+            long recorded = -1;
+            proxy.AddHandler(delegate(ProxyRecord r) { if (r.Request.Body != null) recorded = r.Request.Body.Length; });
             HttpWebRequest req = Request("http://127.0.0.1:" + echo.Port + "/chunks", true);
             req.Method = "POST";
             req.SendChunked = true;
@@ -180,6 +191,7 @@ namespace Tests.Parts.Net
             string body = Body(req, out status);
             Assert.AreEqual(200, status);
             StringAssert.Contains("Received 12000 bytes", body);
+            Assert.AreEqual(12000, recorded);
         }
 
         [Test] // N1 fault: an upstream that refuses gives an HTTP status, not a WebExceptionStatus
@@ -222,8 +234,7 @@ namespace Tests.Parts.Net
             BareMetalWebServer srv = new BareMetalWebServer(log, "0");
             srv.OnRequest = delegate(IHttpRequest req, IHttpResponse rsp) {
                 foreach (MIMEPart part in new Document(req.InputStream, req.Headers))
-                    if (part.Name != null)
-                        got[part.Name] = part.IsFile ? (object)File.ReadAllBytes(part.StoreFileName) : part.Value;
+                    got[part.Name] = part.IsFile ? (object)File.ReadAllBytes(part.StoreFileName) : part.Value;
                 rsp.Close();
             };
             srv.Start();

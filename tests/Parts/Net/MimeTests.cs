@@ -16,8 +16,7 @@ namespace Tests.Parts.Net
             headers["Content-Type"] = "multipart/form-data; boundary=\"B\"";
             Dictionary<string, string> got = new Dictionary<string, string>();
             foreach (MIMEPart p in new Document(new MemoryStream(body), headers))
-                if (p.Name != null)
-                    got[p.Name] = p.IsFile ? File.ReadAllBytes(p.StoreFileName).Length + " bytes" : p.Value;
+                got[p.Name] = p.IsFile ? File.ReadAllBytes(p.StoreFileName).Length + " bytes" : p.Value;
             return got;
         }
 

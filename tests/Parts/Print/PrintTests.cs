@@ -89,13 +89,8 @@ namespace Tests.Parts.Print
             }
         }
 
-        static void Ack(NetworkStream ns)
-        {
-            byte[] a = new byte[4];
-            int got = 0, n;
-            while (got < 4 && (n = ns.Read(a, got, 4 - got)) > 0) got += n;
-            Assert.AreEqual(new byte[4], a);
-        }
+        // one zero octet, read as lpr reads it
+        static void Ack(NetworkStream ns) { Assert.AreEqual(0, ns.ReadByte()); }
 
         static void Send(NetworkStream ns, string s) { ns.Write(Encoding.ASCII.GetBytes(s), 0, s.Length); }
 

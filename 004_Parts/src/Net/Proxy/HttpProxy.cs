@@ -536,6 +536,7 @@ namespace Parts.Net.Proxy
 				MemoryStream requestBody = null;
 				if (request.HttpMethod.ToLower() != "get" && request.HttpMethod.ToLower() != "head")
 					requestBody = FilterInputStreams(request, proxyRequest);
+				proxyRecord.Request.Body = requestBody;
 				proxyRsp = (HttpWebResponse)proxyRequest.GetResponse();
 				proxyRecord.State = ProxyRecord.StateEnum.UpstreamRequestMade;
 				Notify(proxyRecord);

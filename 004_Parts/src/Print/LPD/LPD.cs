@@ -241,7 +241,7 @@ namespace Parts.Print.LPD
                 Read1(nws,buf1);
             }
             buf4[0] = 0;
-            nws.Write(buf4,0,4);   // ACK
+            nws.Write(buf4,0,1);   // ACK
             WriteLog("QUEUE: " + queue);
         }
 
@@ -260,7 +260,7 @@ namespace Parts.Print.LPD
 				Read1(nws,buf1);
 			}
 			buf4[0] = 0;
-			nws.Write(buf4,0,4);	// ACK
+			nws.Write(buf4,0,1);	// ACK
             nws.Flush();
 			WriteLog("QUEUE: " + queue);
 			String qname = spooldir + queue + Path.DirectorySeparatorChar;
@@ -306,7 +306,7 @@ namespace Parts.Print.LPD
 						Read1(nws,buf1);
 					}	
 					buf4[0] = 0;
-					nws.Write(buf4,0,4);	// ACK
+					nws.Write(buf4,0,1);	// ACK
 					WriteLog("NAME: " + strName);					
 
 					// job rd
@@ -330,7 +330,7 @@ namespace Parts.Print.LPD
 						sw.Close();
 					}
 					buf4[0] = 0;
-					nws.Write(buf4,0,4);	// ACK
+					nws.Write(buf4,0,1);	// ACK
                     nws.Flush();
                     if (bcode == 3 && be != null)
                         be(ipaddress,nSize,tmpfname);
@@ -419,7 +419,7 @@ namespace Parts.Print.LPD
 					buf4[0] = 255;	// NACK
 				}
 			}
-            nws.Write(buf4,0,4);	
+            nws.Write(buf4,0,1);	
 		}
 
         private String GenerateLPQ(String queue,String param,bool longlpq)

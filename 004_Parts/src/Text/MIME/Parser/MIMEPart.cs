@@ -50,6 +50,10 @@ namespace Parts.Text.MIME.Parser
 		/// length.
 		/// </summary>
 		internal bool readBoundary = false;
+		/// <summary>
+		/// Set when that boundary was the close-delimiter, the boundary followed by "--".
+		/// </summary>
+		internal bool closeDelimiter = false;
 		
 		private UndoStream inputStream;
 		private Content _content;
@@ -428,6 +432,7 @@ namespace Parts.Text.MIME.Parser
 					leadChop = 1;
 					// when part ends just before a linefeed, make allowance
 					ib = inputStream.ReadByte();
+					closeDelimiter = ib == DA;
 					// A zero byte or end of stream is treated like LF, which leaves leadChop at 1.
 					if( ib > 0 && ib != LF )
 					{
@@ -552,6 +557,7 @@ namespace Parts.Text.MIME.Parser
 				byte b2 = buffer[bufPos + patternLen + 1];
 				MIMEException.Assert(b1 == CR && b2 == LF || b1 == DA && b2 == DA,
 					"Incorrect mime boundary terminators: " + b1 + " " + b2);
+				closeDelimiter = b1 == DA;
 				b[0] = bufPos + patternLen + 2;
 				b[1] = 2;
 				return b;
@@ -565,6 +571,7 @@ namespace Parts.Text.MIME.Parser
 				bi = bufPos + patternLen < readCount ? buffer[bufPos + patternLen] : inputStream.ReadByte();
 				b[1] = 1;
 				MIMEException.Assert(bi >= 0, "No MIME terminator");
+				closeDelimiter = bi == DA;
 				// Any run of dashes after the boundary is skipped before the line break.
 				while(bi == DA)
 				{

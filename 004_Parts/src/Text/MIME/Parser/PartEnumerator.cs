@@ -34,6 +34,9 @@ namespace Parts.Text.MIME.Parser
 		{
 			if(current != null)
 				current.invalid = true;
+			// nothing follows the close-delimiter but the epilogue
+			if(current != null && current.closeDelimiter)
+				return false;
 		
 			if(current == null || current.readBoundary == false)
 			{
