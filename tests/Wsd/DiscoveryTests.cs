@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Threading;
-using Microsoft.Web.Services3.Messaging;
 using NUnit.Framework;
 using Parts.Webservices.Discovery.Service;
 using Parts.Webservices.Transfer.Client;
@@ -18,9 +17,6 @@ namespace Tests.Wsd
     [TestFixture]
     public class DiscoveryTests
     {
-        [TearDown]
-        public void TearDown() { SoapReceivers.Clear(); }
-
         static HostServiceType Find(string url, XmlTaggedName type, int wait = 8000)
         {
             HostServiceType found = null;
@@ -35,6 +31,14 @@ namespace Tests.Wsd
         {
             Assert.AreEqual(WsdDevice.HttpUri + "/wsd/print", Find(WsdDevice.ProbeUri, DiscoveryClient.WSDP_DEVICE_TYPE).EndpointReference.Address.Value);
             Assert.AreEqual(WsdDevice.HttpUri + "/wsd/print", Find(WsdDevice.HttpUri + "/wsd", DiscoveryClient.WSDP_DEVICE_TYPE).EndpointReference.Address.Value);
+        }
+
+        // Each finder's probe matches reach that finder (a second one used to get nothing).
+        [Test]
+        public void EachFinderGetsItsOwnMatches()
+        {
+            Assert.IsNotNull(Find(WsdDevice.ProbeUri, DiscoveryClient.WSDP_DEVICE_TYPE));
+            Assert.IsNotNull(Find(WsdDevice.ProbeUri, DiscoveryClient.WSDP_DEVICE_TYPE));
         }
 
         [Test]

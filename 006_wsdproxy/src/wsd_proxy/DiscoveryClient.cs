@@ -58,6 +58,8 @@ namespace wsd_proxy {
         ProbeReceiver probeReceiver;
         HelloReceiver helloReceiver;
         X509Certificate clientCertificate;
+        // this client's own path on the local endpoint, so the matches to its probes come back to it
+        string localPath = Guid.NewGuid().ToString("N");
 
         public X509Certificate ClientCertificate {
             get {
@@ -150,6 +152,7 @@ namespace wsd_proxy {
             else
                 throw new Exception("Cannot get IP address for " + uri.Host);
             uri.Port = 0;
+            uri.Path = localPath;
 
             return new EndpointReference(uri.Uri);
         }

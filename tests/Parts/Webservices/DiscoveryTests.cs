@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Xml;
 using System.Threading;
-using Microsoft.Web.Services3.Messaging;
 using NUnit.Framework;
 using Parts.Webservices.Discovery;
 using Parts.Webservices.Discovery.Service;
@@ -17,12 +16,6 @@ namespace Tests.Parts.Webservices
     [TestFixture]
     public class DiscoveryTests
     {
-        [TearDown]
-        public void TearDown()
-        {
-            SoapReceivers.Clear();
-        }
-
         static ProbeMatchType Await(Action<DiscoveryClient> probe)
         {
             ProbeMatchType found = null;

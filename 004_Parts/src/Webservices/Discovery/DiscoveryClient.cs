@@ -96,6 +96,8 @@ namespace Parts.Webservices.Discovery
 		ProbeMatchReceiver probeMatchReceiver; 
 		HelloReceiver helloReceiver;
 		ProbeReceiver probeReceiver;
+		// this client's own path on the local endpoint, so the matches to its probes come back to it
+		string localPath = Guid.NewGuid().ToString("N");
 
 		/// <summary>
 		/// Forwards a received probe to the subscribers of OnProbe
@@ -259,6 +261,7 @@ namespace Parts.Webservices.Discovery
 				builder.Host = IPAddress.Any.ToString();
 
 			builder.Port = 0;
+			builder.Path = localPath;
 			return new EndpointReference(builder.Uri);
 
 		}
