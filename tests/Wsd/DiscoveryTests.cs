@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Threading;
+using Microsoft.Web.Services3.Configuration;
 using NUnit.Framework;
 using Parts.Webservices.Discovery.Service;
 using Parts.Webservices.Transfer.Client;
@@ -65,6 +66,21 @@ namespace Tests.Wsd
             using (WebClient w = new WebClient()) w.DownloadString(WsdDevice.HttpUri + "/wsd/hello?to=" + Uri.EscapeDataString(at));
             Assert.IsTrue(got.WaitOne(5000), "no Hello");
             Assert.AreEqual(udp.XAddrs, hello.XAddrs);
+        }
+
+        // A program that uses only 006 can use soap.udp (only Parts' DiscoveryClient used to register it), as in a fresh domain.
+        [Test]
+        public void ClientRegistersSoapUdp()
+        {
+            AppDomain d = AppDomain.CreateDomain("006 only", null, AppDomain.CurrentDomain.SetupInformation);
+            try { d.DoCallBack(NewClientThenSoapUdp); }
+            finally { AppDomain.Unload(d); }
+        }
+
+        static void NewClientThenSoapUdp()
+        {
+            new DiscoveryClient(null, null);
+            WebServicesConfiguration.MessagingConfiguration.GetTransport("soap.udp");
         }
 
         // A directed probe the device does not match is answered by an empty ProbeMatches: nothing is reported.

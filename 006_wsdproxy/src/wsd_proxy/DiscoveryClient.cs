@@ -75,6 +75,7 @@ namespace wsd_proxy {
             this.helloReceiver = new HelloReceiver(new HelloReceivedFn(GotHello));
             this.helloReceiver.Logger.Listen(Logger);
 
+            SoapUdpTransport.Register();
             SoapLog.log.Listen(Logger);
         }
 
