@@ -204,7 +204,8 @@ namespace Microsoft.Web.Services3.Messaging
             Receive(message);
         }
 
-        /// <summary>Reads the addressing and security headers into the context; a mustUnderstand header it does not know is a fault.</summary>
+        /// <summary>Reads the addressing headers into the context and processes the security header: its tokens are checked,
+        /// then the header is taken out, as WSE's pipeline does; a mustUnderstand header it does not know is a fault.</summary>
         protected virtual void ProcessMessageHeaders(SoapEnvelope message)
         {
             message.LoadContext();
@@ -213,6 +214,8 @@ namespace Microsoft.Web.Services3.Messaging
                 foreach (Security.Tokens.SecurityToken t in message.Context.Security.Tokens) manager.VerifyToken(t);
             XmlElement header = message.Header;
             if (header == null) return;
+            XmlElement security = Security.Security.FindHeader(header);
+            if (security != null) { header.RemoveChild(security); message.Context.Security.Tokens.Clear(); }
             string soapNs = message.CurrentSoap.NamespaceURI;
             foreach (XmlNode n in header.ChildNodes)
             {
@@ -267,9 +270,10 @@ namespace Microsoft.Web.Services3.Messaging
 
         static void Dispatch(SoapReceiver receiver, SoapEnvelope env)
         {
+            Exception failed = null;
             try { receiver.ProcessMessage(env); }
-            catch (Exception ex) { System.Diagnostics.Trace.WriteLine("SoapReceiver: " + ex); }
-            finally { HttpTransport.Complete(env); }
+            catch (Exception ex) { failed = ex; System.Diagnostics.Trace.WriteLine("SoapReceiver: " + ex); }
+            finally { HttpTransport.Complete(env, failed); }
         }
 
         public static bool Contains(EndpointReference endpoint)
@@ -321,7 +325,7 @@ namespace Microsoft.Web.Services3.Messaging
     }
 
     /// <summary>The built-in http/https transport: sends by POST, receives through HttpListener (the request's
-    /// HttpListenerContext is in the envelope's SessionState as "HttpSysAdapter"; unanswered requests get 202).</summary>
+    /// HttpListenerContext is in the envelope's SessionState as "HttpSysAdapter"; unanswered requests get 202, or a SOAP fault when the receiver failed).</summary>
     public class HttpTransport : SoapTransport
     {
         public const string ContextKey = "HttpSysAdapter";
@@ -418,12 +422,21 @@ namespace Microsoft.Web.Services3.Messaging
             }
         }
 
-        /// <summary>Called after a receiver is done with an envelope: an http request left unanswered gets 202 Accepted.</summary>
-        internal static void Complete(SoapEnvelope env)
+        /// <summary>Called after a receiver is done with an envelope: an http request left unanswered gets 202 Accepted,
+        /// or the receiver's exception as a SOAP fault when it failed.</summary>
+        internal static void Complete(SoapEnvelope env, Exception failed)
         {
             HttpListenerContext ctx = env.Context.SessionState.Get<HttpListenerContext>(ContextKey);
             if (ctx == null) return;
-            try { ctx.Response.StatusCode = 202; ctx.Response.ContentLength64 = 0; ctx.Response.Close(); }
+            try
+            {
+                if (failed == null) { ctx.Response.StatusCode = 202; ctx.Response.ContentLength64 = 0; ctx.Response.Close(); return; }
+                SoapEnvelope fault = new SoapEnvelope(env.SoapVersion);
+                fault.CreateBody().AppendChild(fault.CurrentSoap.GetFaultXml(fault, failed, null));
+                ctx.Response.StatusCode = 500;
+                ctx.Response.ContentType = fault.CurrentSoap.ContentType + "; charset=utf-8";
+                ctx.Response.Close(Encoding.UTF8.GetBytes(fault.OuterXml), false);
+            }
             catch (Exception) { }
         }
     }

@@ -8,6 +8,7 @@ using System.Web.Services.Description;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Microsoft.Web.Services3.Security.Tokens;
 using NUnit.Framework;
 using Parts.Diagnostics;
 using Parts.Webservices;
@@ -86,6 +87,23 @@ namespace Tests.Parts.Webservices
             }
             finally { WebServiceMethodInvoker.OnInvocationError -= seen; }
             StringAssert.StartsWith("<Get ", failed);
+        }
+
+        // A call carrying a UsernameToken runs when the configured manager accepts it and gets a fault when it refuses
+        // (both used to get an empty 202).
+        [Test]
+        public void CallWithUsernameTokenRunsOrIsRefused()
+        {
+            TransferService t = new TransferService { Url = Start(), SoapVersion = SoapProtocolVersion.Soap12 };
+            t.RequestSoapContext.Security.Tokens.Add(new UsernameToken("alice", "pw", PasswordOption.SendPlainText));
+            try
+            {
+                SecurityTokenManager.Register(SecurityTokenManager.UsernameTokenType, new NullUsernameTokenManager());
+                Assert.AreEqual("urn:test:one", t.Get(new GetType()).MetadataSection[0].Dialect);
+                SecurityTokenManager.Register(SecurityTokenManager.UsernameTokenType, new UsernameTokenManager());
+                Assert.Catch<SoapException>(() => t.Get(new GetType()));
+            }
+            finally { SecurityTokenManager.Register(SecurityTokenManager.UsernameTokenType, null); }
         }
 
         [Test]
