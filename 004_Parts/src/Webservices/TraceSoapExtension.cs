@@ -76,7 +76,10 @@ namespace Parts.Webservices
             if (priority < 1)
                 throw new ArgumentOutOfRangeException("priority", priority, "Priority must be greater or equal to 1.");
 
+            // Under Mono the first read of the section yields an object that is not kept, so it is read
+            // again: the second read gives the one the runtime keeps and uses.
             WebServicesSection section = WebServicesSection.Current;
+            section = WebServicesSection.Current;
 
             // The section's SoapExtensionTypes collection is read-only once loaded, so its
             // non-public bReadOnly field is cleared to let Add succeed.

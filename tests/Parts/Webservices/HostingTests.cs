@@ -139,5 +139,22 @@ namespace Tests.Parts.Webservices
                 Assert.AreEqual(0, list.Items.Count);
             }
         }
+
+        // Register captures the calls that follow even when it is the first to read the web-services configuration, as in a fresh domain.
+        [Test]
+        public void RegisterFirstCapturesCalls()
+        {
+            AppDomain d = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
+            try { d.DoCallBack(RegisterThenCall); Assert.AreEqual(2, d.GetData("captured")); }
+            finally { AppDomain.Unload(d); }
+        }
+
+        static void RegisterThenCall()
+        {
+            SoapMsgLog log = new SoapMsgLog("fresh");
+            TraceSoapExtension.Register(log.LogIncoming, log.LogOutgoing);
+            Get();
+            AppDomain.CurrentDomain.SetData("captured", log.Msgs.Count);
+        }
     }
 }
