@@ -165,7 +165,8 @@ namespace Microsoft.Web.Services3.Addressing.Readers
 
 namespace Microsoft.Web.Services3.Addressing.Writers
 {
-    /// <summary>Writes AddressingHeaders as wsa:* elements into a SOAP header, replacing those already there.</summary>
+    /// <summary>Writes AddressingHeaders as wsa:* elements into a SOAP header, replacing those of the same names already there;
+    /// the others stay.</summary>
     public static class AddressingHeaderWriter
     {
         public static void Write(SoapEnvelope env, AddressingHeaders h)
@@ -175,14 +176,14 @@ namespace Microsoft.Web.Services3.Addressing.Writers
             XmlElement header = env.CreateHeader();
             if (env.Envelope.GetPrefixOfNamespace(WSAddressing.NamespaceURI).Length == 0)
                 env.Envelope.SetAttribute("xmlns:" + WSAddressing.Prefix, WSAddressing.NamespaceURI);
-            for (int i = header.ChildNodes.Count - 1; i >= 0; i--)
-                if (header.ChildNodes[i].NamespaceURI == WSAddressing.NamespaceURI) header.RemoveChild(header.ChildNodes[i]);
             XmlNode first = header.FirstChild;
             Add(env, header, first, AddressingHeaderNames.Action, h.Action == null ? null : h.Action.Value);
             Add(env, header, first, AddressingHeaderNames.MessageID, h.MessageID == null ? null : h.MessageID.ToString());
             Add(env, header, first, AddressingHeaderNames.RelatesTo, h.RelatesTo == null ? null : h.RelatesTo.ToString());
             if (h.ReplyTo != null) header.InsertBefore(h.ReplyTo.GetXml(env, AddressingHeaderNames.ReplyTo), first);
             Add(env, header, first, AddressingHeaderNames.To, h.To == null ? null : h.To.ToString());
+            for (int i = header.ChildNodes.Count - 1; i >= 0; i--)
+                if (header.ChildNodes[i].NamespaceURI == WSAddressing.NamespaceURI && header[header.ChildNodes[i].LocalName, WSAddressing.NamespaceURI] != header.ChildNodes[i]) header.RemoveChild(header.ChildNodes[i]);
         }
 
         static void Add(SoapEnvelope env, XmlElement header, XmlNode before, string name, string value)

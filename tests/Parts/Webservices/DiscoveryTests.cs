@@ -85,6 +85,20 @@ namespace Tests.Parts.Webservices
             }
         }
 
+        // A raw Probe datagram keeps the wsa:MessageID its builder writes (the WSE stand-in used to drop it).
+        [Test]
+        public void RawProbeKeepsMessageId()
+        {
+            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                s.ReceiveTimeout = 5000;
+                new DiscoveryClient(null).ProbeUdp("soap.udp://" + s.LocalEndPoint + "/", "wsdp:Device");
+                byte[] buf = new byte[65536];
+                StringAssert.Contains("MessageID>urn:uuid:", System.Text.Encoding.UTF8.GetString(buf, 0, s.Receive(buf)));
+            }
+        }
+
         // ListenForProbe hands Probes to a Probe receiver (it used to register the ProbeMatches one).
         [Test]
         public void ListenForProbeReceivesProbe()
