@@ -237,13 +237,15 @@ namespace StandInDevice
             catch (WebException e) { throw new DeviceFault("ClientErrorInvalidDocumentUrl", "Cannot fetch " + u + ": " + e.Message); }
         }
 
-        // Subscribe, Renew, GetStatus, Unsubscribe; the subscription is named by the wse:Identifier header.
+        // Subscribe, Renew, GetStatus, Unsubscribe; the subscription is named by the wse:Identifier header, or else by its
+        // manager address (each subscription has its own, ending in its identifier).
         XmlElement Eventing(XmlDocument d, XmlElement req, string id, string path)
         {
             if (req.LocalName != "Subscribe")
             {
                 DateTime exp;
-                if (id == null || !wsdSubscriptions.TryGetValue(id, out exp) || exp < DateTime.UtcNow)
+                if (id == null) id = path.Substring(path.LastIndexOf('/') + 1);
+                if (!wsdSubscriptions.TryGetValue(id, out exp) || exp < DateTime.UtcNow)
                     throw new DeviceFault("InvalidMessage", "No such subscription: " + id);
             }
             switch (req.LocalName)
@@ -251,7 +253,7 @@ namespace StandInDevice
                 case "Subscribe":
                     XmlElement resp = E(d, WSE, "SubscribeResponse"), mgr = E(resp, WSE, "SubscriptionManager");
                     id = "urn:uuid:" + Guid.NewGuid();
-                    E(mgr, WSA, "Address", "http://127.0.0.1:" + wsdPort + path);
+                    E(mgr, WSA, "Address", "http://127.0.0.1:" + wsdPort + path.TrimEnd('/') + "/" + id);
                     E(E(mgr, WSA, "ReferenceParameters"), WSE, "Identifier", id);
                     E(resp, WSE, "Expires", XmlConvert.ToString(wsdSubscriptions[id] = Expiry(req), XmlDateTimeSerializationMode.Utc));
                     Program.Log("  subscription " + id + " to " + Text(req, "Address") + " until " + wsdSubscriptions[id].ToString("u"));

@@ -43,5 +43,14 @@ namespace Tests.Wsd
             scanner.CancelJob(new CancelJobRequestType { JobId = job.JobId });
             Assert.Throws<SoapException>(() => scanner.RetrieveImage(new RetrieveImageRequestType { JobId = job.JobId, JobToken = job.JobToken }));
         }
+
+        // GetStatus sends no Identifier: each subscription is found by its own manager address.
+        [Test]
+        public void GetStatusFindsItsSubscription()
+        {
+            ScanEventSourceBinding source = new ScanEventSourceBinding { Url = StandIn.Url + "/ScannerService/", SoapVersion = SoapProtocolVersion.Soap12 };
+            foreach (var sub in new[] { "PT1H", "PT2H" }.Select(e => source.SubscribeOp(new wsd_proxy.WSDPrintWse3.SubscribeRequestType { Expires = e })).ToList())
+                Assert.AreEqual(sub.Expires, new ScanSubscriptionManagerBinding { Url = sub.SubscriptionManager.Address.Value, SoapVersion = SoapProtocolVersion.Soap12 }.GetStatusOp(new wsd_proxy.WSDPrintWse3.GetStatus()).Expires);
+        }
     }
 }
