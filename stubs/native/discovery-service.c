@@ -367,7 +367,8 @@ static char *answer(const char *msg, const char *from, int *match)
         r = envelope("ProbeMatches", WSA_NS "/role/anonymous", id, *match ? "ProbeMatch" : NULL);
         free(types);
     } else if (action && strlen(action) > 8 && !strcmp(action + strlen(action) - 8, "/Resolve")) {
-        char *addr = elem(msg, end, "Address"), *dev = device_id();
+        const char *epr = strstr(msg, "EndpointReference"); /* the Resolve's, in the body: a wsa:ReplyTo has an Address too */
+        char *addr = epr ? elem(epr, end, "Address") : NULL, *dev = device_id();
         *match = addr && !strcmp(addr + (strncmp(addr, "urn:uuid:", 9) ? 0 : 9), dev);
         r = envelope("ResolveMatches", WSA_NS "/role/anonymous", id, *match ? "ResolveMatch" : NULL);
         free(addr); free(dev);

@@ -21,6 +21,10 @@ namespace Tests.Discovery
             "xmlns:d='http://schemas.xmlsoap.org/ws/2005/04/discovery' xmlns:p='http://schemas.example.org/print'><s:Header>" +
             "<a:Action>http://schemas.xmlsoap.org/ws/2005/04/discovery/Probe</a:Action><a:MessageID>urn:uuid:probe-1</a:MessageID></s:Header>" +
             "<s:Body><d:Probe><d:Types>p:{0}</d:Types></d:Probe></s:Body></s:Envelope>";
+        const string Resolve = "<s:Envelope xmlns:s='http://www.w3.org/2003/05/soap-envelope' xmlns:a='http://schemas.xmlsoap.org/ws/2004/08/addressing' " +
+            "xmlns:d='http://schemas.xmlsoap.org/ws/2005/04/discovery'><s:Header><a:Action>http://schemas.xmlsoap.org/ws/2005/04/discovery/Resolve</a:Action>" +
+            "<a:ReplyTo><a:Address>http://schemas.xmlsoap.org/ws/2004/08/addressing/role/anonymous</a:Address></a:ReplyTo></s:Header>" +
+            "<s:Body><d:Resolve><a:EndpointReference><a:Address>urn:uuid:" + Device + "</a:Address></a:EndpointReference></d:Resolve></s:Body></s:Envelope>";
 
         UdpClient peer;
         Logger log = new Logger(true);
@@ -97,6 +101,24 @@ namespace Tests.Discovery
             Assert.IsTrue(run.Join(5000));
             Assert.AreEqual(false, status);
             Assert.IsTrue(log.Info.Count > 0);
+        }
+
+        // A Resolve with a wsa:ReplyTo is matched by the endpoint reference in its body (the ReplyTo's Address used to be read).
+        [Test]
+        public void ResolveWithReplyToIsAnswered()
+        {
+            int port = FreePort();
+            DiscSvc svc = NewService(port);
+            Thread run = new Thread(svc.Run);
+            run.Start();
+            for (int i = 0; i < 50 && status == null; i++) Thread.Sleep(100);
+            try
+            {
+                WebClient http = new WebClient();
+                http.Headers["Content-Type"] = "application/soap+xml";
+                StringAssert.Contains("<wsd:ResolveMatch>", http.UploadString("http://127.0.0.1:" + port + "/", Resolve));
+            }
+            finally { svc.Stop(); run.Join(5000); }
         }
 
         [Test]
