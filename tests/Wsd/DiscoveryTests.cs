@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Threading;
-using Microsoft.Web.Services3.Messaging;
+using Microsoft.Web.Services3.Configuration;
 using NUnit.Framework;
 using Parts.Webservices.Discovery.Service;
 using Parts.Webservices.Transfer.Client;
@@ -18,9 +18,6 @@ namespace Tests.Wsd
     [TestFixture]
     public class DiscoveryTests
     {
-        [TearDown]
-        public void TearDown() { SoapReceivers.Clear(); }
-
         static HostServiceType Find(string url, XmlTaggedName type, int wait = 8000)
         {
             HostServiceType found = null;
@@ -35,6 +32,14 @@ namespace Tests.Wsd
         {
             Assert.AreEqual(WsdDevice.HttpUri + "/wsd/print", Find(WsdDevice.ProbeUri, DiscoveryClient.WSDP_DEVICE_TYPE).EndpointReference.Address.Value);
             Assert.AreEqual(WsdDevice.HttpUri + "/wsd/print", Find(WsdDevice.HttpUri + "/wsd", DiscoveryClient.WSDP_DEVICE_TYPE).EndpointReference.Address.Value);
+        }
+
+        // Each finder's probe matches reach that finder (a second one used to get nothing).
+        [Test]
+        public void EachFinderGetsItsOwnMatches()
+        {
+            Assert.IsNotNull(Find(WsdDevice.ProbeUri, DiscoveryClient.WSDP_DEVICE_TYPE));
+            Assert.IsNotNull(Find(WsdDevice.ProbeUri, DiscoveryClient.WSDP_DEVICE_TYPE));
         }
 
         [Test]
@@ -61,6 +66,21 @@ namespace Tests.Wsd
             using (WebClient w = new WebClient()) w.DownloadString(WsdDevice.HttpUri + "/wsd/hello?to=" + Uri.EscapeDataString(at));
             Assert.IsTrue(got.WaitOne(5000), "no Hello");
             Assert.AreEqual(udp.XAddrs, hello.XAddrs);
+        }
+
+        // A program that uses only 006 can use soap.udp (only Parts' DiscoveryClient used to register it), as in a fresh domain.
+        [Test]
+        public void ClientRegistersSoapUdp()
+        {
+            AppDomain d = AppDomain.CreateDomain("006 only", null, AppDomain.CurrentDomain.SetupInformation);
+            try { d.DoCallBack(NewClientThenSoapUdp); }
+            finally { AppDomain.Unload(d); }
+        }
+
+        static void NewClientThenSoapUdp()
+        {
+            new DiscoveryClient(null, null);
+            WebServicesConfiguration.MessagingConfiguration.GetTransport("soap.udp");
         }
 
         // A directed probe the device does not match is answered by an empty ProbeMatches: nothing is reported.

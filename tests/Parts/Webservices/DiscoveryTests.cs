@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Xml;
 using System.Threading;
-using Microsoft.Web.Services3.Messaging;
 using NUnit.Framework;
 using Parts.Webservices.Discovery;
 using Parts.Webservices.Discovery.Service;
@@ -17,12 +16,6 @@ namespace Tests.Parts.Webservices
     [TestFixture]
     public class DiscoveryTests
     {
-        [TearDown]
-        public void TearDown()
-        {
-            SoapReceivers.Clear();
-        }
-
         static ProbeMatchType Await(Action<DiscoveryClient> probe)
         {
             ProbeMatchType found = null;
@@ -89,6 +82,20 @@ namespace Tests.Parts.Webservices
                 ns.AddNamespace("wsd", DiscoveryClient.wsdNS);
                 Assert.AreEqual(Common.actionHello, doc.SelectSingleNode("//wsa:Action", ns).InnerText);
                 Assert.AreEqual("wsdp:Device", doc.SelectSingleNode("//wsd:Hello/wsd:Types", ns).InnerText);
+            }
+        }
+
+        // A raw Probe datagram keeps the wsa:MessageID its builder writes (the WSE stand-in used to drop it).
+        [Test]
+        public void RawProbeKeepsMessageId()
+        {
+            using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            {
+                s.Bind(new IPEndPoint(IPAddress.Loopback, 0));
+                s.ReceiveTimeout = 5000;
+                new DiscoveryClient(null).ProbeUdp("soap.udp://" + s.LocalEndPoint + "/", "wsdp:Device");
+                byte[] buf = new byte[65536];
+                StringAssert.Contains("MessageID>urn:uuid:", System.Text.Encoding.UTF8.GetString(buf, 0, s.Receive(buf)));
             }
         }
 

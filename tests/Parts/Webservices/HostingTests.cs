@@ -8,6 +8,7 @@ using System.Web.Services.Description;
 using System.Web.Services.Protocols;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Microsoft.Web.Services3.Security.Tokens;
 using NUnit.Framework;
 using Parts.Diagnostics;
 using Parts.Webservices;
@@ -88,6 +89,23 @@ namespace Tests.Parts.Webservices
             StringAssert.StartsWith("<Get ", failed);
         }
 
+        // A call carrying a UsernameToken runs when the configured manager accepts it and gets a fault when it refuses
+        // (both used to get an empty 202).
+        [Test]
+        public void CallWithUsernameTokenRunsOrIsRefused()
+        {
+            TransferService t = new TransferService { Url = Start(), SoapVersion = SoapProtocolVersion.Soap12 };
+            t.RequestSoapContext.Security.Tokens.Add(new UsernameToken("alice", "pw", PasswordOption.SendPlainText));
+            try
+            {
+                SecurityTokenManager.Register(SecurityTokenManager.UsernameTokenType, new NullUsernameTokenManager());
+                Assert.AreEqual("urn:test:one", t.Get(new GetType()).MetadataSection[0].Dialect);
+                SecurityTokenManager.Register(SecurityTokenManager.UsernameTokenType, new UsernameTokenManager());
+                Assert.Catch<SoapException>(() => t.Get(new GetType()));
+            }
+            finally { SecurityTokenManager.Register(SecurityTokenManager.UsernameTokenType, null); }
+        }
+
         [Test]
         public void TrafficIsCapturedAndShown()
         {
@@ -120,6 +138,23 @@ namespace Tests.Parts.Webservices
                 ((Button)c.Controls.Find("myClearBtn", true)[0]).PerformClick();
                 Assert.AreEqual(0, list.Items.Count);
             }
+        }
+
+        // Register captures the calls that follow even when it is the first to read the web-services configuration, as in a fresh domain.
+        [Test]
+        public void RegisterFirstCapturesCalls()
+        {
+            AppDomain d = AppDomain.CreateDomain("fresh", null, AppDomain.CurrentDomain.SetupInformation);
+            try { d.DoCallBack(RegisterThenCall); Assert.AreEqual(2, d.GetData("captured")); }
+            finally { AppDomain.Unload(d); }
+        }
+
+        static void RegisterThenCall()
+        {
+            SoapMsgLog log = new SoapMsgLog("fresh");
+            TraceSoapExtension.Register(log.LogIncoming, log.LogOutgoing);
+            Get();
+            AppDomain.CurrentDomain.SetData("captured", log.Msgs.Count);
         }
     }
 }
