@@ -1054,7 +1054,8 @@ public class TypeFab : MarshalByRefObject
     {
         for (int i = 0; i < mm.Method.GetParameters().Length; i++)
         {
-            if (byRefOnly && !mm.Method.GetParameters()[i].ParameterType.IsByRef)
+            ParameterInfo pi = mm.Method.GetParameters()[i];
+            if (byRefOnly && !pi.ParameterType.IsByRef)
                 continue;
             //the attrs and permissions mean you must do all the work on one
             //line -- joy
@@ -1062,7 +1063,6 @@ public class TypeFab : MarshalByRefObject
             invokeMethodIL.Emit(OpCodes.Ldc_I4, i);
             invokeMethodIL.Emit(OpCodes.Ldarg, i + 1);
 
-            ParameterInfo pi = mm.Method.GetParameters()[i];
             Type argType = pi.ParameterType;
             String argName = pi.ParameterType.ToString();
             argName = argName.Replace("&", "");
