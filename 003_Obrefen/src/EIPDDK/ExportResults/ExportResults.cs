@@ -22,6 +22,8 @@ namespace Obrefen.EIPDDK.ExportResults
                 string filePath = dlg.FileName;
                 outputFile = new StreamWriter(filePath, false);
                 outputFile.AutoFlush = true;
+                try
+                {
                 int i;
 
                 //Add Header text to txt file.
@@ -48,7 +50,11 @@ namespace Obrefen.EIPDDK.ExportResults
                     }
                     outputFile.WriteLine(line);
                 }
-                outputFile.Close();
+                }
+                finally
+                {
+                    outputFile.Close();
+                }
                 MessageBox.Show("Process Completed!", "Export to Excel",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
