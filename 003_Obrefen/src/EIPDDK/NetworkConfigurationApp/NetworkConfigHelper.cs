@@ -115,7 +115,7 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp
                         break;
                     case "UnsupportedArgumentException":
                         StringBuilder sb = new StringBuilder("Unsupported App Type(s): ");
-                        foreach (XmlElement appType in xmlDoc.SelectNodes("ApplicationType"))
+                        foreach (XmlElement appType in xmlDoc.DocumentElement.SelectNodes("ApplicationType"))
                         {
                             sb.Append(appType.InnerText + " ");
                         }
