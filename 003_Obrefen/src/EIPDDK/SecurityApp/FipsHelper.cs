@@ -350,7 +350,7 @@ namespace Obrefen.EIPDDK.SecurityApp
 
         private static System.Exception ParseSoapException(System.Web.Services.Protocols.SoapException soapExc, string regName)
         {
-            if (soapExc.Detail == null || soapExc.Detail.InnerXml == null)
+            if (soapExc.Detail == null || string.IsNullOrEmpty(soapExc.Detail.InnerXml))
                 return soapExc;
 
             System.Xml.XmlDocument xmlDetail;
@@ -374,7 +374,7 @@ namespace Obrefen.EIPDDK.SecurityApp
                     return new System.Exception((string.Format("Registration {0} not found.", regName)));
                 case "UnsupportedArgumentException":
                     System.Text.StringBuilder buff = new System.Text.StringBuilder("Unsupported App Type(s): ");
-                    foreach (System.Xml.XmlElement elem in xmlDetail.SelectNodes("ApplicationType"))
+                    foreach (System.Xml.XmlElement elem in xmlDetail.SelectNodes("//ApplicationType"))
                     {
                         buff.Append(elem.InnerText + " ");
                     }
