@@ -298,7 +298,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp
                 case "UnsupportedArgumentException":
                     System.Text.StringBuilder sb = new System.Text.StringBuilder("Unsupported App Type(s): ");
 
-                    foreach (System.Xml.XmlElement badapp in doc.SelectNodes("ApplicationType"))
+                    foreach (System.Xml.XmlElement badapp in doc.SelectNodes("//*[local-name()='ApplicationType']"))
                     {
                         sb.Append(badapp.InnerText + " ");
                     }
