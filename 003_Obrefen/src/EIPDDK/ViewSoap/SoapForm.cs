@@ -175,7 +175,7 @@ namespace Obrefen.EIPDDK.ViewSoap
                 BeginCharTagPos = Soap.IndexOf(XmlBTBelower, BeginXmlCharPos + this.XmlTagBegin.Length);
                 if (BeginCharTagPos != -1)
                 {
-                    int indexOfFirstSpace = Soap.IndexOf(" ", BeginCharTagPos);
+                    int indexOfFirstSpace = Soap.IndexOfAny(new char[] { ' ', '>' }, BeginCharTagPos);
                     if (indexOfFirstSpace != -1)
                     {
                         EndTag = this.XmlTagBegin + "/" + Soap.Substring(BeginCharTagPos + 1, indexOfFirstSpace - (BeginCharTagPos + 1)) + this.XmlTagEnd;
@@ -410,8 +410,9 @@ namespace Obrefen.EIPDDK.ViewSoap
                 theFile.Close();
                 this.LoadSoap(sData, FileToShow);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
