@@ -89,19 +89,19 @@ namespace Obrefen.EIPSDK
             if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateChainErrors)
                     == SslPolicyErrors.RemoteCertificateChainErrors)
             {
-                return true;
+                return false;
             }
             if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateNameMismatch)
                     == SslPolicyErrors.RemoteCertificateNameMismatch)
             {
-                return true;
+                return false;
             }
             if ((sslPolicyErrors & SslPolicyErrors.RemoteCertificateNotAvailable)
                     == SslPolicyErrors.RemoteCertificateNotAvailable)
             {
-                return true;
+                return false;
             }
-            return false;
+            return true;
         }
 
 	    public InterfaceVersion GetInterfaceVersion()
@@ -168,7 +168,7 @@ namespace Obrefen.EIPSDK
                         return new Exception(string.Format("Registration {0} not found.", regName));
                     case "UnsupportedArgumentException":
                         StringBuilder newMsg = new StringBuilder("Unsupported App Type(s): ");
-                        foreach (XmlElement node in doc.SelectNodes("ApplicationType"))
+                        foreach (XmlElement node in doc.SelectNodes("//ApplicationType"))
                         {
                             newMsg.Append(node.InnerText + " ");
                         }
