@@ -31,7 +31,7 @@ namespace Tests.Obrefen
         {
             RegistrationHelper h = new RegistrationHelper("127.0.0.1", StandIn.Admin, StandIn.Password, false, false);
             string file = Path.GetTempFileName();
-            h.WriteRegistrationFile(file, new Registration { Name = "FileApp", Url = "http://127.0.0.1/f", Description = "d", SmallIconUrl = "http://127.0.0.1/s.png" }, "Embedded");
+            h.WriteRegistrationFile(file, new Registration { Name = "FileApp", Url = "http://127.0.0.1/f", Description = "d", SmallIconUrl = "http://127.0.0.1/s.png", ToolsIconUrl = "http://127.0.0.1/t.png" }, "Embedded");
             Registration read;
             string browser;
             h.ReadRegistrationFile(file, out read, out browser);
@@ -39,6 +39,7 @@ namespace Tests.Obrefen
             Assert.AreEqual("FileApp", read.Name);
             Assert.AreEqual("http://127.0.0.1/f", read.Url);
             Assert.AreEqual("http://127.0.0.1/s.png", read.SmallIconUrl);
+            Assert.AreEqual("http://127.0.0.1/t.png", read.ToolsIconUrl);
             Assert.AreEqual("d", read.Description);
         }
     }

@@ -268,7 +268,7 @@ namespace Obrefen.EIPSDK.RegistrationApp
                 case "UnsupportedArgumentException":
                     StringBuilder sb = new StringBuilder("Unsupported App Type(s): ");
 
-                    foreach (XmlElement ele in doc.SelectNodes("ApplicationType"))
+                    foreach (XmlElement ele in doc.SelectNodes("//ApplicationType"))
                     {
                         sb.Append(ele.InnerText + " ");
                     }
@@ -319,7 +319,7 @@ namespace Obrefen.EIPSDK.RegistrationApp
             try
             {
                 XmlSerializer deSerializer = new XmlSerializer(typeof(Eip_Reg));
-                fs = new FileStream(fName, FileMode.Open);
+                fs = new FileStream(fName, FileMode.Open, FileAccess.Read);
             
                 curReg = (Eip_Reg)deSerializer.Deserialize(fs);
             }
@@ -371,6 +371,10 @@ namespace Obrefen.EIPSDK.RegistrationApp
                             else if (node.Name == "LargeIconUrl")
                             {
                                 curReg.Urls.LargeIconUrl = node.InnerText;
+                            }
+                            else if (node.Name == "ToolsIconUrl")
+                            {
+                                curReg.Urls.ToolsIconUrl = node.InnerText;
                             }
                             else if (node.Name == "DescriptionUrl")
                             {
