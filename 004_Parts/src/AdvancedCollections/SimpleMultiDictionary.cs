@@ -6,14 +6,13 @@ namespace Parts.AdvancedCollections
 {
     public class SimpleMultiDictionary<TKey, TValue> : IDictionary<TKey, TValue> where TValue:class
     {
-        private List<TValue> emptyVals = new List<TValue>();
         private Dictionary<TKey, List<TValue>> _hash = new Dictionary<TKey, List<TValue>>();
 
         #region IDictionary<TKey,TValue> Members
 
         public System.Collections.Generic.List<TValue> GetAll(TKey key)
         {
-            if (!_hash.ContainsKey(key)) return emptyVals;
+            if (!_hash.ContainsKey(key)) return new List<TValue>();
             return _hash[key];
         }
 
