@@ -50,6 +50,8 @@ namespace Parts.Config
 		public static ConfigurationSettings GetConfig()
 		{
 			Trace.WriteLine("LoadConfig");
+			lock(typeof(ConfigurationSettings))
+			{
 			// load a configuration
 			if(_cfgDom == null)
 				_cfgDom = AppDomain.CreateDomain("Config domain", AppDomain.CurrentDomain.Evidence, AppDomain.CurrentDomain.SetupInformation);
@@ -59,9 +61,11 @@ namespace Parts.Config
     		_cfg = (ConfigurationSettings)_cfgDom.CreateInstanceAndUnwrap("Parts", "Parts.Config.ConfigurationSettings");
 
 				//Monitor configuration (if any) in local AppDomain
-				StartConfigWatcher();
+				if(_cfgWatcher == null)
+					StartConfigWatcher();
 			}
 			return _cfg;
+			}
 		}
 
 
@@ -150,6 +154,7 @@ namespace Parts.Config
 				}
 				finally
 				{
+					if(_cfgWatcher != null) _cfgWatcher.EnableRaisingEvents = true;
 					Monitor.Exit(typeof(ConfigurationSettings));
 				}
 			}//try
