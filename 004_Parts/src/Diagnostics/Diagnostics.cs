@@ -44,8 +44,8 @@ namespace Parts.Diagnostics {
     }
 
     public void Append(UnitTestsType u) {
-      List<UnitTestType> l = new List<UnitTestType>(this.UnitTest);
-      l.AddRange(u.UnitTest);
+      List<UnitTestType> l = this.UnitTest == null ? new List<UnitTestType>() : new List<UnitTestType>(this.UnitTest);
+      if (u.UnitTest != null) l.AddRange(u.UnitTest);
       this.UnitTest = l.ToArray();
     }
     public static List<UnitTestsType> Load(string[] filenames) {
