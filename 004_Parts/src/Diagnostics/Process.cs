@@ -21,21 +21,29 @@ namespace Parts.Diagnostics
                 set[key] = key;
             }
             System.Diagnostics.Process[] allprocs = System.Diagnostics.Process.GetProcesses();
-            foreach (System.Diagnostics.Process proc in allprocs)
+            try
             {
-                String procName = Path.GetFileNameWithoutExtension(proc.ProcessName);
-                if (set.ContainsKey(procName.ToLower()))
+                foreach (System.Diagnostics.Process proc in allprocs)
                 {
-                    try
+                    String procName = Path.GetFileNameWithoutExtension(proc.ProcessName);
+                    if (set.ContainsKey(procName.ToLower()))
                     {
-                        proc.Kill();
+                        try
+                        {
+                            proc.Kill();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (!all)
+                            break;
                     }
-                    catch (Exception)
-                    {
-                    }
-                    if (!all)
-                        break;
                 }
+            }
+            finally
+            {
+                foreach (System.Diagnostics.Process proc in allprocs)
+                    proc.Dispose();
             }
         }
     }
