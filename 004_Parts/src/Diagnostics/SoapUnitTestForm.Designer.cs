@@ -386,7 +386,7 @@ namespace Parts.Diagnostics
 		void ListCurrentMsgs()
 		{
 			myMsgList.DataSource = ActiveTest.MsgSequence;
-			myMsgList.SelectedIndex = 0;
+			if (myMsgList.Items.Count > 0) myMsgList.SelectedIndex = 0;
 			if (ActiveTest.To != null)
 			{
 				myHost.Text = ActiveTest.To.Host; ;
@@ -415,11 +415,13 @@ namespace Parts.Diagnostics
 		private void myMsgList_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			int i = myMsgList.SelectedIndex;
+			if (i < 0) return;
 			myMsg.Text = ActiveTest.MsgSequence[i].ContentsAsString(false);
 		}
 
 		private void mySaveBtn_Click(object sender, System.EventArgs e)
 		{
+			if (unitTests == null) return;
 			ActiveTest.Name = myTestName.Text;
 			SaveFileDialog dialog = new SaveFileDialog();
 			dialog.AddExtension=true;
@@ -452,6 +454,7 @@ namespace Parts.Diagnostics
 
 		private void myRunTestBtn_Click(object sender, System.EventArgs e)
 		{
+			if (unitTests == null) return;
 			System.Collections.Generic.Dictionary<string, string> nsManager = new System.Collections.Generic.Dictionary<string,string>();
 			nsManager.Add("wsa:MessageID", "wsa:MessageID");
 			SoapUnitTestHarness harness = new SoapUnitTestHarness(myHost.Text, unitTests, nsManager,  myLogMessagesFlag.Checked);
@@ -462,6 +465,7 @@ namespace Parts.Diagnostics
 		}
 		void harness_TestHasRunEvent(UnitTestType test, bool success)
 		{
+			myCount.Maximum = Math.Max(myCount.Maximum, myCount.Value + 1);
 			myCount.Value = myCount.Value + 1;
 			this.Update();
 		}
