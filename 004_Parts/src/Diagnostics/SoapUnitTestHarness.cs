@@ -126,7 +126,8 @@ namespace Parts.Diagnostics
                     }
                     if (response == null)
                     {
-                        lst.Add(new Tuple<string, string>("null http response", test.MsgSequence[j + 1].TypeOfMsg));
+                        lst.Add(new Tuple<string, string>("null http response",
+                            (j + 1 < test.MsgSequence.Length) ? test.MsgSequence[j + 1].TypeOfMsg : outgoing.TypeOfMsg));
                     }
                     else if ((j + 1 < test.MsgSequence.Length)
                         && (test.MsgSequence[j + 1].Direction == "Incoming"))
