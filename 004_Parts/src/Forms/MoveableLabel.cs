@@ -49,10 +49,12 @@ namespace Parts.Forms
         public string Hyperlink {
             get{return hyperlink;}
             set {
+                bool wasLinked = hyperlink != null;
                 hyperlink = value;
                 if (hyperlink != null)
                 {
-                    savedColor = this.ForeColor;
+                    if (!wasLinked)
+                        savedColor = this.ForeColor;
                     this.ForeColor = Color.Blue;
                 } else if (this.ForeColor == Color.Blue)
                     this.ForeColor = savedColor;
@@ -63,6 +65,7 @@ namespace Parts.Forms
             get {
                 System.Drawing.Graphics graphics = this.CreateGraphics();
                 float dpix = graphics.DpiX;
+                graphics.Dispose();
                 int pointsperinch = 72;
                 float pixelsperpoint = dpix / pointsperinch;
                 int space = 10;
@@ -203,6 +206,9 @@ namespace Parts.Forms
                 this.Width = (int)size.Width + int.Parse(constantBorders.Width.ToString()) + overhang;
             }
             finally {
+                if (graphics != null)
+                    graphics.Dispose();
+                font.Dispose();
             }
         }
         #endregion
