@@ -115,7 +115,7 @@ namespace Parts.Log
 				if (updateRealTime)
 					this.Invoke(ErrorDelegate, new Object[] { e, msg });
 				else
-					entries.Add(new LogItem(e, msg));
+					lock (entries) entries.Add(new LogItem(e, msg));
 			}
 			else
 			{
@@ -133,7 +133,7 @@ namespace Parts.Log
 				if (updateRealTime)
 					this.Invoke(InfoDelegate, new Object[] { maxVerbosity, msg });
 				else
-					entries.Add(new LogItem(LogItem.EntryType.Info, maxVerbosity, msg));
+					lock (entries) entries.Add(new LogItem(LogItem.EntryType.Info, maxVerbosity, msg));
 			}
 			else
 			{
@@ -152,7 +152,7 @@ namespace Parts.Log
 				if (updateRealTime)
 					this.Invoke(WarnDelegate, new Object[] { maxVerbosity, msg });
 				else
-					entries.Add(new LogItem(LogItem.EntryType.Warning, maxVerbosity, msg));
+					lock (entries) entries.Add(new LogItem(LogItem.EntryType.Warning, maxVerbosity, msg));
 			}
 			else
 				Add(new LogItem(LogItem.EntryType.Warning, maxVerbosity, msg));
@@ -173,7 +173,7 @@ namespace Parts.Log
 
 		private void Add(LogItem r)
 		{
-			entries.Add(r);
+			lock (entries) entries.Add(r);
 			ShowMsg(r);
 		}
 
@@ -206,6 +206,7 @@ namespace Parts.Log
 			if (entries == null)
 				return;
 
+			lock (entries)
 			foreach (LogItem r in entries)
 				ShowMsg(r);
 
@@ -221,7 +222,7 @@ namespace Parts.Log
 			myLogList.Items.Clear();
 			// Both the visible list and the stored entries are emptied, so Refresh cannot restore
 			// cleared items.
-			entries.Clear();
+			lock (entries) entries.Clear();
 			this.Invalidate();
 		}
 
@@ -236,6 +237,7 @@ namespace Parts.Log
 			StringBuilder sb = new StringBuilder();
 			// Every stored entry is written in stored order, one per CRLF line, whatever the
 			// filters show; Cancel writes no file.
+			lock (entries)
 			foreach (LogItem str in entries)
 			{
 				sb.Append(str.ToString());
@@ -260,6 +262,12 @@ namespace Parts.Log
 
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing)
+			{
+				log.OnError -= ErrorDelegate;
+				log.OnInfo -= InfoDelegate;
+				log.OnWarning -= WarnDelegate;
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
