@@ -108,7 +108,7 @@ namespace NUnit.Framework
 				Assert.IsTrue(Evaluate("1 <+ = 2"));
 				Assert.Fail("Should be an invalid operator"); 
 			}
-			catch { }
+			catch (ExprException) { }
         }
 
         [Test] 
