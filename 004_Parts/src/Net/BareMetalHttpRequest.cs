@@ -122,6 +122,13 @@ namespace Parts.Net {
                             line.Remove (line.Length-1, 1);
                         GotLine (line.ToString());
                         line.Length = 0;
+                        if (HttpState == HttpStateEnum.InBody) {
+                            byte[] rest = new byte[size - i - 1];
+                            Array.Copy (buffer, i + 1, rest, 0, rest.Length);
+                            if (rest.Length > 0)
+                                GotData (rest, rest.Length);
+                            return;
+                        }
                         break;
                     default:
                         line.Append (c);
@@ -261,9 +268,11 @@ namespace Parts.Net {
                         string[] hosts = hdrs.Split (new char[]{':'}, 2);
                         string host = hosts[0].Trim();
                         int port = hosts.Length > 1 ? int.Parse(hosts[1].Trim()) : -1;
-                        string path = url;
+                        int q = url.IndexOf ('?');
+                        string path = q < 0 ? url : url.Substring (0, q);
+                        string extra = q < 0 ? string.Empty : url.Substring (q);
                         string scheme = (method == "CONNECT") ? "https" : "http";
-                        UriBuilder ub = new UriBuilder (scheme, host, port, path);
+                        UriBuilder ub = new UriBuilder (scheme, host, port, path, extra);
                         uri = ub.Uri;
                     }
                 }
@@ -291,7 +300,7 @@ namespace Parts.Net {
             get {
                 if (internalHeaders["content-length"] == null)
                     return -1;
-                return int.Parse(internalHeaders["content-length"]);
+                return long.Parse(internalHeaders["content-length"]);
             }
         }
 
