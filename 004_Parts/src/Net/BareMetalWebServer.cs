@@ -62,6 +62,10 @@ namespace Parts.Net {
         }
         public void Start() {
             lock (this) {
+                if (stopRequested) {
+                    listener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
+                    stopRequested = false;
+                }
                 listener.Bind(new IPEndPoint(IPAddress.Any, int.Parse(port)));
                 int localPort = ((IPEndPoint)listener.LocalEndPoint).Port;
                 // listen for new connections
@@ -85,8 +89,8 @@ namespace Parts.Net {
                     if (!joined) {
                         log.LogError("Aborting main thread");
                         mainThread.Abort();
-                        mainThread = null;
                     }
+                    mainThread = null;
                 }
             }
         }
@@ -115,7 +119,9 @@ namespace Parts.Net {
                 OnConnection(connection);
             else if (OnRequest != null) {
                 Thread th = new Thread(new ParameterizedThreadStart(ReadRequests));
-                conThreads.Add(th);
+                lock (conThreads) {
+                    conThreads.Add(th);
+                }
                 th.Start(connection);
             }
         }
@@ -129,14 +135,20 @@ namespace Parts.Net {
                     OnRequest(req, req.Context.Rsp);
                 }
                 log.LogInfo(Verbosity.Garrulous, "Connection " + conn.ConnectionId + " has no more requests");
-                conThreads.Remove(Thread.CurrentThread);
+                conn.Close();
             }
             catch (Exception e) {
                 if (!conn.Connected) {
+                    conn.Close();
                     return;
                 }
                 log.LogError(e, "Cannot read requests from connection");
                 conn.Close();
+            }
+            finally {
+                lock (conThreads) {
+                    conThreads.Remove(Thread.CurrentThread);
+                }
             }
         }
     }
