@@ -40,7 +40,17 @@ namespace Parts.Net.MIME.Parser {
 					return mimeBoundary;
 				int boundaryStart = MyContent.ContentType.IndexOf(BOUNDARY);
                 MIMEException.Assert(boundaryStart > 0, "No MIME boundary");
-				mimeBoundary = "--" + MyContent.ContentType.Substring(boundaryStart + BOUNDARY.Length);
+				string boundaryValue = MyContent.ContentType.Substring(boundaryStart + BOUNDARY.Length).Trim();
+				if (boundaryValue.StartsWith("\"")) {
+					int quoteEnd = boundaryValue.IndexOf('"', 1);
+					boundaryValue = quoteEnd > 0 ? boundaryValue.Substring(1, quoteEnd - 1) : boundaryValue.Substring(1);
+				}
+				else {
+					int paramEnd = boundaryValue.IndexOf(';');
+					if (paramEnd >= 0)
+						boundaryValue = boundaryValue.Substring(0, paramEnd).Trim();
+				}
+				mimeBoundary = "--" + boundaryValue;
 				return mimeBoundary;
 			}
 		}
@@ -72,8 +82,7 @@ namespace Parts.Net.MIME.Parser {
         }
         
 		public IEnumerator GetEnumerator() {
-            if (allPartsEnumerator == null)
-                allPartsEnumerator = new AllPartsEnumerator(this);
+            allPartsEnumerator = new AllPartsEnumerator(this);
             return allPartsEnumerator;
 		}
 
