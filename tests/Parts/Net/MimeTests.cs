@@ -23,10 +23,13 @@ namespace Tests.Parts.Net
         [Test] // C21 fault: no Content-Length header
         public void DocumentWithoutContentLengthEnumerates()
         {
-            Dictionary<string, string> got = Parse(Encoding.ASCII.GetBytes(
-                "--B\r\nContent-Disposition: form-data; name=\"a\"\r\n\r\n1\r\n--B\r\nContent-Disposition: form-data; name=\"b\"\r\n\r\n2\r\n--B--\r\n"));
+            string body = "--B\r\nContent-Disposition: form-data; name=\"a\"\r\n\r\n1\r\n--B\r\nContent-Disposition: form-data; name=\"b\"\r\n\r\n2\r\n--B--\r\n";
+            Dictionary<string, string> got = Parse(Encoding.ASCII.GetBytes(body));
             Assert.AreEqual("1", got["a"]);
             Assert.AreEqual("2", got["b"]);
+            // a preamble of one bare line feed
+            got = Parse(Encoding.ASCII.GetBytes("\n" + body));
+            Assert.AreEqual(new[] { "a", "b" }, new List<string>(got.Keys));
         }
 
         [Test] // C21 fault: the boundary of a file part ends the 8192-byte read block

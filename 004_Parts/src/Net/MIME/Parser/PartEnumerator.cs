@@ -91,7 +91,7 @@ namespace Parts.Net.MIME.Parser
                 s.ReadByte();
 
             if (b == null)
-                return null;
+                return data == -1 ? null : string.Empty;
 
             return b.ToString();
         }
