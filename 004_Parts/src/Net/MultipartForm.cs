@@ -44,7 +44,7 @@ namespace Parts.Net
                 switch (item.Type)
                 {
                     case ParamsStruct.ParamType.File:
-                        writer.WriteLine("Content-Disposition: file; name=\"" + item.Name + "\"; filename=\"" + item.GetOnlyFileName() + "\"");
+                        writer.WriteLine("Content-Disposition: form-data; name=\"" + item.Name + "\"; filename=\"" + item.GetOnlyFileName() + "\"");
                         writer.WriteLine("Content-Type: " + item.ContentType);
                         writer.WriteLine("Content-Length: " + item.ContentLength);
                         writer.WriteLine("Content-Transfer-Encoding: " + item.TransferEncoding);
@@ -127,7 +127,15 @@ namespace Parts.Net
 
             // Get Request stream and write prepared data into it.
             Stream requestStream = request.GetRequestStream();
-            Parts.IO.StreamUtil.Copy(streamFormData, requestStream);
+            try
+            {
+                Parts.IO.StreamUtil.Copy(streamFormData, requestStream);
+            }
+            catch
+            {
+                request.Abort();
+                throw;
+            }
             requestStream.Close();
 
             //by now the server has spit something back, so get the response. This line makes it all happen.
