@@ -29,6 +29,7 @@ namespace Parts.Net.Proxy {
         /// <param name="port">port to listen on</param>
         public BareMetalProxy(Logger log, bool useExternalProxy, string port) {
             this.log = log;
+            this.useExternalProxy = useExternalProxy;
             this.port = port;
         }
 
@@ -45,10 +46,10 @@ namespace Parts.Net.Proxy {
 
         public bool IgnoreUpstreamProxy {
             get {
-                return useExternalProxy;
+                return !useExternalProxy;
             }
             set {
-                useExternalProxy = value;
+                useExternalProxy = !value;
             }
         }
 
@@ -152,8 +153,10 @@ namespace Parts.Net.Proxy {
                 Socket client = new Socket(System.Net.Sockets.AddressFamily.InterNetwork,
                     SocketType.Stream, ProtocolType.IP);
                 client.Connect(host, port);
-                if (connections.ContainsKey(key))
+                if (connections.ContainsKey(key)) {
+                    connections[key].Close();
                     connections.Remove(key);
+                }
                 connections[key] = client;
                 return client;
             }
