@@ -41,8 +41,10 @@ namespace Parts.Net.Proxy
 					reqBody.Write(bytes, 0, bytes.Length);
 				}
 				reqBody.Close();
-				HttpWebResponse rsp = (HttpWebResponse)httpReq.GetResponse();
-				return ( (rsp != null) && rsp.StatusCode == HttpStatusCode.OK );
+				using (HttpWebResponse rsp = (HttpWebResponse)httpReq.GetResponse())
+				{
+					return ( (rsp != null) && rsp.StatusCode == HttpStatusCode.OK );
+				}
 			}
 			finally
 			{
