@@ -67,10 +67,12 @@ namespace Parts.Net.Proxy {
             }
             catch (Exception e) {
                 log.LogError(e, "Cannot end socket receive cleanly");
+                bytesRead = -1;
             }
 
             if (bytesRead == 0) {
                 log.LogInfo("Upstream socket has been cleanly closed");
+                upstreamSocket.Close();
                 ctxt.Rsp.Sock.Close();
                 return;
             }
@@ -91,6 +93,8 @@ namespace Parts.Net.Proxy {
             }
             catch (Exception err) {
                 log.LogError(err, "Cannot send " + bytesRead);
+                upstreamSocket.Close();
+                ctxt.Rsp.Sock.Close();
                 return;
             }
             Receive();
@@ -143,7 +147,13 @@ namespace Parts.Net.Proxy {
             string upstreamHost = url.Host;
             int upstreamPort = url.Port;
             upstreamSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
-            upstreamSocket.Connect(upstreamHost, upstreamPort);
+            try {
+                upstreamSocket.Connect(upstreamHost, upstreamPort);
+            }
+            catch {
+                upstreamSocket.Close();
+                throw;
+            }
 
             StringBuilder sb = new StringBuilder();
             sb.Append(method);
@@ -165,7 +175,14 @@ namespace Parts.Net.Proxy {
             BlindDataState state = (BlindDataState)ar.AsyncState;
             if (!connection.Connected)
                 return;
-            int bytesRead = connection.WorkSocket.EndReceive(ar);
+            int bytesRead;
+            try {
+                bytesRead = connection.WorkSocket.EndReceive(ar);
+            }
+            catch (Exception e) {
+                log.LogError(e, "Cannot end socket receive cleanly");
+                bytesRead = 0;
+            }
             if (bytesRead <= 0 || !upstreamSocket.Connected) {
                 if (upstreamSocket.Connected)
                     upstreamSocket.Close();
@@ -184,7 +201,12 @@ namespace Parts.Net.Proxy {
         private void GoingUpSendCallback(IAsyncResult ar) {
             if (!upstreamSocket.Connected)
                 return;
-            int sent = upstreamSocket.EndSend(ar);
+            try {
+                upstreamSocket.EndSend(ar);
+            }
+            catch (Exception e) {
+                log.LogError(e, "Cannot end socket send cleanly");
+            }
         }
         internal void GoingDownReadCallback(IAsyncResult ar) {
             BlindDataState state = (BlindDataState)ar.AsyncState;
@@ -194,7 +216,14 @@ namespace Parts.Net.Proxy {
                 return;
             }
 
-            int bytesRead = upstreamSocket.EndReceive(ar);
+            int bytesRead;
+            try {
+                bytesRead = upstreamSocket.EndReceive(ar);
+            }
+            catch (Exception e) {
+                log.LogError(e, "Cannot end socket receive cleanly");
+                bytesRead = 0;
+            }
             if (bytesRead <= 0) {
                 log.LogError("Read no bytes on upstream socket");
                 if (connection.WorkSocket.Connected)
@@ -214,7 +243,12 @@ namespace Parts.Net.Proxy {
         private void GoingDownSendCallback(IAsyncResult ar) {
             if (!connection.WorkSocket.Connected)
                 return;
-            int sent = connection.WorkSocket.EndSend(ar);
+            try {
+                connection.WorkSocket.EndSend(ar);
+            }
+            catch (Exception e) {
+                log.LogError(e, "Cannot end socket send cleanly");
+            }
         }
     }
     internal class BlindDataState {
