@@ -75,7 +75,7 @@ namespace Parts.Net.Proxy {
                 if (bodystr == null) {
                     if (body == null) return "empty";
                     body.Seek(0, SeekOrigin.Begin);
-                    if (contentType.StartsWith("text/html")) {
+                    if (contentType != null && contentType.StartsWith("text/html")) {
                         StreamReader r = new StreamReader(body);
                         bodystr = r.ReadToEnd();
                     }
