@@ -36,7 +36,7 @@ public class SocketServer {
   }
 
   // Serves on any port on any IP.
-  public SocketServer(HandleConnectionFn handler) : this(IPAddress.Any, Interlocked.Increment(ref anyPort), handler) {  }
+  public SocketServer(HandleConnectionFn handler) : this(IPAddress.Any, 0, handler) {  }
 
   /// <summary>
   /// Stops the server, shutting down its serving thread.
@@ -54,6 +54,11 @@ public class SocketServer {
   /// Opens a server thread, that thread starts a listener and begins accepting connections on its port.
   /// </summary>
   public void Start(){
+    if(stopRequested){
+      serverSocket = new Socket(localEndPoint.AddressFamily,SocketType.Stream, ProtocolType.Tcp);
+      serverSocket.Bind(localEndPoint);
+      stopRequested = false;
+    }
     serverThread = new Thread(new ParameterizedThreadStart(Serve));
     serverThread.Name = "Parts.Net.SocketServer Thread";
     serverThread.Start(null);
@@ -106,6 +111,9 @@ public class SocketServer {
 
     }catch (SocketException se){
       logger.LogError(se,"Socket Server on port "+port+" socket error ");
+    }catch (Exception e){
+      logger.LogError(e,"Socket Server on port "+port+" handler error ");
+      try{ ((Socket)clientSocket).Close(); }catch (Exception){ }
     }
   }
 
@@ -229,7 +237,7 @@ public class SocketServer {
       while(length < ContentLength && (c = reader.Read(buf,0,buf.Length)) >0){
         sw.Write(buf,0,c);
         rawWriter.Write(buf,0,c);
-        length += c;
+        length += reader.CurrentEncoding.GetByteCount(buf,0,c);
       }
       sw.Flush();
       body.Seek(0,SeekOrigin.Begin);
@@ -249,6 +257,7 @@ public class SocketServer {
 
     void ReadOp(){
       string op = reader.ReadLine();
+      if(op == null) return;
       rawWriter.WriteLine(op);
       string[] parts = op.Split(' ');
       if(parts.Length == 3){
@@ -265,13 +274,16 @@ public class SocketServer {
 
         rawWriter.WriteLine(line);
 
-        string[] parts = line.Split(':');
+        string[] parts = line.Split(new char[]{':'}, 2);
         if(parts.Length == 2){
           string hdr = parts[0].Trim().ToLower();
           string val = parts[1].Trim();
           headers[hdr] = val;
           if(hdr == "content-length")
-            ContentLength = Int32.Parse(val);
+          {
+            int cl;
+            if(Int32.TryParse(val, out cl)) ContentLength = cl;
+          }
         }
       }
     }
