@@ -163,8 +163,8 @@ namespace Parts.Net {
         public bool KeepAlive
         { 
 			get {
-				string s = req.Headers["Keep-Alive"];
-				return s != null && s.ToLower() == "true";
+				string s = req.Headers["Connection"];
+				return s != null && s.ToLower().Contains("keep-alive");
 			}
         }
 
