@@ -84,6 +84,8 @@ namespace Parts.Net
                                    AddressFamily.InterNetwork :
                                    AddressFamily.InterNetworkV6, 
                                    SocketType.Raw, ProtocolType.Icmp);
+         try
+         {
 
          IPEndPoint endPoint = new IPEndPoint( ip, 0 );
          EndPoint   recvEP   = (EndPoint)endPoint;
@@ -163,7 +165,11 @@ namespace Parts.Net
             }
          }
 
-         sock.Close();
+         }
+         finally
+         {
+            sock.Close();
+         }
       }
    }
 }
