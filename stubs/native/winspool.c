@@ -1,5 +1,5 @@
-/* Stand-in for Windows winspool.drv AddPrinter, EnumPortsA (level 2), EnumPrinterDrivers (level 1)
- * and EnumPrinters (level 2) as called by 004 Print/Manage.cs. Printers live in an in-memory list
+/* Stand-in for Windows winspool.drv AddPrinter, ClosePrinter, EnumPortsA (level 2), EnumPrinterDrivers
+ * (level 1) and EnumPrinters (level 2) as called by 004 Print/Manage.cs. Printers live in an in-memory list
  * for the life of the process. The ports are this machine's: FILE: and the parallel/serial
  * device nodes under /dev; the drivers are those named by the printers added. Structures follow
  * the C# declarations (64-bit: strings as pointers, the unused pointer fields as int); the
@@ -90,6 +90,9 @@ void *AddPrinter(int32_t server, uint32_t level, PRINTER_INFO_2 *pi)
     errno = 0;
     return p;
 }
+
+/* the handle AddPrinter gives is the printer's record, which stays in the list */
+int ClosePrinter(void *h) { return h != NULL; }
 
 /* lays out count records of recsize, then the strings, into buf; returns the bytes needed */
 typedef struct { char *buf; size_t cap, strs, end; } Out;

@@ -20,6 +20,9 @@ namespace Parts.Print {
             ref PRINTER_INFO_2 pPrinter // printer information
             );
 
+        [DllImport("winspool.drv", SetLastError = true)]
+        private static extern bool ClosePrinter(IntPtr hPrinter);
+
         [DllImport("winspool.drv", EntryPoint = "EnumPortsA",
             SetLastError = true, CharSet = CharSet.Ansi)]
         private static extern Int32 EnumPorts(
@@ -169,6 +172,8 @@ namespace Parts.Print {
                           Marshal.SizeOf(typeof(PORT_INFO_2)));
                     }
                     pGetThis = IntPtr.Zero;
+                } else {
+                    throw new Win32Exception(lastwin32Err);
                 }
             }
             // any cleanup here
@@ -287,10 +292,12 @@ namespace Parts.Print {
             pinfo.Status = 0;
             pinfo.UntilTime = 0;
 
-            if (AddPrinter(0, 2, ref pinfo) == IntPtr.Zero) {
+            IntPtr hPrinter = AddPrinter(0, 2, ref pinfo);
+            if (hPrinter == IntPtr.Zero) {
                 // Obtain the error code
                 throw new Win32Exception(Marshal.GetLastWin32Error());
             }
+            ClosePrinter(hPrinter);
         }
 
         #endregion
