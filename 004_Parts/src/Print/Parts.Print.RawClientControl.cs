@@ -29,16 +29,21 @@ namespace Parts.Print {
 	    MessageBox.Show("File "+FilePath+" does not exist");
 		return;
       }
-      using (RawClient c = new RawClient(Host, Port)) {
+      int port;
+      if (!int.TryParse(myPort.Text, out port)) {
+        MessageBox.Show("Port "+myPort.Text+" is not a valid number");
+        return;
+      }
+      using (RawClient c = new RawClient(Host, port)) {
         c.Update = UpdateProgress;
 	    myProgress.Value = myProgress.Minimum;
-        myProgress.Maximum = (int)new FileInfo(FilePath).Length;
+        myProgress.Maximum = (int)Math.Min(new FileInfo(FilePath).Length, (long)int.MaxValue);
 	    c.SendFile(FilePath);
         c.Close();
       }
     }
     private void UpdateProgress(int bytes) {
-      myProgress.Value += bytes;
+      myProgress.Value = (int)Math.Min((long)myProgress.Value + bytes, (long)myProgress.Maximum);
     }
 
     private void myBrowseBtn_Click(object sender, EventArgs e) {
