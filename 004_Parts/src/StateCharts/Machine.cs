@@ -175,7 +175,8 @@ namespace Parts.StateCharts
 		public void Add(ITrigger t)
 		{
 			_triggers[t.ID] = t;
-			_triggersByEvent[t.EventName] = t;
+			if (t.EventName != null)
+				_triggersByEvent[t.EventName] = t;
 		}
 
 		public INode Start
