@@ -316,6 +316,8 @@ namespace Parts.StateCharts.XMI
         }
         private void GetEdges(IChart chart, XmlNode n) {
             XmlNode edgesNode = n.SelectSingleNode(TRANSITIONS_NAME, ns);
+            if(edgesNode == null)
+                return;
             foreach(XmlNode edgeNode in edgesNode.ChildNodes)
                 GetEdge(chart, edgeNode);
         }
