@@ -166,8 +166,8 @@ namespace Parts.StateCharts.tests {
 			AddTrans(chart, "::TOP", "D", trueGuard, "Event1", "E");
 			AddTrans(chart, "::TOP", "E", trueGuard, "Event2", "F");
 			AddState(chart, "::TOP", "G", NodeType.Complex);
-			SetStart(chart, "::TOP:G", "G_one");
-			AddTrans(chart, "::TOP:G", "G_one", trueGuard, "Event3", "G_two");
+			SetStart(chart, "::TOP::G", "G_one");
+			AddTrans(chart, "::TOP::G", "G_one", trueGuard, "Event3", "G_two");
 		}
 		
 		private void AddState(Machine m, string parentName, string name, NodeType t) {
@@ -206,7 +206,7 @@ namespace Parts.StateCharts.tests {
 				typeof(ITrigger), EventType.Signal, NewID(), eventName);
 
 			IEdge e = (IEdge) _stateObjectFactory.Construct(
-				typeof(IEdge), NewID(), from, "", trueGuard, t, to);
+				typeof(IEdge), NewID(), from, "", g, t, to);
 
 			m.Add(e);
 		}
