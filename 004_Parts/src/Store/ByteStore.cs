@@ -37,6 +37,7 @@ namespace Parts.Store
                 {
                     if (retryAdd > 20)
                         throw new Exception("Could not create file ", er);
+                    retryAdd++;
                     b.Append(".");
                     b.Append(DateTime.Now.Ticks);
                     b.Append(".");
