@@ -291,7 +291,7 @@ namespace Parts.Text
                 // On a mismatch the method returns early and leaves the previous digest in place.
                 if (tmp != myNonce64.Text)
                 {
-                    MessageBox.Show("Nonce and nonce b64 fields do not match: " + myNonce.Text + " != " + System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(myNonce64.Text)));
+                    MessageBox.Show("Nonce and nonce b64 fields do not match: " + tmp + " != " + myNonce64.Text);
                     return;
                 }
             }
