@@ -159,7 +159,7 @@ namespace Parts.Text.MIME.Parser
       {
          get
          {
-            if( this.max == -1 )
+            if( this.max == -1 || this.max == 0 )
                return null;
             
             return ((float )(100 * this.cumulativeTotal / this.max )).ToString( "0" );
