@@ -93,7 +93,7 @@ namespace Parts.Text.MIME.Parser
 				" StartTime:" + (new DateTime(startTime)).ToShortTimeString() + 
 				" Cumulative: " + cumulative + " of " + 
 					((total < 0) ? "Unknown" : total.ToString()) + "(" +
-					((total < 0) ? "?" : (cumulative * 100 / total).ToString()) + "%)" + 
+					((total <= 0) ? "?" : (cumulative * 100 / total).ToString()) + "%)" + 
 				" " + ((complete) ? "Complete" : "Incomplete" );
 		}
 	}
