@@ -76,7 +76,7 @@ namespace Parts.Text.MIME.Parser
                 {
                     String trims = s.Trim();
 
-                    if (trims.StartsWith(BOUNDARY))
+                    if (trims.StartsWith(BOUNDARY, StringComparison.OrdinalIgnoreCase))
                     {
                         String boundarysegment = trims;
                         String[] boundaryparts = boundarysegment.Split(new Char[]{'='},2);
@@ -145,8 +145,7 @@ namespace Parts.Text.MIME.Parser
         /// <summary>Returns an enumerator over all MIMEParts we know about.</summary>
         public IEnumerator GetEnumerator()
         {
-            if (allPartsEnumerator == null)
-                allPartsEnumerator = new AllPartsEnumerator( this );
+            allPartsEnumerator = new AllPartsEnumerator( this );
 
             return allPartsEnumerator;
         }
