@@ -74,7 +74,7 @@ namespace Parts.Text.MIME.Parser {
 				string[] cdattrpieces=cdattrs.Split('=');
 				if (cdattrpieces.Length<2)
 					throw new Exception("Bad form data: expected name=...");
-				name=cdattrpieces[1];
+				name=cdattrpieces[1].Trim('"');
 			}
 
 		}
