@@ -94,7 +94,15 @@ namespace Parts.Text.MIME.Parser
                     advance = lookAhead - prefixPos[lookAhead, patt];
                 }
                 else
+                {
                     advance = lookAhead - lastPosOf[buff];
+                    if (currentMatchPos >= 0)
+                    {
+                        currentMatchPos = -1;
+                        if (bufferPos + advance < 0)
+                            advance = -bufferPos;
+                    }
+                }
                 bufferPos += advance > 0 ? advance : 1;
             }
             currentMatchPos = -1;
