@@ -98,18 +98,19 @@ namespace Parts.Text.MIME.Parser
 				if(numBytesNoMatch < readCount && buffer[numBytesNoMatch] == pattern[patternMatchPos+1])
 				{
 					patternMatchPos++;
+					numBytesNoMatch++;
 				}
 				else if( patternMatchPos == -1 )
 				{
-					// The position advances only while no partial match is held.
+					// A byte that starts no match is skipped.
 					numBytesNoMatch++;
 				}
 				
 			} 
-			// On a full match, pattern.Length - 1 is subtracted from the position; SaveBodyFast
-			// treats the result as the offset where the boundary starts.
+			// On a full match the position is just past the pattern, so pattern.Length is
+			// subtracted; SaveBodyFast treats the result as the offset where the boundary starts.
 			return patternMatchPos == pattern.Length - 1 ? 
-				numBytesNoMatch - pattern.Length + 1 : numBytesNoMatch;
+				numBytesNoMatch - pattern.Length : numBytesNoMatch;
 		}
 
 		/// <summary>
