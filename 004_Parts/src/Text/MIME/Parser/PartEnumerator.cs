@@ -87,7 +87,7 @@ namespace Parts.Text.MIME.Parser
 				s.ReadByte();
 			}
 			if(sb == null)
-				return null;
+				return next == -1 ? null : string.Empty;
 			else
 				return sb.ToString();
 		}
