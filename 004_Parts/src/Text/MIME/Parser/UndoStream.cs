@@ -45,7 +45,7 @@ namespace Parts.Text.MIME.Parser
 		{
 			get	
 			{
-				throw new NotSupportedException();
+				return false;
 			}
 		}
 		public override long Length
