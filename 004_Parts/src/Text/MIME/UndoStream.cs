@@ -3,7 +3,7 @@
  * be handed back and returned by the next Read. Reads go through the long-typed Read, which serves
  * pushed-back bytes from undoBuf first and then bytes from srcBuf, refilling srcBuf from the
  * source as needed. The int Read override, Seek, SetLength and Write all throw. Putback records
- * its position in a hashobj that Read consults when copying from srcBuf.
+ * its position in a hashobj.
  */
 using System;
 using System.IO;
@@ -31,9 +31,13 @@ namespace Parts.Text.MIME
 		private byte[] srcBuf ;
 		/// <summary>
 		/// Byte count of the last source read; 0 means the source is exhausted, which ends the Read
-		/// loop.
+		/// loop once no put-back bytes remain.
 		/// </summary>
 		private long srcPos = 0;
+		/// <summary>
+		/// Index of the next unread byte in srcBuf.
+		/// </summary>
+		private long srcIndex = 0;
 		/// <summary>
 		/// Incremented on every source read and decremented for each byte copied from srcBuf.
 		/// </summary>
@@ -139,8 +143,8 @@ namespace Parts.Text.MIME
             if (len <= 0)
                 return (0);
 			
-			// Runs until the request is filled or a source read returns no bytes.
-			while( pos < len && srcPos > 0 )
+			// Runs until the request is filled, or a source read returns no bytes and no put-back bytes remain.
+			while( pos < len && (srcPos > 0 || undoIndex > 0) )
 			{
                                         
 				// if the undo buffer has content - read in from it first
@@ -153,9 +157,10 @@ namespace Parts.Text.MIME
 				}
 
 				// if undo didn't fulfil request - get stuff from source buffer
-				while( pos < len && srcId - storedHashObj.Id  <= 1 && storedHashObj.Id - srcId + srcPos <= 0 )
+				while( pos < len && srcIndex < srcPos )
 				{
-					buffer[curOfset] = srcBuf[srcBuf.Length - (srcId - storedHashObj.Id  - srcPos)];
+					buffer[curOfset] = srcBuf[srcIndex];
+					srcIndex++;
 					curOfset++;
 					pos++;
 					srcId--;
@@ -166,6 +171,7 @@ namespace Parts.Text.MIME
 					// source.
 					srcBuf = new byte[len];
 					srcPos = source.Read(srcBuf, 0, srcBuf.Length);
+					srcIndex = 0;
 					srcId++;
 				}
 			}
@@ -199,9 +205,10 @@ namespace Parts.Text.MIME
 			obj.Hashid = curOffset;
 			obj.Id = srcId;
 			
+			long start = undoBufSize - undoIndex - length;
 			for( long i = 0; i < length; i++ )
 			{
-				undoBuf[undoBufSize - undoIndex - 1] = buffer[curOffset]  ;
+				undoBuf[start + i] = buffer[curOffset]  ;
 				undoIndex++;
 				curOffset++;    
 				
