@@ -40,7 +40,14 @@ namespace Parts.Webservices.Discovery
             }
             catch (Exception er)
             {
-                Probe p = message.GetBodyObject(typeof(Probe), "http://schemas.xmlsoap.org/ws/2005/04/discovery") as Probe;
+                Probe p = null;
+                try
+                {
+                    p = message.GetBodyObject(typeof(Probe), "http://schemas.xmlsoap.org/ws/2005/04/discovery") as Probe;
+                }
+                catch (Exception)
+                {
+                }
                 if (p != null) return;
                 new ExceptionExplorer(er).ShowDialog();
             }
