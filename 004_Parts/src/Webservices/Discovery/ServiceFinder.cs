@@ -76,7 +76,7 @@ namespace Parts.Webservices.Discovery
 
                 foreach (Transfer.Client.HostServiceType host in r.Hosted)
                 {
-                    if (host.Types != serviceType)
+                    if (host.Types == null || Array.IndexOf(host.Types.Split((char[])null, StringSplitOptions.RemoveEmptyEntries), serviceType) < 0)
                         continue;
 
                     serviceFound.Invoke(new object[] { host });
