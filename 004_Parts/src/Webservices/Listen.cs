@@ -30,9 +30,9 @@ namespace Parts.Webservices
 		{
 			EndpointReferenceWildcard eprWildcard = new EndpointReferenceWildcard(scheme, pat, port, vdir);
 			HttpSysSoapReceiver recv = Register((EndpointReference)eprWildcard, listener);
-			if(log != null)
+			if(recv != null && log != null)
 				recv.log.Listen(log);
-			if(ignoreHeaders != null)
+			if(recv != null && ignoreHeaders != null)
 			{
 				foreach(XmlQualifiedName qname in ignoreHeaders)
 					recv.IgnoreHeader(qname.Namespace, qname.Name);
@@ -66,8 +66,8 @@ namespace Parts.Webservices
 			{
 				if(!receivers.ContainsKey(listener))
 					receivers.Add(listener, new HttpSysSoapReceiver(listener));
+				return receivers[listener];
 			}
-			return receivers[listener];
 		}
 		public static HttpSysSoapReceiver Register(EndpointReference epoint, object listener)
 		{
