@@ -74,11 +74,13 @@ namespace Parts.Webservices
 			// Subscribers run synchronously on the caller's thread, in subscription order, and
 			// share one stream. A subscriber that reads it moves the position for the ones after
 			// it, and an exception from one stops the rest.
-			if (incomingThunk != null) incomingThunk(url, localip, remip, contentType, msg, req);
+			LogMsgFn handler = incomingThunk;
+			if (handler != null) handler(url, localip, remip, contentType, msg, req);
 		}
 
 		internal static void NotifyOutgoing(string url, EndPoint localip, EndPoint remip, string contentType, Stream msg, object req) {
-			if (outgoingThunk != null) outgoingThunk(url, localip, remip, contentType, msg, req);
+			LogMsgFn handler = outgoingThunk;
+			if (handler != null) handler(url, localip, remip, contentType, msg, req);
 		}
 
 	}
