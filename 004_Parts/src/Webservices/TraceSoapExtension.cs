@@ -43,6 +43,8 @@ namespace Parts.Webservices
         /// </summary>
         private string filename;
 
+        private static readonly object fileLock = new object();
+
         public delegate void LogIncomingFn(string url, string contentType, Stream msg, WebRequest req);
         public delegate void LogOutgoingFn(string url, string contentType, Stream msg, WebRequest req);
 
@@ -153,16 +155,17 @@ namespace Parts.Webservices
 
         private void LogToFile(SoapMessage message, Stream msgStrm)
         {
-            // Holds the instance lock while writing so the header and body of one message stay
-            // together for calls on this instance.
-            lock (this)
+            // Holds a lock shared by all instances while writing so the header and body of one
+            // message stay together and concurrent calls do not open the file at once.
+            lock (fileLock)
             {
                 FileStream fs = new FileStream(filename, FileMode.Append, FileAccess.Write);
                 StreamWriter w = new StreamWriter(fs);
 
-                // SoapServerMessage marks the service side; anything else, including client
-                // messages, is headed SoapRequest.
-                string soapString = (message is SoapServerMessage) ? "SoapResponse" : "SoapRequest";
+                // Incoming messages on the service side and outgoing client messages are requests;
+                // the other directions are responses.
+                bool incoming = message.Stage == SoapMessageStage.AfterDeserialize;
+                string soapString = ((message is SoapServerMessage) == incoming) ? "SoapRequest" : "SoapResponse";
                 w.WriteLine("-----" + soapString + " at " + DateTime.Now);
                 // Flushing before the copy puts the header bytes in fs ahead of the message body,
                 // and closing the writer also closes fs.
