@@ -80,9 +80,9 @@ namespace Parts.Webservices.Udp {
 				IPAddress 			bindAddr;
 				UriBuilder			uribuilder;
 
-                // IPAddress.Parse requires the remote host to be a literal IP address; a host name
-                // throws FormatException.
-                bindAddr = IPAddress.Parse(RemoteEndpoint.TransportAddress.Host);
+                // A literal IP address picks the matching family; a host name falls back to IPv4.
+                if (!IPAddress.TryParse(RemoteEndpoint.TransportAddress.Host, out bindAddr))
+                    bindAddr = IPAddress.Any;
 				if (bindAddr.AddressFamily == AddressFamily.InterNetworkV6) 
 					bindAddr = IPAddress.IPv6Any;
 				else 
