@@ -38,7 +38,14 @@ namespace Parts.Windows
             get
             {
                 StringBuilder urlBuilder = new StringBuilder();
-                urlBuilder.Append(new UriBuilder("http", ManualHttpHost, ManualHttpPort).Uri.ToString());
+                if (ManualHttpHost != string.Empty)
+                    urlBuilder.Append("http=").Append(ManualHttpHost).Append(':').Append(ManualHttpPort);
+                if (ManualHttpsHost != string.Empty)
+                {
+                    if (urlBuilder.Length > 0)
+                        urlBuilder.Append(';');
+                    urlBuilder.Append("https=").Append(ManualHttpsHost).Append(':').Append(ManualHttpsPort);
+                }
                 return urlBuilder.ToString();
             }
             set

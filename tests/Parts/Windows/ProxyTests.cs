@@ -57,7 +57,7 @@ namespace Tests.Parts.Windows
                 Assert.IsTrue(Field<CheckBox>(ui, "myProxyManual").Checked);
                 Assert.AreEqual(new[] { "127.0.0.1", "3128", "127.0.0.1", "3129" }, new[] { Field<TextBox>(ui, "myHttpProxyHost").Text,
                     Field<TextBox>(ui, "myHttpProxyPort").Text, Field<TextBox>(ui, "myHttpsProxyHost").Text, Field<TextBox>(ui, "myHttpsProxyPort").Text });
-                Assert.AreEqual("http://127.0.0.1:3128/", ui.ManualURL);
+                Assert.AreEqual("http=127.0.0.1:3128;https=127.0.0.1:3129", ui.ManualURL);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Tests.Parts.Windows
         {
             ProxyUI ui = new ProxyUI();
             ui.ManualURL = "ftp=127.0.0.1:21;https=127.0.0.1:443;http=127.0.0.1:80;http=127.0.0.1:8080";
-            Assert.AreEqual("http://127.0.0.1:8080/", ui.ManualURL);
+            Assert.AreEqual("http=127.0.0.1:8080;https=127.0.0.1:443", ui.ManualURL);
             Assert.AreEqual(443, ui.ManualHttpsPort);
             ui.ManualURL = "";
             Assert.AreEqual(8080, ui.ManualHttpPort);
