@@ -217,7 +217,7 @@ namespace Parts.XML
             // The writer is flushed but not closed, so s stays open for the caller; unlike
             // SerializeToString, the serializer here is built from typeof(T) rather than the
             // runtime type.
-            XmlTextWriter writer = new XmlTextWriter(s, Encoding.ASCII);
+            XmlTextWriter writer = new XmlTextWriter(s, new UTF8Encoding(false));
             writer.Formatting = System.Xml.Formatting.Indented;
 
             XmlSerializer ser = new XmlSerializer(typeof(T));
