@@ -45,8 +45,10 @@ namespace Parts.XML
             {
                 if (other.Attributes == null)
                     return one.Name + " expected attributes";
-                if (one.Attributes.Count != other.Attributes.Count)
-                    return one.Name + " unmatched attribute count: " + one.Attributes.Count + " vs. " + other.Attributes.Count;
+                int count = CountCompared(one.Attributes, ignore);
+                int otherCount = CountCompared(other.Attributes, ignore);
+                if (count != otherCount)
+                    return one.Name + " unmatched attribute count: " + count + " vs. " + otherCount;
                 foreach (XmlAttribute att in one.Attributes)
                 {
                     if (ignore != null && ignore.ContainsKey(att.Name))
@@ -94,6 +96,15 @@ namespace Parts.XML
                 }
             }
             return null;
+        }
+
+        private static int CountCompared(XmlAttributeCollection atts, Dictionary<String, String> ignore)
+        {
+            int count = 0;
+            foreach (XmlAttribute att in atts)
+                if (ignore == null || !ignore.ContainsKey(att.Name))
+                    count++;
+            return count;
         }
 
         private static MultiDictionary<String,XmlNode> GetChildren(XmlNode n)
