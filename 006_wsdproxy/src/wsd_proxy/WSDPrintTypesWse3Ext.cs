@@ -55,7 +55,7 @@ public class JobFinishingsType {
             }
         }
         this.JogOffset = IfHonorableNotNull<bool, BooleanExtType>.Value(jogOffset);
-        if (stapleAngle.HasValue || stapleLocation.HasValue)
+        if ((stapleAngle != null && stapleAngle.HasValue) || (stapleLocation != null && stapleLocation.HasValue))
         {
             this.Staple = new StapleDetailsType();
             this.Staple.Angle = IfHonorableNotNull<string, StapleAngleType>.Value(stapleAngle);
@@ -323,7 +323,7 @@ public static class IfHonorableNotNull<BaseT, HonorT>
 {
     public static HonorT Value(Honorable<BaseT> val)
     {
-        if (!val.HasValue) return default(HonorT);
+        if (val == null || !val.HasValue) return default(HonorT);
 
         HonorT rv = new HonorT();
         rv.Value = val.Value;
