@@ -858,7 +858,7 @@ namespace wsd_proxy.WSDScanWse3 {
 
         protected override System.Xml.XmlReader GetReaderForMessage(System.Web.Services.Protocols.SoapClientMessage message, int bufferSize)
         {
-            if (_ctype.Contains("multipart"))
+            if (message.ContentType != null && message.ContentType.Contains("multipart"))
                 return base.GetReaderForMessage(message, bufferSize);
             Microsoft.Web.Services3.SoapEnvelope soapenv = new Microsoft.Web.Services3.SoapEnvelope();
             ((System.Xml.XmlDocument)soapenv).Load(message.Stream);
