@@ -1,6 +1,6 @@
 /*
- * Holds a string key and an object value; ToString casts the value to string, so a non-string
- * value throws.
+ * Holds a string key and an object value; ToString joins the key and the value's text
+ * representation.
  */
 namespace DraveLio {
 
@@ -24,7 +24,7 @@ namespace DraveLio {
     }
 
     public override string ToString() {
-      return this.key + "=" + (string) val;
+      return this.key + "=" + val;
     }
   }
 }
