@@ -140,7 +140,7 @@ namespace wsd_proxy
                 if (relationship == null || relationship.Hosted == null) continue;
                 foreach (HostServiceType h in relationship.Hosted)
                 {
-                    if (h.Types == serviceType)
+                    if (h.Types != null && Array.IndexOf(h.Types.Split((char[])null, StringSplitOptions.RemoveEmptyEntries), serviceType) >= 0)
                         serviceFound.Invoke(h);
                 }
             }
