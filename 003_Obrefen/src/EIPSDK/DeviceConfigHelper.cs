@@ -146,7 +146,7 @@ namespace Obrefen.EIPSDK
         #region private methods
         private static Exception ParseSoapException(SoapException soapExc, string regName)
         {
-            if ((soapExc.Detail != null) && (soapExc.Detail.InnerXml != null))
+            if ((soapExc.Detail != null) && !string.IsNullOrEmpty(soapExc.Detail.InnerXml))
             {
                 XmlDocument doc;
                 try

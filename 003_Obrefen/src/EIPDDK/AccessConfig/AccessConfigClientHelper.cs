@@ -260,7 +260,7 @@ namespace Obrefen.EIPDDK.AccessConfig
 
 		private static System.Exception ParseSoapException(System.Web.Services.Protocols.SoapException soapExc, string regName)
 		{
-			if (soapExc.Detail == null || soapExc.Detail.InnerXml == null)
+			if (soapExc.Detail == null || string.IsNullOrEmpty(soapExc.Detail.InnerXml))
 			{
 				return soapExc;
 			}

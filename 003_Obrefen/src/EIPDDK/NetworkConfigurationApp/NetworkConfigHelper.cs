@@ -83,7 +83,7 @@ namespace Obrefen.EIPDDK.NetworkConfigurationApp
         {
             Exception exception;
 
-            if ((soapExc.Detail != null) && (null != soapExc.Detail.InnerXml))
+            if ((soapExc.Detail != null) && !string.IsNullOrEmpty(soapExc.Detail.InnerXml))
             {
                 XmlDocument xmlDoc;
                 

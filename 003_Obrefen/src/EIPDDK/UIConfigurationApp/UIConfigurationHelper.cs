@@ -274,7 +274,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp
 
         private static System.Exception ParseSoapException(System.Web.Services.Protocols.SoapException soapExc, string regName)
         {
-            if (soapExc.Detail == null || soapExc.Detail.InnerXml == null)
+            if (soapExc.Detail == null || string.IsNullOrEmpty(soapExc.Detail.InnerXml))
                 return soapExc;
 
             System.Xml.XmlDocument doc;
