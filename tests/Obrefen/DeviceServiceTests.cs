@@ -22,7 +22,7 @@ using StandIn = Tests.DraveLio.StandIn;
 
 namespace Tests.Obrefen
 {
-    // E3-E11, E14: the 003 service helpers against the stand-in device (in this process, plain HTTP on loopback).
+    // The 003 service helpers against the stand-in device (in this process, plain HTTP on loopback).
     [TestFixture]
     public class DeviceServiceTests
     {

@@ -8,7 +8,7 @@ using StandIn = Tests.DraveLio.StandIn;
 
 namespace Tests.Obrefen
 {
-    // E1/E2: FipsHelper against the stand-in device (in this process, plain HTTP).
+    // FipsHelper against the stand-in device (in this process, plain HTTP).
     [TestFixture]
     public class FipsHelperTests
     {

@@ -12,7 +12,7 @@ using TraceSoapMessage;
 
 namespace Tests.Obrefen
 {
-    // E15-E17: the local WinForms tools, shown under Xvfb and driven: message boxes are read and closed,
+    // The local WinForms tools, shown under Xvfb and driven: message boxes are read and closed,
     // the save dialog gets a file name typed in and Save (or Cancel) pressed.
     [TestFixture]
     public class ToolTests

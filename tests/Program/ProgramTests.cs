@@ -10,7 +10,7 @@ using Obrefen.EIPDDK.SecurityApp;
 
 namespace Tests.Program
 {
-    // P1: ePOx-security-client.exe run under mono against two stand-in devices started here over HTTPS:
+    // ePOx-security-client.exe run under mono against two stand-in devices started here over HTTPS:
     // "localhost" (port 443, admin/secret; a stand-in already listening there is used instead) and one on a free port
     // that knows another admin password. The stand-in's CA must be trusted (stubs/Device/make-cert.sh).
     [TestFixture]

@@ -86,7 +86,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N2
+        [Test]
         public void EchoServerAnswersPost()
         {
             HttpWebRequest req = Request("http://127.0.0.1:" + echo.Port + "/echo?x=1", false);
@@ -100,7 +100,7 @@ namespace Tests.Parts.Net
             StringAssert.Contains("Received 11 bytes", body);
         }
 
-        [Test] // N2 fault: two servers in one process shared one wake-up
+        [Test] // fault: two servers in one process shared one wake-up
         public void EchoAnswersEveryRequestBesideAnotherServer()
         {
             for (int i = 0; i < 12; i++) {
@@ -109,7 +109,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N1
+        [Test]
         public void ProxyForwardsAndRecordsEachStepOnce()
         {
             int status;
@@ -123,7 +123,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N1 through an HttpListener
+        [Test] // through an HttpListener
         public void ProxyOnHttpListener()
         {
             int port = int.Parse(proxyServer.Port);
@@ -143,7 +143,7 @@ namespace Tests.Parts.Net
             proxyServer.Start();
         }
 
-        [Test] // N1 CONNECT
+        [Test] // CONNECT
         public void ConnectTunnelAnswers200AndClosesOnEof()
         {
             TcpListener target = new TcpListener(IPAddress.Loopback, 0);
@@ -177,7 +177,7 @@ namespace Tests.Parts.Net
             target.Stop();
         }
 
-        [Test] // N1 fault: a chunked body carries the restricted Transfer-Encoding header
+        [Test] // fault: a chunked body carries the restricted Transfer-Encoding header
         public void ChunkedPostThroughProxy()
         {
             long recorded = -1;
@@ -194,7 +194,7 @@ namespace Tests.Parts.Net
             Assert.AreEqual(12000, recorded);
         }
 
-        [Test] // N1 fault: an upstream that refuses gives an HTTP status, not a WebExceptionStatus
+        [Test] // fault: an upstream that refuses gives an HTTP status, not a WebExceptionStatus
         public void RefusedUpstreamGives503()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
@@ -206,7 +206,7 @@ namespace Tests.Parts.Net
             Assert.AreEqual(503, status);
         }
 
-        [Test] // N3
+        [Test]
         public void SocketServerHandsOverConnections()
         {
             SocketServer srv = new SocketServer(IPAddress.Loopback, 0, delegate(Socket s) {
@@ -223,7 +223,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N10 + C21
+        [Test]
         public void MultipartFormPostIsParsedBack()
         {
             string file = Path.GetTempFileName();
@@ -252,7 +252,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N11
+        [Test]
         public void ConnectSocketReachesListenerOnly()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);

@@ -10,7 +10,7 @@ namespace Tests.Parts.Net
     [TestFixture]
     public class IpTests
     {
-        [Test] // N9: the adapter query answers on Mono, the address tests
+        [Test] // the adapter query answers on Mono, the address tests
         public void LocalAddressAndAddressTests()
         {
             string ip = IP.GetIPAddr();
@@ -23,7 +23,7 @@ namespace Tests.Parts.Net
             Assert.IsTrue(IP.IsMulticastAddress(IPAddress.Parse("239.255.255.250")));
         }
 
-        [Test] // N11 window
+        [Test] // window
         public void PingWindowReportsReachableAndUnreachable()
         {
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);

@@ -20,7 +20,7 @@ namespace Tests.Parts.Net
             return got;
         }
 
-        [Test] // C21 fault: no Content-Length header
+        [Test] // fault: no Content-Length header
         public void DocumentWithoutContentLengthEnumerates()
         {
             string body = "--B\r\nContent-Disposition: form-data; name=\"a\"\r\n\r\n1\r\n--B\r\nContent-Disposition: form-data; name=\"b\"\r\n\r\n2\r\n--B--\r\n";
@@ -32,7 +32,7 @@ namespace Tests.Parts.Net
             Assert.AreEqual(new[] { "a", "b" }, new List<string>(got.Keys));
         }
 
-        [Test] // C21 fault: the boundary of a file part ends the 8192-byte read block
+        [Test] // fault: the boundary of a file part ends the 8192-byte read block
         public void BoundaryAtReadBlockEnd()
         {
             MemoryStream m = new MemoryStream();

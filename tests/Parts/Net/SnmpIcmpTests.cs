@@ -37,7 +37,7 @@ namespace Tests.Parts.Net
             while (!done() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
-        [Test] // N4
+        [Test]
         public void SnmpGetSyncAndAsync()
         {
             SNMP snmp = new SNMP();
@@ -50,14 +50,14 @@ namespace Tests.Parts.Net
             StringAssert.StartsWith("SN", (string)arsp.Data);
         }
 
-        [Test] // N4 fault: a two-byte sub-identifier in a getnext reply
+        [Test] // fault: a two-byte sub-identifier in a getnext reply
         public void GetnextMibDecodesTwoByteSubIdentifier()
         {
             SNMPResponse rsp = new SNMP().getOID(SNMP.MessageType.getnext, "127.0.0.1", "public", "1.3.6.1.4.1", false);
             Assert.AreEqual("1.3.6.1.4.1.300.1.1.0", new SNMP().getnextMIB(Field<byte[]>(rsp, "packet")));
         }
 
-        [Test] // N4 window
+        [Test] // window
         public void SnmpWindowScansAndProbesAgent()
         {
             using (SNMPUI ui = new SNMPUI()) {
@@ -71,7 +71,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N4 calculator
+        [Test] // calculator
         public void CalculatorComputesMask()
         {
             using (Calculator calc = new Calculator()) {
@@ -87,7 +87,7 @@ namespace Tests.Parts.Net
             }
         }
 
-        [Test] // N5
+        [Test]
         public void ForwardSettingsAreSavedAndReloaded()
         {
             // the user settings file of this run, apart from other runs of Tests.dll
@@ -105,7 +105,7 @@ namespace Tests.Parts.Net
             global::Parts.Properties.Settings.Default.Reset();
         }
 
-        [Test] // N6
+        [Test]
         public void PingAndSweepLoopback()
         {
             List<string> replies = new List<string>();
@@ -118,13 +118,13 @@ namespace Tests.Parts.Net
             CollectionAssert.IsSubsetOf(new[] { "127.0.0.1", "127.0.0.2", "127.0.0.3" }, replies);
         }
 
-        [Test] // N6 fault: the mask request must not be read back as its own reply
+        [Test] // fault: the mask request must not be read back as its own reply
         public void FindMaskWithoutReplyIsNull()
         {
             Assert.IsNull(ICMP.FindMask("127.0.0.1"));
         }
 
-        [Test] // N7
+        [Test]
         public void TraceRouteToLoopbackIsOneHop()
         {
             List<int> hops = new List<int>();

@@ -106,7 +106,7 @@ namespace Tests.Parts.Print
             ns.Write(data, 0, data.Length); ns.WriteByte(0); Ack(ns);
         }
 
-        [Test] // N12
+        [Test]
         public void LpdSavesControlAndDataFiles()
         {
             LpdHost lpd = StartLpd("127.0.0.1");
@@ -122,7 +122,7 @@ namespace Tests.Parts.Print
             } finally { StopLpd(lpd); }
         }
 
-        [Test] // N12 faults: a host not allowed is refused; a client gone mid-command does not stop the server
+        [Test] // faults: a host not allowed is refused; a client gone mid-command does not stop the server
         public void LpdRefusesHostAndSurvivesClosedClient()
         {
             LpdHost lpd = StartLpd("10.1.2.*");
@@ -156,7 +156,7 @@ namespace Tests.Parts.Print
             return t;
         }
 
-        [Test] // N13
+        [Test]
         public void RawAndSocketClientsDeliverFile()
         {
             string file = Path.GetTempFileName();
@@ -183,7 +183,7 @@ namespace Tests.Parts.Print
             } finally { l.Stop(); File.Delete(file); }
         }
 
-        [Test] // N13 window
+        [Test] // window
         public void RawClientControlSendsFile()
         {
             string file = Path.GetTempFileName();

@@ -37,7 +37,7 @@ namespace Tests.Parts.Windows
 
         static T Field<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true)[0]; }
 
-        [Test] // C27
+        [Test]
         public void ManualProxyEnabledOnEmptyRegistryShowsInPanel()
         {
             ProxySettings.SetAutoProxyUrl("http://127.0.0.1:8081/proxy.pac");

@@ -12,7 +12,7 @@ namespace Tests.Parts.Windows
     {
         static T Field<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true)[0]; }
 
-        [Test] // C28
+        [Test]
         public void Base64WindowEncodesDecodesAndDigestsPassword()
         {
             using (Base64 f = new Base64())
@@ -60,7 +60,7 @@ namespace Tests.Parts.Windows
             }
         }
 
-        [Test] // C29
+        [Test]
         public void TextEditorShowsXmlFilePrettyPrinted()
         {
             string xml = Path.Combine(Path.GetTempPath(), "win8-" + Guid.NewGuid() + ".xml");
