@@ -60,9 +60,9 @@ namespace Parts.Windows
                 string proxy;
                 string pattern;
                 Uri uri;
-                foreach (string egg in proxies)
+                foreach (string entry in proxies)
                 {
-                    proxy = egg.ToString();
+                    proxy = entry;
                     // "https=" entries fail this test because their fifth character is 's', not
                     // '='.
                     if (proxy.StartsWith("http="))
