@@ -37,13 +37,13 @@ namespace Parts.Print {
       using (RawClient c = new RawClient(Host, port)) {
         c.Update = UpdateProgress;
 	    myProgress.Value = myProgress.Minimum;
-        myProgress.Maximum = (int)Math.Min(new FileInfo(FilePath).Length, (long)int.MaxValue);
+        myProgress.Maximum = (int)Math.Min(new FileInfo(FilePath).Length, int.MaxValue);
 	    c.SendFile(FilePath);
         c.Close();
       }
     }
     private void UpdateProgress(int bytes) {
-      myProgress.Value = (int)Math.Min((long)myProgress.Value + bytes, (long)myProgress.Maximum);
+      myProgress.Value = (int)Math.Min((long)myProgress.Value + bytes, myProgress.Maximum);
     }
 
     private void myBrowseBtn_Click(object sender, EventArgs e) {
