@@ -21,7 +21,6 @@ public class SocketServer {
   IPEndPoint localEndPoint;
   Thread serverThread;
   HandleConnectionFn handler = null;
-  static int anyPort = 12432;
   bool stopRequested = false;
 
   // Serves on the given IP and port; accepted connections go to the handler.

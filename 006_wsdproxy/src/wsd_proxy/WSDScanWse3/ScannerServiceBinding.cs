@@ -16,8 +16,6 @@ namespace wsd_proxy.WSDScanWse3 {
     [System.Web.Services.WebServiceBindingAttribute(Name="ScannerServiceBinding", Namespace="http://schemas.microsoft.com/windows/2006/08/wdp/scan")]
     public class ScannerServiceBinding : Microsoft.Web.Services3.WebServicesClientProtocol {
         
-        private string _ctype = "unknown";
-
         private ToType toField;
         
         private ServiceIdType serviceIdField;
@@ -838,13 +836,6 @@ namespace wsd_proxy.WSDScanWse3 {
         /// <remarks/>
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
-        }
-
-        protected override System.Net.WebResponse GetWebResponse(System.Net.WebRequest request)
-        {
-            System.Net.WebResponse response = base.GetWebResponse(request);
-            _ctype = response.ContentType;
-            return response;
         }
 
         private string GetCtype()
