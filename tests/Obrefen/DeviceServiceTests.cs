@@ -51,6 +51,7 @@ namespace Tests.Obrefen
             client.SetAccessConfiguration(new AccessConfigPayload { AuthenticationMethod = "local", DeviceAccess = "locked" });
             AccountingMethodConfigPayload accounting = Setup(new AccessConfigHelper(), StandIn.Password).GetAccountingMethodConfiguration();
             AccessConfigPayload access = client.GetAccessConfiguration();
+            StringAssert.Contains("#PasswordDigest", LastRequest()); // over plain HTTP too, the password is not sent readable
             Assert.AreEqual(new[] { "jba", "true", "local", "locked" },
                 new[] { accounting.AccountingMethod, accounting.PromptForAccountID, access.AuthenticationMethod, access.DeviceAccess });
         }
@@ -223,6 +224,7 @@ namespace Tests.Obrefen
             helper.setDefaultApplication("Services", "Email");
             helper.setDADH("Scan");
             StringAssert.Contains("XConfig-UI/1/SetDADHDefaultApplication", LastRequest());
+            StringAssert.Contains("#PasswordDigest", LastRequest());
             Assert.AreEqual(new[] { "JobStatus", "Email", "Scan" },
                 new[] { helper.GetDefaultPathway().Pathway.Name, helper.getDefaultApplication("Services").Application.Name, helper.GetDADH().Application.Name });
         }

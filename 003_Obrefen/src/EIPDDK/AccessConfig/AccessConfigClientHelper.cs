@@ -106,7 +106,7 @@ namespace Obrefen.EIPDDK.AccessConfig
             else
                 _accessConfigService.Destination = new EndpointReference(new Uri(string.Format(Fmt_noSSL_URL, deviceAddr)));
 
-			UsernameToken usernameToken = new UsernameToken(username, password, PasswordOption.SendPlainText);
+			UsernameToken usernameToken = new UsernameToken(username, password, PasswordOption.SendHashed);
 			SoapContext reqCtx = _accessConfigService.RequestSoapContext;
 			reqCtx.Security.Tokens.Add(usernameToken);
 

@@ -61,7 +61,7 @@ namespace Obrefen.EIPDDK.UIConfigurationApp
 
             }
 
-            UsernameToken defaultCredential = new UsernameToken(username, password, PasswordOption.SendPlainText);
+            UsernameToken defaultCredential = new UsernameToken(username, password, PasswordOption.SendHashed);
 
             // don't use the default policy from wsdl.
             Policy pol = new Policy(new PolicyAssertion[] { });
