@@ -27,6 +27,9 @@ namespace Tests.Parts
         }
     }
 
+    public interface INamed { string Name(string s); }
+    public class Named : INamed { public virtual string Name(string s) { return s; } }
+
     [TestFixture]
     public class InterceptTests
     {
@@ -66,6 +69,20 @@ namespace Tests.Parts
                 Assert.AreEqual(8, calls);
                 Assert.AreEqual(new object[] { 11, 5, 8 }, seen);
             }
+        }
+
+        [Test]
+        public void AfterReplacesTheResultOfEveryProxiedCall()
+        {
+            GenInterceptFactory f = GenInterceptFactory.GetFactory(false);
+            After upper = delegate(object o, string m, object[] args, ref object r) { r = ((string)r).ToUpper(); };
+            Assert.AreEqual("AB", ((Counter)f.InterceptObjectByDelegate(new Counter(), null, upper)).Risky("ab"));
+            // a virtual that also implements an interface, called through the class and through the interface
+            Named named = (Named)f.InterceptObjectByDelegate(new Named(), null, upper);
+            Assert.AreEqual(new[] { "AB", "AB" }, new[] { named.Name("ab"), ((INamed)named).Name("ab") });
+            // an object alone: the proxy derives from object and forwards to it
+            object p = f.InterceptByDelegate(null, new Named(), null, upper, new object[0]);
+            Assert.AreEqual("AB", p.GetType().GetMethod("Name").Invoke(p, new object[] { "ab" }));
         }
 
         [Test]

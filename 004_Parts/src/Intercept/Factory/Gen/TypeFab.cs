@@ -115,8 +115,8 @@ public class TypeFab : MarshalByRefObject
 
 		// baseType chooses the parent type and which methods count as overrides; objectType types
 		// the wrapped field and names the proxy. Example: baseTypeP Animal with a Dog object gives
-		// baseType Animal and objectType Dog.
-		Type baseType	= baseTypeP != null ? baseTypeP : BaseObject.GetType();
+		// baseType Animal and objectType Dog; a Dog object alone gives baseType object.
+		Type baseType	= baseTypeP != null ? baseTypeP : typeof(object);
 		Type objectType = BaseObject != null ? BaseObject.GetType() : baseType;
 
         ModuleBuilder module = _moduleFab.GetModule(baseType);
@@ -571,6 +571,9 @@ public class TypeFab : MarshalByRefObject
                 
                 targets.Add(method, mm);
             }
+            // The interface pass's entry also overrides the base virtual, which it renames.
+            else if (null != OverridenMethod(baseType, method))
+                ((MethodMap) targets[method]).MappedMethods.Add(OverridenMethod(baseType, method));
         }
     }
 
@@ -804,8 +807,8 @@ public class TypeFab : MarshalByRefObject
     /// <summary>
     /// Emits the same guarded pattern around After(context, ref args, ref result, ref setStatus),
     /// passing an empty local in place of the result for void methods. The result goes through
-    /// the copy retValAfterLoad and is not copied back into retVal, so the method returns the value
-    /// computed before After. An exception from After is rethrown only if setStatus was set.
+    /// the copy retValAfterLoad, which is copied back into retVal once After returns, so the method
+    /// returns the value After leaves. An exception from After is rethrown only if setStatus was set.
     /// </summary>
     private void CallHandlerAfter(ILGenerator invokeMethodIL, LocalBuilder methodCxtInfo, 
                 LocalBuilder argValues, FieldBuilder InvokeHandler, LocalBuilder retVal)
@@ -838,6 +841,11 @@ public class TypeFab : MarshalByRefObject
 
         invokeMethodIL.Emit(OpCodes.Ldloca, setStatus);
         invokeMethodIL.Emit(OpCodes.Callvirt, typeof(IMethodInterceptor).GetMethod(AFTER_INVOKE));
+        if (null != retVal)
+        {
+            invokeMethodIL.Emit(OpCodes.Ldloc, retValAfterLoad);
+            invokeMethodIL.Emit(OpCodes.Stloc, retVal);
+        }
 
         invokeMethodIL.BeginCatchBlock(typeof(Exception));
 
