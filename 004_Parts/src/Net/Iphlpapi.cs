@@ -86,9 +86,12 @@ namespace Parts.Net {
                 return;
             }
             byte[] pBuffer = new byte[iBuflen];
+            // The list entries point into the buffer, so it must not move while they are read.
+            GCHandle pinned = GCHandle.Alloc(pBuffer, GCHandleType.Pinned);
             retValue = Iphlpapi.GetNetworkParams(pBuffer, ref iBuflen);
             if (retValue != 0) {
                 Console.WriteLine("Error invoking GetNetworkParams() " + retValue);
+                pinned.Free();
                 return;
             }
             FixedInfo info = new FixedInfo();
@@ -107,6 +110,7 @@ namespace Parts.Net {
                 Console.WriteLine("\t\t\t\t\t" + ias.IPAddressString);
                 pTemp = (IntPtr)ias.NextPointer;
             }
+            pinned.Free();
             Console.WriteLine("\tIP Routing enabled. . . . . . : " + (info.EnableRouting == 0 ? false : true));
             Console.WriteLine("\tWINS Proxy enabled. . . . . . : " + (info.EnableProxy == 0 ? false : true));
             Console.WriteLine("\tNetBIOS Resolution Uses DNS . : " + (info.EnableDns == 0 ? false : true));
@@ -117,9 +121,11 @@ namespace Parts.Net {
                 return;
             }
             pBuffer = new byte[iBuflen];
+            pinned = GCHandle.Alloc(pBuffer, GCHandleType.Pinned);
             retValue = Iphlpapi.GetAdaptersInfo(pBuffer, ref iBuflen);
             if (retValue != 0) {
                 Console.WriteLine("Error invoking GetAdaptersInfo() : " + retValue);
+                pinned.Free();
                 return;
             }
             IPAdapterInfo ai = new IPAdapterInfo();
@@ -168,6 +174,7 @@ namespace Parts.Net {
                 if (pTemp.ToInt32() != 0)
                     MemoryCopier.IntPtr_To_IPAdapterInfo(ref ai, pTemp, Marshal.SizeOf(ai));
             } while (pTemp.ToInt32() != 0);
+            pinned.Free();
         }
     }
 }
