@@ -309,7 +309,9 @@ namespace Parts.Net
 		    // request left from.
 		    packet = formPacket(request,community,mibstring, out snmplen);
 		    Socket sock = sendPacket(packet, snmplen, host, out ep, isBcast);
-		    byte[] response = getResponse(sock, ep);
+		    byte[] response;
+		    try { response = getResponse(sock, ep); }
+		    finally { sock.Close(); }
 
 		    return response;
 	    }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -43,6 +44,9 @@ namespace Tests.Parts.Net
             SNMP snmp = new SNMP();
             SNMPResponse rsp = snmp.getOID(SNMP.MessageType.get, "127.0.0.1", "public", "1.3.6.1.2.1.1.5.0", false);
             Assert.AreEqual("testhost", rsp.Data);
+            int open = Directory.GetFileSystemEntries("/proc/self/fd").Length;
+            for (int i = 0; i < 10; i++) snmp.getOID(SNMP.MessageType.get, "127.0.0.1", "public", "1.3.6.1.2.1.1.5.0", false);
+            Assert.Less(Directory.GetFileSystemEntries("/proc/self/fd").Length, open + 5); // each request's socket is closed
             ManualResetEvent got = new ManualResetEvent(false);
             SNMPResponse arsp = null;
             snmp.getOIDAsynch(delegate(SNMPResponse r) { arsp = r; got.Set(); }, "getnext", "127.0.0.1", "public", "1.3.6.1.4.1.299", false);
