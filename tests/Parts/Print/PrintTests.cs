@@ -122,7 +122,7 @@ namespace Tests.Parts.Print
             } finally { StopLpd(lpd); }
         }
 
-        [Test] // faults: a host not allowed is refused; a client gone mid-command does not stop the server
+        [Test] // faults: a host not allowed is refused; a client gone mid-command or a size that is no number does not stop the server
         public void LpdRefusesHostAndSurvivesClosedClient()
         {
             LpdHost lpd = StartLpd("10.1.2.*");
@@ -137,6 +137,7 @@ namespace Tests.Parts.Print
             lpd = StartLpd("*");
             try {
                 using (NetworkStream ns = Connect(port)) Send(ns, "\x02l");
+                using (NetworkStream ns = Connect(port)) { ns.ReadTimeout = 5000; Send(ns, "\x02lp\n"); Ack(ns); Send(ns, "\x02ten cfA001test\n"); ns.ReadByte(); }
                 using (NetworkStream ns = Connect(port)) SendJob(ns, new byte[] { 65 }, data);
                 Assert.IsTrue(File.Exists(spool + "lp" + Path.DirectorySeparatorChar + "dfA001test.ps"));
             } finally { StopLpd(lpd); }

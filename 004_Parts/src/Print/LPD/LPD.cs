@@ -295,7 +295,12 @@ namespace Parts.Print.LPD
 						Read1(nws,buf1);
 					}
 					WriteLog("SIZE: " + strSize);
-					int size = int.Parse(strSize);
+					int size;
+					if (!int.TryParse(strSize, out size))
+					{
+						WriteLog("Invalid size: " + strSize);
+						return;
+					}
                     int nSize = size;
 					// name rd
 					String strName = "";
