@@ -751,6 +751,7 @@ namespace Parts.Net.Proxy
 		{
 			if (ar.IsCompleted && !server.Connected)
 			{
+				Close();
 				return;
 			}
 
@@ -838,6 +839,7 @@ namespace Parts.Net.Proxy
 		{
 			if (ar.IsCompleted && !client.Connected)
 			{
+				Close();
 				return;
 			}
 
