@@ -76,7 +76,7 @@ namespace Parts.Net.MIME.Parser {
         public IEnumerator UnloadedPartsEnumerator {
             get {
                 if (unloadedPartEnumerator == null)
-                    unloadedPartEnumerator = new PartEnumerator(this, inputStream, MIMEBoundary, MyContent.ContentLength);
+                    unloadedPartEnumerator = new PartEnumerator(this, inputStream, MIMEBoundary, MyContent.HasContentLength ? MyContent.ContentLength : -1);
                 return unloadedPartEnumerator;
             }
         }
