@@ -26,7 +26,7 @@ namespace WSDPrintWse3
 			get { return wprtNS; }
 			set { wprtNS = value; }
 		}
-		static string eventNS = "http://schemas.microsoft.com/windows/2004/08/eventing";
+		static string eventNS = "http://schemas.xmlsoap.org/ws/2004/08/eventing";
 
         static string actionFilterDialect = "http://schemas.xmlsoap.org/ws/2006/02/devprof/Action";
         static string gpeAction = WprtNS + "/GetPrinterElements";
