@@ -557,23 +557,21 @@ public class TypeFab : MarshalByRefObject
         //if virtual public and not final
         if (method.IsPublic && method.IsVirtual && !method.IsFinal)
         {
-            // An entry from the interface pass is kept together with its mapped methods.
-            if (!targets.ContainsKey(method))
+            // An entry from the interface pass is kept together with its mapped methods, and
+            // also overrides the base virtual, which it renames.
+            MethodMap mm = (MethodMap) targets[method];
+            if (null == mm)
             {
-                MethodMap mm = new MethodMap(method, false);
-                // A public virtual method on baseType with the same name and parameter types
-                // becomes an override target. Example: ToString() on objectType maps to baseType's
-                // public virtual ToString().
-                MethodInfo mapTo = OverridenMethod(baseType, method);
-                // override
-                if (null != mapTo)
-                    mm.MappedMethods.Add(mapTo);
-                
+                mm = new MethodMap(method, false);
                 targets.Add(method, mm);
             }
-            // The interface pass's entry also overrides the base virtual, which it renames.
-            else if (null != OverridenMethod(baseType, method))
-                ((MethodMap) targets[method]).MappedMethods.Add(OverridenMethod(baseType, method));
+            // A public virtual method on baseType with the same name and parameter types
+            // becomes an override target. Example: ToString() on objectType maps to baseType's
+            // public virtual ToString().
+            MethodInfo mapTo = OverridenMethod(baseType, method);
+            // override
+            if (null != mapTo)
+                mm.MappedMethods.Add(mapTo);
         }
     }
 
