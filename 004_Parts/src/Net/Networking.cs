@@ -337,6 +337,9 @@ namespace Parts.Net
             obj.data1 = mibstring;
             obj.data2 = recvCallback;
             IAsyncResult result = sock.BeginReceiveFrom(obj.buffer, 0, obj.buffer.Length, SocketFlags.None, ref obj.endPoint, new AsyncCallback(AsynchReadCallback), obj);
+            // ReceiveTimeout does not apply to asynchronous receives, so a receive still pending
+            // after that time closes the socket, which ends the loop.
+            System.Threading.ThreadPool.RegisterWaitForSingleObject(result.AsyncWaitHandle, delegate(object o, bool timedOut) { if (timedOut) sock.Close(); }, null, sock.ReceiveTimeout, true);
         }
 
         private void AsynchReadCallback(IAsyncResult ar)
@@ -346,8 +349,8 @@ namespace Parts.Net
             EndPoint ep = new IPEndPoint(IPAddress.Any, 0);
             if (sock == null) return;
             int i = 0;
-            // A failed EndReceiveFrom is treated like an empty read, which ends the loop because
-            // no new receive is started.
+            // A failed EndReceiveFrom is treated like an empty read, which ends the loop and
+            // closes the socket.
             try { i = sock.EndReceiveFrom(ar, ref ep); }
             catch (Exception ex)
             {
@@ -380,10 +383,12 @@ namespace Parts.Net
                     rr(rsp);
 
                 // Re-arms the receive with the same buffer and state, so a broadcast request
-                // yields one callback per answering device until a receive fails or returns no
-                // data.
+                // yields one callback per answering device until a receive fails, returns no
+                // data or times out.
                 IAsyncResult rslt = sock.BeginReceiveFrom(obj.buffer, 0, obj.buffer.Length, SocketFlags.None, ref obj.endPoint, new AsyncCallback(AsynchReadCallback), obj);
+                System.Threading.ThreadPool.RegisterWaitForSingleObject(rslt.AsyncWaitHandle, delegate(object o, bool timedOut) { if (timedOut) sock.Close(); }, null, sock.ReceiveTimeout, true);
             }
+            else sock.Close();
         }
 
 	    // scan a hetergenous block of objects

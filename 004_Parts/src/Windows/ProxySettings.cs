@@ -133,16 +133,16 @@ namespace Parts.Windows {
         public static string GetAutoProxyDetect() {
             RegUtils r = new RegUtils();
             object o;
-            r.GetKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "ProxyOverride", out o);
-            return (string)o;
+            r.GetKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "AutoDetect", out o);
+            return o == null ? null : o.ToString();
         }
 
         public static void SetAutoProxyDetect(string val) {
             RegUtils r = new RegUtils();
             if (val != null)
-                r.SetKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "ProxyOverride", val, RegistryValueKind.String, false);
+                r.SetKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "AutoDetect", val, RegistryValueKind.DWord, false);
             else
-                r.DeleteKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "ProxyOverride", false);
+                r.DeleteKeyValue(RegUtils.RegKeyType.CurrentUser, BASEKEY, "AutoDetect", false);
         }
 
         public static string GetAutoProxyUrl() {

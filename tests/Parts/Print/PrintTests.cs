@@ -52,7 +52,7 @@ namespace Tests.Parts.Print
         {
             string cfg = spool.TrimEnd(Path.DirectorySeparatorChar) + ".config";
             File.WriteAllText(cfg, "<configuration><appSettings><add key='port' value='" + port + "'/><add key='spooldir' value='" + spool
-                + "'/><add key='msec' value='50'/><add key='allowNewQueue' value='true'/><add key='hostsAllowed' value='" + hostsAllowed + "'/></appSettings></configuration>");
+                + "'/><add key='msec' value='50'/><add key='allowNewQueue' value='true'/><add key='allowLPQ' value='true'/><add key='hostsAllowed' value='" + hostsAllowed + "'/></appSettings></configuration>");
             AppDomainSetup setup = new AppDomainSetup { ApplicationBase = Path.GetDirectoryName(typeof(LpdHost).Assembly.Location), ConfigurationFile = cfg };
             domain = AppDomain.CreateDomain("lpd", null, setup);
             LpdHost host = (LpdHost)domain.CreateInstanceAndUnwrap(typeof(LpdHost).Assembly.FullName, typeof(LpdHost).FullName);
@@ -106,12 +106,12 @@ namespace Tests.Parts.Print
             ns.Write(data, 0, data.Length); ns.WriteByte(0); Ack(ns);
         }
 
-        [Test]
+        [Test] // fault: a control file with an empty line in the long queue listing
         public void LpdSavesControlAndDataFiles()
         {
             LpdHost lpd = StartLpd("127.0.0.1");
             try {
-                byte[] control = Encoding.ASCII.GetBytes("Htest\nPuser\nldfA001test\n");
+                byte[] control = Encoding.ASCII.GetBytes("Htest\n\nPuser\nldfA001test\n");
                 using (NetworkStream ns = Connect(port)) SendJob(ns, control, data);
                 string q = spool + "lp" + Path.DirectorySeparatorChar;
                 for (int i = 0; i < 100 && lpd.Job == null; i++) Thread.Sleep(50); // JobRx follows the last ACK
@@ -119,6 +119,11 @@ namespace Tests.Parts.Print
                 Assert.AreEqual(data.Length, lpd.Length);
                 CollectionAssert.AreEqual(data, File.ReadAllBytes(lpd.Job));
                 CollectionAssert.AreEqual(control, File.ReadAllBytes(q + "cfA001test.ps"));
+                using (NetworkStream ns = Connect(port)) {
+                    ns.ReadTimeout = 5000;
+                    Send(ns, "\x04lp \n");
+                    StringAssert.Contains("test\tuser\tdfA001test\t", new StreamReader(ns).ReadToEnd());
+                }
             } finally { StopLpd(lpd); }
         }
 

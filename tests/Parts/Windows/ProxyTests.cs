@@ -61,17 +61,19 @@ namespace Tests.Parts.Windows
             }
         }
 
-        [Test]
+        [Test] // fault: the auto-detect flag has a value of its own, apart from the bypass list
         public void ReadOfAbsentValuesAndWriteOfNullsLeaveNoValues()
         {
             ProxySettings p = ProxySettings.Read();
             Assert.AreEqual(0, p.ManualProxyEnabled);
             Assert.IsNull(p.ManualProxyServerURLs);
             ProxySettings.SetManualProxyServerUrls("127.0.0.1:3128");
-            ProxySettings.SetAutoProxyDetect("<local>");
+            ProxySettings.SetAutoProxyDetect("1");
+            using (RegistryKey k = Registry.CurrentUser.CreateSubKey(Key)) k.SetValue("ProxyOverride", "<local>");
+            Assert.AreEqual("1", ProxySettings.Read().AutoProxyDetect);
             p.Write();
             using (RegistryKey k = Registry.CurrentUser.OpenSubKey(Key))
-                Assert.AreEqual(new[] { "ProxyEnable" }, k.GetValueNames());
+                CollectionAssert.AreEquivalent(new[] { "ProxyEnable", "ProxyOverride" }, k.GetValueNames());
         }
 
         [Test]

@@ -452,7 +452,7 @@ namespace Parts.Print.LPD
                         while (sr.Peek() > 0)
                         {
                             String rln = sr.ReadLine();
-                            s += rln.Substring(1) + "\t";
+                            if (rln.Length > 0) s += rln.Substring(1) + "\t";
                         }
                         sr.Close();
                         s += "\n";
